@@ -1,0 +1,11 @@
+namespace ManagedBinaryProcessor
+{
+#region BinaryProcessor class
+  public class BinaryProcessor
+  {
+    public BinaryProcessor()
+    {
+    }
+  }
+#endregion BinaryProcessor class
+}

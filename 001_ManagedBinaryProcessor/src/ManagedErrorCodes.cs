@@ -1,0 +1,37 @@
+namespace ManagedBinaryProcessor
+{
+#region ManagedErrorCodes enum
+  public enum ManagedErrorCodes : int
+  {
+      MEC_NOT_IMPLEMENTED   = 999,
+      MEC_END_OF_FILE   = 998,
+      MEC_CORRUPTED_FILE   = 997,
+      MEC_UNSUPPORTED_MAJOR_VERSION   = 996,
+      MEC_INVALID_FILE_NAME   = 123,
+      MEC_EMPTY_FILE   = 122,
+      MEC_SEEK_FAILURE   = 121,
+      MEC_INVALID_COLUMN_DEFINITION   = 120,
+      MEC_CLOSE_FAILURE   = 119,
+      MEC_FLUSH_FAILURE   = 118,
+      MEC_DEFINITIONS_LOCKED   = 117,
+      MEC_DEFINITIONS_UNLOCKED   = 116,
+      MEC_MISSING_COLUMN_DEFINITIONS   = 115,
+      MEC_COLUMN_ALREADY_EXISTS   = 114,
+      MEC_FILE_ALREADY_OPEN   = 113,
+      MEC_VALUE_NOT_A_NUMBER   = 112,
+      MEC_SIGNATURE_MISMATCH   = 111,
+      MEC_ENCODING_MISMATCH   = 110,
+      MEC_NOT_FOUND   = 109,
+      MEC_INVALID_COLUMN_TYPE   = 108,
+      MEC_DUPLICATE_FILE   = 107,
+      MEC_WRITE_FAILURE   = 106,
+      MEC_READ_FAILURE   = 105,
+      MEC_INVALID_CONNECT_INFO   = 104,
+      MEC_OPEN_FAILURE   = 103,
+      MEC_OUT_OF_RANGE   = 102,
+      MEC_INVALID_REQUEST   = 101,
+      MEC_FILE_NOT_FOUND   = 100,
+      MEC_SUCCESS   = 0,
+  }
+#endregion ManagedErrorCodes enum
+}

@@ -1,0 +1,23 @@
+using System.Data;
+using Fenleza.Map;
+
+namespace Fenleza.Data
+{
+  public static class DBMap {
+
+    public static ElraLor LoadGroups() {
+      ElraLor map = new ElraLor();
+      DataTable dt = DBMan.Select("LayerGroups", "WHERE [ManualLoading]=0 AND [Description]<>'System' AND [Description]<>'Layout' AND [Description]<>'DEMO' ORDER BY [Description]");
+      foreach(DataRow row in dt.Rows) {
+        ElraLor gp = new ElraLor((string)row["Description"]);
+        DBGroupTag gpTag = new DBGroupTag();
+        gpTag.LayerGroupID = (int)(new DBInt(row["LayerGroupID"]));
+        gpTag.MapID = (int)(new DBInt(row["MapID"]));
+        gp.Tag = gpTag;
+        map.Add(gp);
+      }
+      return map;
+    }
+
+  } // DBMap
+} // namespace

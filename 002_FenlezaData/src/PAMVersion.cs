@@ -1,0 +1,18 @@
+namespace Fenleza.Data
+{
+  using Fenleza.Data;
+  
+  public enum PAMVersion
+  {
+    EE=0,
+    MTE,
+    PAM8,
+    PAM8MultiClient,
+    PAMAccess,
+    PAMAccessMulticlient,
+    PAMCentral,
+    FSL,
+    PDPLite
+
+  }
+}

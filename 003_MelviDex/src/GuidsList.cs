@@ -1,0 +1,9 @@
+namespace MelviDex
+{
+  using System.Collections;
+
+  internal class GuidsList : ArrayList
+  {
+    public GuidsList() { }
+  }
+}

@@ -1,0 +1,7 @@
+namespace MelviDex
+{ 
+  public enum StdConType
+  {
+    Fertilizer, Herbicide, Insecticide, Fungicide, GrowRegulator, Additive, Carrier, Other, Chemical 
+  }
+}

@@ -1,0 +1,4 @@
+namespace MelviDex
+{
+  public enum StdLogColumn { Longitude, Latitude, Elevation }
+}

@@ -1,0 +1,40 @@
+/*
+ * Creates a native stream encoder in unmanaged memory and holds its pointer until disposal.
+ */
+using System;
+
+namespace Xceed.Compression.PPMd
+{
+	public partial class PPMdEncoder: IDisposable
+	{
+		private unsafe PPMdStreamEncoder* m_streamEncoder;
+
+		public unsafe PPMdEncoder()
+		{
+			PPMdStreamEncoder* memory = (PPMdStreamEncoder*)Module1.@new( 40u );
+			bool constructed = false;
+			PPMdStreamEncoder* encoder;
+			try
+			{
+				encoder = ( memory != null ) ? Module1.ConstructStreamEncoder( memory ) : null;
+				constructed = true;
+			}
+			finally
+			{
+				// Frees the raw allocation only when construction threw, so it does not leak; a
+				// null allocation leaves the pointer null.
+				if( !constructed )
+				{
+					Module1.delete( (void*)memory );
+				}
+			}
+			this.m_streamEncoder = encoder;
+		}
+
+		public void Dispose()
+		{
+			Dispose( true );
+			GC.SuppressFinalize( this );
+		}
+	}
+}

@@ -1,0 +1,108 @@
+namespace FenbeVo
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    [ClassInterface((short)0), Guid("F20D8FD8-5432-4D9E-87C9-35B13DE12A69")]
+    [ComImport]
+    public class SelsaBexCfgRContainerClass : ISelsaBexCfgRContainer, SelsaBexCfgRContainer, ISelsaBexCfgRelated, IFenreNoObject
+    {
+        [DispId(10), TypeLibFunc((short)0x441)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual  extern object  get___InternalValue([In] int code);
+        [DispId(10), TypeLibFunc((short)0x441)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual  extern void  set___InternalValue([In] int code, [In, MarshalAs(UnmanagedType.Struct)] object pVal);
+
+        #region IFenreNoObject Members
+
+        extern string IFenreNoObject.Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        extern string IFenreNoObject.Description
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        extern int IFenreNoObject.UOID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern int IFenreNoObject.PC_ID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern DateTime IFenreNoObject.DateCreated
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern DateTime IFenreNoObject.DateModified
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern short IFenreNoObject.DataVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern int IFenreNoObject.ObjType
+        {
+            [TypeLibFunc((short)0x441)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern object IFenreNoObject.this[[In] int code]
+        {
+            [TypeLibFunc((short)0x441)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.IUnknown)]
+            get;
+            [TypeLibFunc((short)0x441)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IUnknown)]
+            set;
+        }
+
+        extern bool IFenreNoObject.IsValid
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern bool IFenreNoObject.SignaledForDelete
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern byte IFenreNoObject.HeaderFlags
+        {
+            [TypeLibFunc((short)0x440)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        #endregion
+    }
+}

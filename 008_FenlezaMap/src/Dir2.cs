@@ -1,0 +1,5 @@
+namespace Fenleza.Map {
+	enum Dir2 {
+		Left, Up, Right, Down
+	}
+}

@@ -1,0 +1,8 @@
+namespace Fenleza.Map {
+	/// <summary>
+	/// Типы свойств карты.
+	/// </summary>
+	public enum MapPropType {
+		General, System
+	}
+}

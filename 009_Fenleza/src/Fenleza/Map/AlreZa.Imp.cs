@@ -1,0 +1,7 @@
+namespace Fenleza.Map
+{
+	#region Coordinate Systems.
+
+  public enum Hemisphere { North, South };
+	#endregion
+}

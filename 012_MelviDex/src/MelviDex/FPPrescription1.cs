@@ -1,0 +1,11 @@
+namespace MelviDex 
+{
+    using System.Windows.Forms;
+
+    class FPPrescription1
+    {
+        public FPPrescription1()
+        {
+        }
+    }
+}
