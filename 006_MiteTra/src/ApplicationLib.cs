@@ -2,63 +2,8 @@ namespace MiteTra
 {
 	using System.Runtime.InteropServices;
 
-	/// <summary>
-	/// 
-	///                     EnumAgLFFileType
-	///     
-	/// This enum defines the type of file used
-	/// </summary>
-	///
 
-	[System.Runtime.InteropServices.Guid("DC0F85E1-49B0-11D3-80E3-00C04F4D25D7")]
-	public enum AgLFFileType
-	{
-		AgLFFileTypeAppDefHarvester = 0,
-		AgLFFileTypeAppDefUnknown = 4,
-		AgLFFileTypeAppGlobalPos = 100,
-		AgLFFileTypeAppGlobalPosLoad = 101,
-		AgLFFileTypeYLD2Stream = 200,
-		AgLFFileTypeYLD2File = 201,
-		AgLFFileTypeSSCalibration = 300,
-		AgLFFileTypeDsNMEA = 400,
-		AgLFFileTypeDs32Frame = 500,
-		AgLFFileTypeUndefined = 32767,
-	}
 
-	/// <summary>
-	/// 
-	///                     EnumAgLFGeneralLanguageType
-	///     
-	/// This enum defines the type of language used by yld files
-	/// </summary>
-	///
-
-	[System.Runtime.InteropServices.Guid("DC0F85E4-49B0-11D3-80E3-00C04F4D25D7")]
-	public enum AgLFGeneralLanguageType
-	{
-		AgLFGeneralLanguageTypeEnglish = 0,
-		AgLFGeneralLanguageTypeFrench = 1,
-		AgLFGeneralLanguageTypeGerman = 2,
-		AgLFGeneralLanguageTypeSpanish = 3,
-		AgLFGeneralLanguageTypeBrazilianPortuguese = 4,
-		AgLFGeneralLanguageTypeUndefined = 32767,
-	}
-
-	/// <summary>
-	/// 
-	///                     EnumAgLFGeneralUnitSystemType
-	///     
-	/// This enum defines the type of unit system used by yld files
-	/// </summary>
-	///
-
-	[System.Runtime.InteropServices.Guid("DC0F85E5-49B0-11D3-80E3-00C04F4D25D7")]
-	public enum AgLFGeneralUnitSystemType
-	{
-		AgLFGeneralUnitSystemTypeImperial = 1,
-		AgLFGeneralUnitSystemTypeMetric = 2,
-		AgLFGeneralUnitSystemTypeUndefined = 32767,
-	}
 
 	/// <summary>
 	/// Summary description for AgLFHarvGrainFlowSDSampleStruct.
@@ -72,52 +17,6 @@ namespace MiteTra
 		void GetStruct([In, Out] ref MiteTra.AgLFHarvGrainFlowSDSampleStruct pVal);
 	}
 
-	[System.Runtime.InteropServices.Guid("E0187CCC-A4BF-11D2-8685-006008BF1B1A")]
-	[ClassInterface(ClassInterfaceType.None)]
-	[ComSourceInterfaces(typeof(AgLFHarvGrainSampleGrpEvents_Interface), typeof(AgLFStreamEvents3_Interface))]
-	public class AgLFHarvGrainSampleGrpClass 
-		: IAgLFHarvGrainSampleGrp, AgLFHarvGrainSampleGrp
-	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[System.Runtime.InteropServices.DispId(1610674211)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern MiteTra.AgLFAddtlData get_Entry(
-			[System.Runtime.InteropServices.InAttribute] int Index,			
-			[System.Runtime.InteropServices.InAttribute] bool base1);
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[System.Runtime.InteropServices.DispId(1610674212)]
-		[System.Runtime.InteropServices.TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
-		public virtual extern System.Collections.IEnumerator GetEnumerator();
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[DispId(1610743808)]
-		public virtual extern void ClearSamples();
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[DispId(1610743817)]
-		public virtual extern void ResetToSampleStart();
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[DispId(1610743818)]
-		public virtual extern bool NextSample([In, MarshalAs(UnmanagedType.Interface)] MiteTra.IAgLFSample updatedSample);
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[DispId(1610743823)]
-		public virtual extern void GenerateSampleHeader([In, Out, MarshalAs(UnmanagedType.Struct)] ref object headerStrArray);
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[DispId(1610743824)]
-		public virtual extern void GenerateUnitHeader([In, Out, MarshalAs(UnmanagedType.Struct)] ref object unitStrArray);
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[DispId(1610743825)]
-		public virtual extern bool GenerateNextSampleArray([In, Out, MarshalAs(UnmanagedType.Struct)] ref object valueArray);
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[DispId(1610809347)]
-		public virtual extern bool NextHarvGrainSample([In, MarshalAs(UnmanagedType.Interface)] AgLFHarvGrainSample updatedSample);
-	}
 
 	[ComImport]
 	[Guid("E0187CC1-A4BF-11D2-8685-006008BF1B1A")]
@@ -178,22 +77,6 @@ namespace MiteTra
 		void GetStruct([In, Out] ref MiteTra.AgLFHarvGrainModeInstStruct pVal);
 	}
 
-	[System.Runtime.InteropServices.Guid("5CB1DD49-ACA6-11D2-868D-006008BF1B1A")]
-	[ClassInterface(ClassInterfaceType.None)]
-	[ComSourceInterfaces(typeof(AgLFHarvGrainSamplesEvents_Interface))]
-	public class AgLFHarvGrainSamplesClass 
-		: IAgLFHarvGrainSamples, AgLFHarvGrainSamples
-	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[System.Runtime.InteropServices.DispId(1610743810)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern AgLFHarvGrainSample get_Entry([System.Runtime.InteropServices.InAttribute] int Index, [System.Runtime.InteropServices.InAttribute] bool base1);
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		[System.Runtime.InteropServices.DispId(-4)]
-		[System.Runtime.InteropServices.TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
-		public virtual extern System.Collections.IEnumerator GetEnumerator();
-	}
 
 	[ComImport]
 	[Guid("5CB1DD49-ACA6-11D2-868D-006008BF1B1A")]
@@ -212,10 +95,6 @@ namespace MiteTra
 		new System.Collections.IEnumerator GetEnumerator();
 	}
 
-	[ComVisible(false)]
-	public interface IAgLFSnapShots
-	{
-	}
 
 
 	/// <summary>
@@ -287,16 +166,6 @@ namespace MiteTra
 		public System.Double DeltaHeightOffset;
 	}
 
-	/// <summary>
-	/// Summary description for AgLFSwathDataSampleStruct.
-	/// </summary>
-
-	[System.Runtime.InteropServices.InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("A155D0F1-5BB9-47BF-AB16-2C31D74575ED")]
-	public interface IAgLFSwathDataSampleStruct	
-	{
-		void GetStruct(
-										[MarshalAs(UnmanagedType.Struct)] ref AgLFSwathDataSampleStruct pVal);
-	}
 
 
 
@@ -381,17 +250,6 @@ namespace MiteTra
 		public System.Double SampleValue;
 	}
 
-	/// <summary>
-	/// Summary description for AgLFSwathSegmentSampleStruct.
-	/// </summary>
-
-	[System.Runtime.InteropServices.Guid("C73E92C5-6026-4731-8B8E-EDF4127A051A")]
-	[System.Runtime.InteropServices.InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-	public interface IAgLFSwathSegmentSampleStruct	
-	{
-		void GetStruct(
-										[MarshalAs(UnmanagedType.Struct)] ref MiteTra.AgLFSwathSegmentSampleStruct pVal);
-	}
 
 
 
@@ -433,15 +291,7 @@ namespace MiteTra
 		public virtual extern System.Collections.IEnumerator GetEnumerator();
 	}
 
-	[ComVisible(false)]
-	public interface IAgLFSwathSegmentSamples
-	{
-	}
 
-	[ComVisible(false)]
-	public interface IAgLFSwathDataSamples
-	{
-	}
 
 	[ComImport]
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
@@ -562,27 +412,6 @@ namespace MiteTra
 		AgLFYLDUnitTypeUndefined = 32767,
 	}
 
-	/// <summary>
-	/// Load description passed to IAgLFCreateYLDFile.AddLoad.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential, Pack = 8)]
-	[Guid("DC0F85E0-49B0-11D3-80E3-00C04F4D25D7")]
-	public struct AgLFCreateYLDLoadStruct
-	{
-		public AgLFUnknownDataType  LoadDataType;
-		public AgLFUnknownSingleDataType  SingleDataElementType;
-		public AgLFYLDDataType YLDDataType; // Data Type
-
-		[MarshalAs(UnmanagedType.BStr)]
-		public string InformationSource;
-
-		[MarshalAs(UnmanagedType.Struct)]
-		public object loadArray;             // loadArray will be assigned data elements as an array of VARIANTS
-
-		public AgLFYLDUnitType LoadUnits;  // Loadunits
-		[MarshalAs(UnmanagedType.BStr)]
-		public string LoadName;
-	}
 
 	/// <summary>
 	/// Summary description for IAgLFCreateYLDFile.
@@ -716,10 +545,6 @@ namespace MiteTra
 		public virtual extern System.Collections.IEnumerator GetEnumerator();
 	}
 
-	[ComVisible(false)]
-	public interface IAgLFSystems
-	{
-	}
 
 
 	[ComImport]
