@@ -32,8 +32,8 @@ namespace Fenleza.Data
 
     public static void LoadAll (GenericData gdr) {
 
-      string uomHarv = UnitMan.GetStdUOM(StdVar.Harvest);
-      string uomPlant = UnitMan.GetStdUOM(StdVar.Planting);
+      string uomHarv = UnitMan.GetStdUOM(StdVar.Yield);
+      string uomPlant = UnitMan.GetStdUOM(StdVar.DefaultPlantingRate);
       string uom, uomper;
       UnitMan.DecomposeFractionalUOM(uomHarv,out uom, out uomper);
       string uomh = uom; 

@@ -81,7 +81,7 @@ namespace Fenleza.Data
                 {
                     UserAction proceed = _Progress.Update(count, ALayer.Count, "Polygon " + count + " of " + ALayer.Count);
                     count++;
-                    if (proceed == UserAction.Cancel)
+                    if (proceed == UserAction.RequestAbort)
                     {
                         break;
                     }
@@ -91,7 +91,7 @@ namespace Fenleza.Data
                     q.Add("DataLinkID", 0);
                     q.Add("PointTableID", 1);
                     q.Add("ExtraID", 0);
-                    q.Add("ObjectType", (int)ObjectType.MapPolygon);
+                    q.Add("ObjectType", (int)DBMapObjectType.otPolygon);
                     q.Add("North", (o as MapPolygon).Mbr.ymax);
                     q.Add("West", (o as MapPolygon).Mbr.xmin);
                     q.Add("South", (o as MapPolygon).Mbr.ymin);
@@ -232,7 +232,7 @@ namespace Fenleza.Data
                 {
                     UserAction proceed = _Progress.Update(count, ALayer.Count, "Polygon " + count + " of " + ALayer.Count);
                     count++;
-                    if (proceed == UserAction.Cancel)
+                    if (proceed == UserAction.RequestAbort)
                     {
                         break;
                     }
@@ -242,7 +242,7 @@ namespace Fenleza.Data
                     q.Add("DataLinkID", 0);
                     q.Add("PointTableID", 1);
                     q.Add("ExtraID", 0);
-                    q.Add("ObjectType", (int)ObjectType.MapPolygon);
+                    q.Add("ObjectType", (int)DBMapObjectType.otPolygon);
                     q.Add("North", (o as MapPolygon).Mbr.ymax);
                     q.Add("West", (o as MapPolygon).Mbr.xmin);
                     q.Add("South", (o as MapPolygon).Mbr.ymin);
@@ -413,7 +413,7 @@ namespace Fenleza.Data
             }
         
             // select polygons from the DB
-            DataTable tPoly = DBMan.Select("Objects", "WHERE [LayerID]="+opLayer+"AND [ObjectType]="+(int)ObjectType.MapPolygon+" ORDER BY [ObjectID]");
+            DataTable tPoly = DBMan.Select("Objects", "WHERE [LayerID]="+opLayer+"AND [ObjectType]="+(int)DBMapObjectType.otPolygon+" ORDER BY [ObjectID]");
             foreach(DataRow rPoly in tPoly.Rows)
             {
                 int opPoly = (int)new DBInt(rPoly["ObjectID"]);
@@ -515,7 +515,7 @@ namespace Fenleza.Data
                 DBMan.Exec(qLayer);
             }
 
-            string ss = "SELECT Objects.ObjectID AS [ObjID], Objects.ExtraID AS [ExtraID], Points3d.X AS [X], Points3d.Y AS [Y], Points3d.Z as [Z], Points3dText.Text as [Txt], Objects.stLineWidth AS [LineWidth], Objects.stLineColor AS [LineColor], Objects.stFillStyle AS [FillStyle], Objects.stFillColor AS [FillColor], Objects.stFontColor AS [FontColor] FROM (Objects LEFT JOIN Points3d ON Objects.ObjectID=Points3d.ObjectID) LEFT JOIN Points3dText ON Objects.ExtraID = Points3dText.ObjectID WHERE Objects.LayerID=" + opLayer + " AND Objects.PointTableID=1 AND Objects.ObjectType=" + (int)ObjectType.MapPointText;
+            string ss = "SELECT Objects.ObjectID AS [ObjID], Objects.ExtraID AS [ExtraID], Points3d.X AS [X], Points3d.Y AS [Y], Points3d.Z as [Z], Points3dText.Text as [Txt], Objects.stLineWidth AS [LineWidth], Objects.stLineColor AS [LineColor], Objects.stFillStyle AS [FillStyle], Objects.stFillColor AS [FillColor], Objects.stFontColor AS [FontColor] FROM (Objects LEFT JOIN Points3d ON Objects.ObjectID=Points3d.ObjectID) LEFT JOIN Points3dText ON Objects.ExtraID = Points3dText.ObjectID WHERE Objects.LayerID=" + opLayer + " AND Objects.PointTableID=1 AND Objects.ObjectType=" + (int)DBMapObjectType.otLabel;
             DataTable pointsTable = DBMan.MapSelect(ss);
         
             foreach (DataRow r in pointsTable.Rows)
@@ -608,7 +608,7 @@ namespace Fenleza.Data
             }
 
             // select polylines from the DB
-            DataTable tPoly = DBMan.Select("Objects", "WHERE [LayerID]=" + opLayer + "AND [ObjectType]=" + (int)ObjectType.MapPolyline + " ORDER BY [ObjectID]");
+            DataTable tPoly = DBMan.Select("Objects", "WHERE [LayerID]=" + opLayer + "AND [ObjectType]=" + (int)DBMapObjectType.otLine + " ORDER BY [ObjectID]");
             foreach (DataRow rPoly in tPoly.Rows)
             {
                 int opPoly = (int)new DBInt(rPoly["ObjectID"]);

@@ -337,8 +337,8 @@ namespace Fenleza.Data
                     if (row["ConsumableName"] == System.DBNull.Value) row["ConsumableName"] = "Undefined";
                     con.Name = (string)row["ConsumableName"];
                     int intConType = (int)new DBInt(row["ConType"]);
-                    if (intConType == 2) con.ConTypeRef = gdr.Std(StdConType.ctFert).UID;
-                    else con.ConTypeRef = gdr.Std(StdConType.ctSeedTreatment).UID;
+                    if (intConType == 2) con.ConTypeRef = gdr.Std(StdConType.Fertilizer).UID;
+                    else con.ConTypeRef = gdr.Std(StdConType.Other).UID;
                 }
             }
             return con;
@@ -394,8 +394,8 @@ namespace Fenleza.Data
 
         public static SMConType GetConType(GenericData gdr, DBPAMConType AConType, DBChemType AChemType)
         {
-            if (AConType == DBPAMConType.ctFert) return gdr.Std(StdConType.ctFert);
-            else if (AConType == DBPAMConType.ctIsNutrient) return gdr.Std(StdConType.ctFert);
+            if (AConType == DBPAMConType.ctFert) return gdr.Std(StdConType.Fertilizer);
+            else if (AConType == DBPAMConType.ctIsNutrient) return gdr.Std(StdConType.Fertilizer);
             else
             {
                 switch(AChemType)
@@ -403,26 +403,26 @@ namespace Fenleza.Data
                     case DBChemType.cCTAdjuvant:
                     case DBChemType.cCTWettingAgent:
                     case DBChemType.cCTSprayingOil:
-                        return gdr.Std(StdConType.ctAdjuvant);
+                        return gdr.Std(StdConType.Additive);
                     case DBChemType.cCTSeedDressing :
                     case DBChemType.cCTAttractant :
-                        return gdr.Std(StdConType.ctSeedTreatment);
+                        return gdr.Std(StdConType.Other);
                     case DBChemType.cCTFertiliser :
                     case DBChemType.cCTOrganic :
-                        return gdr.Std(StdConType.ctFert);
+                        return gdr.Std(StdConType.Fertilizer);
                     case DBChemType.cCTDefoliant :
                     case DBChemType.cCTHerbicide :
-                        return gdr.Std(StdConType.ctHerbicide);
+                        return gdr.Std(StdConType.Herbicide);
                     case DBChemType.cCTRegulator :
-                        return gdr.Std(StdConType.ctPlantGrowthReg);
+                        return gdr.Std(StdConType.GrowRegulator);
                     case DBChemType.cCTInsecticide :
                     case DBChemType.cCTRodenticide :
-                        return gdr.Std(StdConType.ctInsecticide);
+                        return gdr.Std(StdConType.Insecticide);
                     case DBChemType.cCTFungicide :
-                        return gdr.Std(StdConType.ctFungicide);
+                        return gdr.Std(StdConType.Fungicide);
                 }
                     
-                return gdr.Std(StdConType.ctSeedTreatment);
+                return gdr.Std(StdConType.Other);
             }
         }
         

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using Fenleza.Common;
+using Fenleza.Map;
 
 namespace Fenleza.Data{
     //============= CLASS for UPDATE Query  =====================

@@ -7,5 +7,6 @@ public enum DBVRTConType {
     ctVRTSeed, 
     ctVRTFert, 
     ctVRTDepth, 
+    ctVRTVariety, 
 	};
 }

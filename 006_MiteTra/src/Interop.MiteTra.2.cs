@@ -78,7 +78,7 @@ namespace MiteTra
 	
 		public void Dispose ()
 		{
-			Finalize();
+			Cleanup();
 			System.GC.SuppressFinalize(this);
 		}
 

@@ -284,12 +284,12 @@ namespace Fenleza.Map
         }
         public void SetPixel(System.Drawing.Imaging.BitmapData data, int x, int y, int idx)
         {
-            IntPtr pointer = new IntPtr(data.Scan0.ToInt32() + (((y * data.Stride)) + x));
+            IntPtr pointer = new IntPtr(data.Scan0.ToInt64() + (((y * data.Stride)) + x));
             System.Runtime.InteropServices.Marshal.Copy(new byte[] { (byte)idx }, 0, pointer, 1);
         }
         public int GetPixel(System.Drawing.Imaging.BitmapData data, int x, int y)
         {
-            IntPtr pointer = new IntPtr(data.Scan0.ToInt32() + ((y * data.Stride) + x));
+            IntPtr pointer = new IntPtr(data.Scan0.ToInt64() + ((y * data.Stride) + x));
             byte[] values = new byte[1];
             System.Runtime.InteropServices.Marshal.Copy(pointer, values, 0, 1);
             return values[0];

@@ -8,7 +8,6 @@ namespace Fenleza.Map
 {
     public class SpatialObject : MapPolygon
     {
-        public StdPolygonStyle Style;
 
         public Object Tag;
 

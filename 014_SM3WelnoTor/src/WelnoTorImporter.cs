@@ -402,7 +402,7 @@ namespace SM3.WelnoTor
 				CoordSystem lines_cs = CSMan.GetCS(smLog.CSSignature);
 
 				//create SMLog columns
-				smLogL.CreateColumns(StdOperType.AppLog);
+				smLogL.CreateColumns(StdOperType.Application);
 				smLogL.AddColumn("BinRate1",typeof(double));
 				smLogL.AddColumn("BinRate2",typeof(double));
 				smLogL.AddColumn("BinRate3",typeof(double));
@@ -487,7 +487,7 @@ namespace SM3.WelnoTor
 					case LogFileType.VRC: //VRC Logs
 						double defaultMachineWidth = 15.3d;
 						smLogL.Description = "WelnoTor VRC " + smLog.Description;
-						smLogL.CreateColumns(StdOperType.AppLog);
+						smLogL.CreateColumns(StdOperType.Application);
 
 						smLogL.AddColumn ("BinRate1", typeof(Double));
 						smLogL.AddColumn ("BinRate2", typeof(Double));

@@ -83,7 +83,7 @@ namespace SM3.FlexiCoil
 			SMLog Log = (SMLog)SMan.GetLog(AStreamName);
 			Log = FPG[Log.UID] as SMLog;
 			
-			Log.CreateColumns(StdOperType.Input);
+			Log.CreateColumns(StdOperType.Application);
 			
 			FlexiLogFile LogData = new FlexiLogFile();
 			LogData.Load(AStreamName);

@@ -352,9 +352,9 @@ namespace SM3.Rinex
 						SMan.SetCrop(newLog,hdr.Crop);
 						break;			
 					case "treatment":
-						sot = gdr.Std(StdOperType.Treatment);
+						sot = gdr.Std(StdOperType.Application);
 						newLog = SMan.CreateLog(gdr, AFile, "Unknown Client", fName, hdr.Paddock, hdr.StartTime.Year, sot.Name);
-						newLog.CreateColumns(StdOperType.Treatment);
+						newLog.CreateColumns(StdOperType.Application);
 						newLog.Description = "Treatment " + hdr.Consumable;
 						break;			
 					default:
@@ -421,7 +421,7 @@ namespace SM3.Rinex
 
 
             Log.CreateColumns(Log.StdOperationType);
-			if(Log.StdOperationType == StdOperType.Treatment)
+			if(Log.StdOperationType == StdOperType.Application)
 				Log.AddColumn("Rate", typeof(double));
 
 			Log.BeginLoadData();
@@ -453,7 +453,7 @@ namespace SM3.Rinex
 
 							switch(Log.StdOperationType)
 							{
-								case StdOperType.Treatment:
+								case StdOperType.Application:
 									dr["Rate"] = Double.Parse(csv[5]);
 									dr[3] = rh.GetGPSTime(csv[0]);
 									dr[6] = rh.Width;				
@@ -624,7 +624,7 @@ namespace SM3.Rinex
 					rh.CoordSystem = "WGS 84";
 					rh.XColumn = 0;
 					rh.YColumn = 1;
-					rh.ParseMode = CSVParseMode.FirstAtLargest;
+					rh.ParseMode = CSVParseMode.GenerateNulls;
 					if(hTable["$type"] != null)
 					{
 						CSVParser pr2 = new CSVParser((string)hTable["$type"], "-");
@@ -650,7 +650,7 @@ namespace SM3.Rinex
 					rh.XColumn = 1;
 					rh.YColumn = 2;
 					rh.ZoneColumn = 3;
-					rh.ParseMode = CSVParseMode.AutoDetect;
+					rh.ParseMode = CSVParseMode.MergeSeparators;
 					if(hTable["$type"] != null)
 						rh.Consumable = (string)hTable["$type"];
 					break;

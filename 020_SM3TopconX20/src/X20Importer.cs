@@ -469,7 +469,7 @@ namespace SM3.TopconX20
 							LI.AddColumn(new X20DataColumn(4, "Tag"));
 							LI.AddColumn(new X20DataColumn(5, "Mass"));
 							LI.AddColumn(new X20DataColumn(6, "Moisture"));
-							operation = gdr.Std(StdOperType.YieldMonitoring) as SMOperationType;
+							operation = gdr.Std(StdOperType.Harvesting) as SMOperationType;
 							break;
 						default:
                             

@@ -258,7 +258,7 @@ namespace SM3.ZynxX15 {
                                 for (int l = 0; l < 10; l++) {
                                     x20log.ColumnNumbers[l] = l + 5;
                                 }
-                                LogOper = smData.Std(StdOperType.Harvest) as SMOperationType;
+                                LogOper = smData.Std(StdOperType.Harvesting) as SMOperationType;
                                 break;
                             default:
                                 MessageBox.Show("Operation " + operation.ToUpper() + " is not currently supported.\r\n" + 

@@ -449,7 +449,7 @@ namespace Fenleza.SmartMachines
             else
                 UOMList = UnitMan.GetList( "AppMassRate" ) ;
 
-            string basisuom = UnitMan.GetStdUOM( StdVar.Area ) ;
+            string basisuom = UnitMan.GetStdUOM( StdVar.PaddockArea ) ;
 
             // A stored prescription unit wins. Otherwise the unit is built by joining strings:
             // product unit "kg" with area unit "ha" gives "kg1ha-1". If the string is not in the
@@ -509,7 +509,7 @@ namespace Fenleza.SmartMachines
 				celldata[ 1 ] = r.ToString() ;
 
 				Double a = PSC.GetTotalArea( i ) ;
-				Double hectares = UnitMan.Translate( a, "m2", UnitMan.GetStdUOM( StdVar.Area ) ) ;
+				Double hectares = UnitMan.Translate( a, "m2", UnitMan.GetStdUOM( StdVar.PaddockArea ) ) ;
 				hectares = FineVal.Round( hectares, 2 ) ;
 
                 celldata[ 2 ] = hectares.ToString() ;

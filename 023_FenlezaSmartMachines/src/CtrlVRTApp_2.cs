@@ -307,7 +307,7 @@ namespace Fenleza.SmartMachines
                 DisplayStr[1] = FineVal.Fit(rate, 200).ToString();
                 double m2 = PSC.GetTotalArea(i);
                 // PSC reports area in square metres; it is shown in the standard area unit.
-                double ha = UnitMan.Translate(m2, "m2", UnitMan.GetStdUOM(StdVar.uomArea));
+                double ha = UnitMan.Translate(m2, "m2", UnitMan.GetStdUOM(StdVar.PaddockArea));
                 ha = FineVal.Round(ha, 2);
                 DisplayStr[2] = ha.ToString();
                 Area += ha;
@@ -450,7 +450,7 @@ namespace Fenleza.SmartMachines
                 Units = new string[1];
                 if (Var.Crop.PlantRateUOM == null)
                 {
-                    Var.Crop.PlantRateUOM = UnitMan.GetStdUOM(StdVar.uomAreaRate);
+                    Var.Crop.PlantRateUOM = UnitMan.GetStdUOM(StdVar.DefaultPlantingRate);
                 }
                 BestUOM = Var.Crop.PlantRateUOM;
                 Units[0] = BestUOM;
@@ -479,7 +479,7 @@ namespace Fenleza.SmartMachines
                 }
                 // Builds a per-area unit code: a default unit kg and area unit ha would give
                 // kg1ha-1.
-                BestUOM = SC.DefAppRate.UOM + "1" + UnitMan.GetStdUOM(StdVar.uomArea) + "-1";
+                BestUOM = SC.DefAppRate.UOM + "1" + UnitMan.GetStdUOM(StdVar.PaddockArea) + "-1";
             }
             if (PSC.UOM != null && PSC.UOM.Length > 0)
             {

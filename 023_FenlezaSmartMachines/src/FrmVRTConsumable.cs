@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using MelviDex;
 using Fenleza.Common;
-using Xceed.SmartUI.Controls;
 using Xceed.SmartUI.Controls.TreeView;
 
 namespace Fenleza.SmartMachines
@@ -132,7 +131,7 @@ namespace Fenleza.SmartMachines
                     FPRef fp_ref = new FPRef(v);
                     Node node = new Node(v.Name);
                     node.Tag = fp_ref;
-                    if (v.ConTypeRef == GD.Std(StdConType.ConType_Fertilizer).UID)
+                    if (v.ConTypeRef == GD.Std(StdConType.Fertilizer).UID)
                     {
                         fert_node.Items.Add(node);
                     }

@@ -287,7 +287,7 @@ namespace Fenleza.SmartMachines
             Transform Transf = null;
 
             int DistCol;
-            if (ALog.StdOperationType == StdOperType.ApplyFertTyped)
+            if (ALog.StdOperationType == StdOperType.Harvesting)
                 DistCol = 11;
             else
                 DistCol = 5;
@@ -310,7 +310,7 @@ namespace Fenleza.SmartMachines
 
                     R[DistCol] = Dist;
 
-                    if (ALog.StdOperationType == StdOperType.ApplyFertTyped)
+                    if (ALog.StdOperationType == StdOperType.Harvesting)
                     {
                         if (R[5] == DBNull.Value) R[5] = 0.0;
                         if (R[4] == DBNull.Value) R[4] = 0.0;

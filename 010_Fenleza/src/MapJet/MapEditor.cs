@@ -96,9 +96,10 @@ namespace Fenleza.MapJet
 			}
 			set
 			{
-				if (value == null)
+				if ((object)value == null)
 					return;
-				IMapLayer l = _Map.GetLayer(value.SelectedLayerUID);
+				// Groups keep an empty UID, so an empty UID names no layer.
+				IMapLayer l = value.SelectedLayerUID == Guid.Empty ? null : _Map.GetLayer(value.SelectedLayerUID);
 				if (l != null)
 					_SelectedLayer = l;
 				_WGSCenter = value.WGSCenter.Clone();
@@ -167,14 +168,14 @@ namespace Fenleza.MapJet
 		}
 
 		/// <summary>
-		/// Centres the box and fits it into the control.
+		/// Centres the box and fits it into the control. A missing or empty box leaves the view.
 		/// </summary>
 		public void ZoomTo(MBR AWGSBox)
 		{
-			if (AWGSBox == null)
+			if (AWGSBox == null || !(AWGSBox.Width >= 0 && AWGSBox.Height >= 0))
 				return;
 			_WGSCenter = AWGSBox.Center;
-			double res = Math.Max(AWGSBox.Width / (ViewWidth * LngFactor), AWGSBox.Height / ViewHeight);
+			double res = Math.Max(AWGSBox.Width * LngFactor / ViewWidth, AWGSBox.Height / ViewHeight);
 			if (res > 0)
 				_Resolution = res;
 			UpdateTransform();

@@ -183,7 +183,7 @@ namespace Fenleza.MapJet
 
         void ContextMenu()
         {
-             cmSelector.Show(ED, EvMan.PixLoc);
+             cmSelector.Show(ED, (Point)EvMan.PixLoc);
         }
 
 

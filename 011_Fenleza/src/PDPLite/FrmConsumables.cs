@@ -104,7 +104,7 @@ namespace PDPLite
 		{
 			GenericData GD = DBConsumables.Load();
 			ISetupTable ConList = GD["Consumable"];
-			// Holds only when a tab named tabPageFert is selected, which then lists only liquid
+			// Holds only when a tab named tabPageFert is selected, which then lists only fertilizer
 			// consumables; with just tabPageChem every consumable is listed.
 			bool IsFertTable = tabCons.SelectedTab.Name == "tabPageFert";
 			ListBox lbxActiveCon = GetActiveListBox();
@@ -116,7 +116,7 @@ namespace PDPLite
 					SMConsumable Con = ConList[i] as SMConsumable;
 					if (IsFertTable)
 					{
-						if (Con.ConType.ConType == StdConType.Liquid)
+						if (Con.ConType.ConType == StdConType.Fertilizer)
 							lbxActiveCon.Items.Add(new ConRef(Con));
 					}
 					else

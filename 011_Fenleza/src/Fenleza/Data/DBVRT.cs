@@ -49,8 +49,8 @@ namespace Fenleza.Data {
               DBVRTConType conType = (DBVRTConType)(int)new DBInt(applicantRow["ConType"]);
               GenericObject con = null;
                 switch(conType)
-                {case DBVRTConType.seed:
-                 case DBVRTConType.chemical:
+                {case DBVRTConType.ctVRTSeed:
+                 case DBVRTConType.ctVRTChem:
                    if (conID != DBNull.Value) {
                      con = DBConsumable.Load(gdr,(int)conID);
                      if (prescription.UOM.Length == 0) {
@@ -58,10 +58,10 @@ namespace Fenleza.Data {
                        }
                      }
                    break;
-                 case DBVRTConType.variety:
+                 case DBVRTConType.ctVRTVariety:
                    con = DBCrop.LoadVariety(gdr,(int)conID);
                    if (prescription.UOM.Length==0) {
-                     prescription.UOM = UnitMan.GetStdUOM(StdVar.populationDensity);
+                     prescription.UOM = UnitMan.GetStdUOM(StdVar.DefaultPlantingRate);
                      }
                    break;
                  default:
@@ -211,7 +211,7 @@ namespace Fenleza.Data {
       for (int i=0; i < AVRT.Count; i++) {
         SMVRTPrescription vrtPresc = AVRT[i];
         DataRow conRow = null;
-        DBVRTConType conType = DBVRTConType.chemical;
+        DBVRTConType conType = DBVRTConType.ctVRTChem;
         int conID = -1;
 
         if (DBMan.IsPAM) {
@@ -224,7 +224,7 @@ namespace Fenleza.Data {
             if (vrtPresc.Consumable is SMVariety) {
               conRow = DBMan.SelectFirst("CropVarieties",
                           "WHERE [VarietyID]=" + Convert.ToInt32(vrtPresc.Consumable.ID));
-              conType = DBVRTConType.variety;
+              conType = DBVRTConType.ctVRTVariety;
               conID = (int)new DBInt(conRow["VarietyID"]);
             }
             else {
@@ -269,10 +269,10 @@ namespace Fenleza.Data {
         iq2.Add ("ApplicantNo", i);
         
         switch (conType) {
-          case DBVRTConType.seed:
-          case DBVRTConType.chemical:
+          case DBVRTConType.ctVRTSeed:
+          case DBVRTConType.ctVRTChem:
             break;
-          case DBVRTConType.variety:
+          case DBVRTConType.ctVRTVariety:
             break;
           default:
             Log.Err("Unsupported VRT type: "+conType);

@@ -23,7 +23,6 @@ using Fenleza.VRT;
 using Fenleza.Map.Data;
 using Fenleza.Real;
 using Fmt.ESRI;
-using Xceed.Grid.Editors;
 using Xceed.SmartUI.Controls.TreeView;
 
 

@@ -12,7 +12,6 @@ using System.Collections;
 using PDPLite.Properties;
 using System.Windows.Forms;
 using Xceed.Editors;
-using Xceed.Grid;
 
 
 namespace PDPLite.VRTImport

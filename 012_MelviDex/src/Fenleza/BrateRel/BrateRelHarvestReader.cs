@@ -6,6 +6,7 @@ using Fenleza.Common;
 using MelviDex;
 using Fenleza.Map;
 using MiteTra;
+using AgLLicenseContext = Fenleza.AgLInsight.AgInsightLicenseContext;
 
 namespace Fenleza.BrateRel
 {
@@ -53,7 +54,7 @@ namespace Fenleza.BrateRel
 
 				Log.Msg("AgLFFileClass created");
 
-				AgLFFileType eFileType = AgLFFileType.UndefinedFileType;
+				AgLFFileType eFileType = AgLFFileType.AgLFFileTypeUnknown;
 				string sName = "", sDesc = "", sTimestamp = "";
 				foreach(String fileName in Files)
 				{
@@ -62,7 +63,7 @@ namespace Fenleza.BrateRel
 					file.ReadFile(fileName);
 
 					AgLFMode mode = file.Systems[1].Modes[1];
-					if(mode.ModeType == AgLFObjectType.HarvGrainObject)
+					if(mode.ModeType == AgLFObjectType.AgLFObjectTypeHarvGrain)
 					{
 						int grpNo = mode.SampleGrps.Count;
 						try
@@ -202,7 +203,7 @@ namespace Fenleza.BrateRel
 			AgFile.ReadFile(CurrentFileName);
 
 			AgLFMode mode = AgFile.Systems[1].Modes[1];
-			if(mode.ModeType == AgLFObjectType.HarvGrainObject)
+			if(mode.ModeType == AgLFObjectType.AgLFObjectTypeHarvGrain)
 			{
 				int grpNo = mode.SampleGrps.Count;
 				try
@@ -302,7 +303,7 @@ namespace Fenleza.BrateRel
 
 								foreach(AgLFSwathDataSample ss in GrainSample.SwathDataSamples)
 								{
-									if(ss.SwathDataSampleType == AgLFSwathDataSampleType.HarvGrainFlowSampleType)
+									if(ss.SwathDataSampleType == AgLFSwathDataSampleType.AgLFSwathDataSampleTypeHarvGrainFlow)
 									{
 										IAgLFHarvGrainFlowSDSample FlowSample = ss as IAgLFHarvGrainFlowSDSample;
 									   
@@ -325,7 +326,7 @@ namespace Fenleza.BrateRel
 										SensorLoad /= flow_scale;
 										r.WetMass = SensorLoad;
 
-										if(FlowSample.MoistureMode == AgLFMoistureMode.ManualMoistureMode)
+										if(FlowSample.MoistureMode == AgLFMoistureMode.AgLFMoistureModeManual)
 											Moisture = FlowSample.ManualMoistureContent;
 										else
 											Moisture = FlowSample.AutoMoistureContent;

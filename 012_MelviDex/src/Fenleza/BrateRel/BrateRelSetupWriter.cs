@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using MiteTra;
+using AgLLicenseContext = Fenleza.AgLInsight.AgInsightLicenseContext;
 using MelviDex;
 
 namespace Fenleza.BrateRel
@@ -60,7 +61,7 @@ namespace Fenleza.BrateRel
 
             try
             {
-                aglFile.StartCreation(FT, AgLFYLDDataType.AgLFYLDDataType_HarvestData, AgLFGeneralLanguageType.AgLFGeneralLanguageType_English, AgLFGeneralUnitSystemType.AgLFGeneralUnitSystemType_SI);
+                aglFile.StartCreation(FT, AgLFYLDDataType.AgLFYLDDataTypeHarvGrain, AgLFGeneralLanguageType.AgLFGeneralLanguageTypeEnglish, AgLFGeneralUnitSystemType.AgLFGeneralUnitSystemTypeMetric);
                 aglField.SetMonitorSN(SN);
             }
             catch (Exception x)
@@ -82,27 +83,27 @@ namespace Fenleza.BrateRel
         protected override void RegisterDevices()
         {
             //BrateRel YM2000
-            AgDevType AGM = new AgDevType(this, "BrateRel", "YM2K", "YM 2000", "BrateRel Yield Monitor YM 2000", AgLFFileType.AgLFFileType_YM2000);
+            AgDevType AGM = new AgDevType(this, "BrateRel", "YM2K", "YM 2000", "BrateRel Yield Monitor YM 2000", AgLFFileType.AgLFFileTypeYLDYM);
             RegisterDevice(AGM);
 
             //BrateRel PF3000
-            AGM = new AgDevType(this, "BrateRel", "PF3K", "PF 3000", "BrateRel Precision Farming Monitor PF3000", AgLFFileType.AgLFFileType_PF3000);
+            AGM = new AgDevType(this, "BrateRel", "PF3K", "PF 3000", "BrateRel Precision Farming Monitor PF3000", AgLFFileType.AgLFFileTypeYLDPF);
             RegisterDevice(AGM);
 
             //BrateRel PF3000 Pro
-            AGM = new AgDevType(this, "BrateRel", "PF3KPro", "PF 3000 Pro", "BrateRel Precision Farming Monitor PF3000 Pro", AgLFFileType.AgLFFileType_PF3000);
+            AGM = new AgDevType(this, "BrateRel", "PF3KPro", "PF 3000 Pro", "BrateRel Precision Farming Monitor PF3000 Pro", AgLFFileType.AgLFFileTypeYLDPF);
             RegisterDevice(AGM);
 
             //BrateRel Advantage
-            AGM = new AgDevType(this, "BrateRel", "PFAdv", "PF Advantage", "BrateRel Precision Farming Advantage Monitor", AgLFFileType.AgLFFileType_PF3000);
+            AGM = new AgDevType(this, "BrateRel", "PFAdv", "PF Advantage", "BrateRel Precision Farming Advantage Monitor", AgLFFileType.AgLFFileTypeYLDPF);
             RegisterDevice(AGM);
 
             //Case IH Advanced Farming System
-            AGM = new AgDevType(this, "Case IH", "CaseAFS", "Case AFS", "Case Advanced Farming System", AgLFFileType.AgLFFileType_CaseIHAFS);
+            AGM = new AgDevType(this, "Case IH", "CaseAFS", "Case AFS", "Case Advanced Farming System", AgLFFileType.AgLFFileTypeYLDCASE);
             RegisterDevice(AGM);
 
             //CASE IH Universal
-            AGM = new AgDevType(this, "Case IH", "CaseUni", "Case Universal", "Case Universal", AgLFFileType.AgLFFileType_CaseIHUNI);
+            AGM = new AgDevType(this, "Case IH", "CaseUni", "Case Universal", "Case Universal", AgLFFileType.AgLFFileTypeYLDCASEG13);
             RegisterDevice(AGM);
 
             SetProp("SupportedObjects", "Paddocks");

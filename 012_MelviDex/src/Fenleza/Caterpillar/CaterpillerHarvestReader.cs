@@ -5,7 +5,6 @@ using System.Threading;
 using Fenleza.Common;
 using Fenleza.Map;
 using MelviDex;
-using Shared;
 
 namespace Fenleza.Caterpillar
 {

@@ -6,7 +6,6 @@ using Fenleza.Common;
 using Fenleza.GSx;
 using Fenleza.Map;
 using MelviDex;
-using Shared;
 
 namespace Fenleza.GSx
 {

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using Fenleza;
 using Fenleza.Common;
 using Fenleza.Map;
-using Fenleza.Impex;
 using MelviDex;
 using JohnDeere.EquipmentInterface;
 using JohnDeere.EquipmentInterface.Domain;

@@ -387,7 +387,7 @@ namespace Fenleza.RCD
 
 				progress.Description = t.EntryName;
 				progress.Comment = "File "+(++cont).ToString()+" of "+TgStreams.Count.ToString();
-				if (progress.Update(cont, TgStreams.Count) == UserAction.uaCancel)
+				if (progress.Update(cont, TgStreams.Count) == UserAction.RequestAbort)
 					return ActionResult.lrAccept;
 				if(t.EntryType == EntryType.etStreamFile)
 				{	

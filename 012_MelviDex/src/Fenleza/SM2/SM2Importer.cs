@@ -96,7 +96,7 @@ namespace Fenleza.SM2
 
 				if (rcd.Records.Columns.Count == 0)
 				{
-					rcd.CreateColumns(StdOperType.Harvest);
+					rcd.CreateColumns(StdOperType.Harvesting);
 				}
 				rcd.Season = hd.Season;
 				rcd.CSSignature = "WGS 84";
@@ -202,7 +202,7 @@ namespace Fenleza.SM2
 				SMII.Manage("Total", ATotalValue);
 				SMII.Manage("ShowProgress", 0);
 			}
-			return UserAction.Continue;
+			return UserAction.Calm;
 		}
 	}
 }

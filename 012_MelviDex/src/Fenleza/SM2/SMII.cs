@@ -91,7 +91,7 @@ namespace Fenleza.SM2
 				Signatures.Add(p.Signature, p);
 			}
 
-			SMLog rcd = new SMLog(p, StdOperType.Harvest) { Name = HReader.Stream };
+			SMLog rcd = new SMLog(p, StdOperType.Harvesting) { Name = HReader.Stream };
 			rcd.Season = HReader.Season;
 			rcd.Description = LogDescription;
 			rcd.Save();

@@ -1,0 +1,9 @@
+namespace MelviDex
+{
+  /// <summary>
+  /// The data model the application works on (GenericData).
+  /// </summary>
+  public interface IDataModel
+  {
+  }
+}

@@ -1,0 +1,9 @@
+namespace MelviDex
+{
+  /// <summary>
+  /// Provides names of objects in the application.
+  /// </summary>
+  public class NameComposer
+  {
+  }
+}

@@ -1,0 +1,9 @@
+namespace MelviDex
+{
+  public class SMJob : GenericObject
+  {
+    public override string Type { get { return "Job"; } }
+
+    public SMJob(GenericData AMaster) : base(AMaster) { }
+  }
+}
