@@ -95,7 +95,7 @@ namespace Fenleza.Map
 					ALoc.y <= Math.Max( ARing[i].y, ARing[i+1].y)+ATolerance)
 				{
 					MathLine lne = new MathLine( ARing[i], ARing[i+1]);
-					if ( lne.DistanceTo( ALoc) < ATolerance)
+					if ( Math.Abs(lne.DistanceTo( ALoc)) < ATolerance)
 					{
 						return i;
 					}
@@ -108,7 +108,7 @@ namespace Fenleza.Map
 					ALoc.y <= Math.Max( ARing[n].y, ARing[0].y)+ATolerance)
 				{
 					MathLine lne = new MathLine( ARing[n], ARing[0]);
-					if ( lne.DistanceTo( ALoc) < ATolerance)
+					if ( Math.Abs(lne.DistanceTo( ALoc)) < ATolerance)
 					{
 						return ARing.Count-1;
 					}

@@ -2,7 +2,7 @@ using System;
 
 namespace Fenleza.Map
 {
-	public abstract class VisibleLayer: IMapVisibleLayer
+	public abstract class VisibleLayer: IMapVisibleLayer, ISpatial
 	{
     protected System.Guid _UID;
     protected object _Tag;

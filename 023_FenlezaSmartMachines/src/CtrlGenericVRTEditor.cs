@@ -13,7 +13,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Fenleza.Map;
-using Fenleza.Geom;
 using MelviDex;
 using Fenleza.Common;
 using Fenleza.SmartMachines.Properties;

@@ -1,8 +1,9 @@
 /*
  * Stands in for Xceed SmartUI's tree view: SmartTreeView is a WinForms TreeView and Node a
- * TreeNode; a sorted tree keeps every level in text order. A mouse press selects the node under the pointer (any button) and then raises that
- * node's MouseDown; a double click on a node raises ItemDoubleClick. Node images go into an image
- * list the tree builds as they come, with a blank image first for the nodes that have none.
+ * TreeNode; a sorted tree keeps every level in text order. A mouse press selects the node under
+ * the pointer (any button) and then raises that node's MouseDown; a double click on a node raises
+ * ItemDoubleClick. Node images go into an image list the tree builds as they come, with a blank
+ * image first for the nodes that have none.
  */
 using System;
 using System.Collections;

@@ -135,5 +135,19 @@ namespace PDPLite.Tests
             Assert.Equal(3, GeoMan.GetSegmentIdxAt(r, new Pt(-0.05, 5), 0.1));
             Assert.Equal(-1, GeoMan.GetSegmentIdxAt(r, new Pt(5, 5), 0.1));
         }
+
+        [Fact]
+        public void MapImage_PixelIndexReadsBackWhereItWasWritten()
+        {
+            // VRT exporters read zone colour indices of an 8-bit image this way
+            MapImage img = new MapImage(7, 5, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+            System.Drawing.Imaging.BitmapData data = img.LockBits();
+            img.SetPixel(data, 3, 2, 9);
+            img.SetPixel(data, 6, 4, 200);
+            Assert.Equal(9, img.GetPixel(data, 3, 2));
+            Assert.Equal(200, img.GetPixel(data, 6, 4));
+            Assert.Equal(0, img.GetPixel(data, 2, 3));
+            img.UnlockBits();
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 
 namespace MelviDex {
-  using Common;
 
   internal class FPConType: FPDataObject {
 
@@ -16,6 +15,7 @@ namespace MelviDex {
       Erid = GuidByName(Name);
     }
     public FPConType(Guid g) : base() {
+      Erid = g;
       switch(g.ToString().ToUpper()) {
         case "CA0687E8-8C87-4BAC-8F65-20B124B82A70": Name = "Chemical" ; break;
         case "FD2BFE9D-51C6-46F4-98EF-D2A02D7859EA": Name = "Fertilizer"; break;

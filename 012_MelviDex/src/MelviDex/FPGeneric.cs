@@ -256,10 +256,10 @@ namespace MelviDex
 				// they are.
 				if (!this.Clients.Contains(p.ClientErid))
 				{
-					FPClient c = new FPClient(p.ClientErid, p.ClientName);
-					c.Erid = p.ClientErid;
-					c.Name = p.ClientName;
-					this.Clients.Add(c.Erid, c);
+					FPClient cl = new FPClient(p.ClientErid, p.ClientName);
+					cl.Erid = p.ClientErid;
+					cl.Name = p.ClientName;
+					this.Clients.Add(cl.Erid, cl);
 				}
 				#endregion
 				#region Farm
@@ -430,7 +430,7 @@ namespace MelviDex
 		{
 			FPDataObject find_fo = Find(fo);
 			if (null != find_fo)
-				fo = find_fo;
+				fo.Erid = find_fo.Erid; // the caller's object takes the Erid of the stored one
 		}
 
 		public FPDataObject FindByName(Hashtable t, string name)

@@ -62,7 +62,7 @@ namespace FPJohnDeereFilter.SetupWriters
             devType.NumberOfBins = 5;
             RegisterDevice(devType);
 
-            devType = new FPDevType(this, "RDS", "KEE", "Zynx x20", "Topcon (Kee) Zynx");
+            devType = new FPDevType(this, "RDS", "KEE", "Zynx x20", "RDS Zynx");
             devType.NumberOfBins = 5;
             RegisterDevice(devType);
         }

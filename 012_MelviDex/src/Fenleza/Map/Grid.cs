@@ -323,14 +323,14 @@ namespace Fenleza.Map
             int ColumnN = (int)Math.Floor((x - mbr.xmin) / CellWidth);
             if (ColumnN >= 0 && ColumnN < _ColumnCount)
                 return ColumnN;
-            return 100; //assuming of large number
+            return -1; // out of the grid: Add rejects it
         }
         private int GetRowIdx(double y)
         {
             int RowN = (int)Math.Floor((y - mbr.ymin) / CellHeight);
             if (RowN >= 0 && RowN < _RowCount)
                 return RowN;
-            return 100; //assuming of large number
+            return -1; // out of the grid: Add rejects it
         }
         private Idx2 GetIdx(Pt p)
         {

@@ -389,7 +389,7 @@ namespace Fenleza.RCD
 				progress.Comment = "File "+(++cont).ToString()+" of "+TgStreams.Count.ToString();
 				if (progress.Update(cont, TgStreams.Count) == UserAction.RequestAbort)
 					return ActionResult.lrAccept;
-				if(t.EntryType == EntryType.etStreamFile)
+				if(t.EntryType == EntryType.File)
 				{	
 					try
 					{
