@@ -413,7 +413,7 @@ namespace Fenleza.Data
             }
         
             // select polygons from the DB
-            DataTable tPoly = DBMan.Select("Objects", "WHERE [LayerID]="+opLayer+"AND [ObjectType]="+(int)DBMapObjectType.otPolygon+" ORDER BY [ObjectID]");
+            DataTable tPoly = DBMan.Select("Objects", "WHERE [LayerID]="+opLayer+" AND [ObjectType]="+(int)DBMapObjectType.otPolygon+" ORDER BY [ObjectID]");
             foreach(DataRow rPoly in tPoly.Rows)
             {
                 int opPoly = (int)new DBInt(rPoly["ObjectID"]);
@@ -608,7 +608,7 @@ namespace Fenleza.Data
             }
 
             // select polylines from the DB
-            DataTable tPoly = DBMan.Select("Objects", "WHERE [LayerID]=" + opLayer + "AND [ObjectType]=" + (int)DBMapObjectType.otLine + " ORDER BY [ObjectID]");
+            DataTable tPoly = DBMan.Select("Objects", "WHERE [LayerID]=" + opLayer + " AND [ObjectType]=" + (int)DBMapObjectType.otLine + " ORDER BY [ObjectID]");
             foreach (DataRow rPoly in tPoly.Rows)
             {
                 int opPoly = (int)new DBInt(rPoly["ObjectID"]);

@@ -754,7 +754,7 @@ namespace Fenleza.Data
                     + ATime.Minute.ToString("00.") + ":"
                     + ATime.Second.ToString("00.000"); // MSSQL TIME MUST BE THAT ORDER!!!!
             else
-                lTimeStr = ATime.ToString();
+                lTimeStr = ATime.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             return lTimeStr;
         }        
 

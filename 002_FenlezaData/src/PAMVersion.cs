@@ -12,7 +12,10 @@ namespace Fenleza.Data
     PAMAccessMulticlient,
     PAMCentral,
     FSL,
-    PDPLite
+    PDPLite,
+    NH,
+    PAM2008,
+    Version8
 
   }
 }

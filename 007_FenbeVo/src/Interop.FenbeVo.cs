@@ -11,20 +11,6 @@
  */
 namespace FenbeVo
 {
-    /// <summary>
-    /// AgLIADDescAttribInfoEnumClass
-    /// </summary>
-    [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.CoClass(typeof(AgLIADDescAttribInfoEnumClass))]
-    [System.Runtime.InteropServices.Guid("E6A62BA5-9DBD-4D9A-973F-F75736233B78")]
-    [System.Runtime.InteropServices.TypeLibType(((short)(2)))]
-    public interface IAgLIADDescAttribInfoEnum : AgLIADDescAttribInfoEnum
-    {
-#pragma warning disable 108
-
-        new object this[int code] { get; set; }
-#pragma warning restore 108
-    }
 
     /// <summary>
     /// AgLIADDescAttribInfoEnumClass
@@ -56,13 +42,20 @@ namespace FenbeVo
     public class AgLIADDescAttribInfoEnumClass : IAgLIADDescAttribInfoEnum, AgLIADDescAttribInfoEnum, IAgLIADDescAttribInfo, ISelsaBexAddlDataDesc, IFenreNoObject
     {
         /// <summary>
-        /// IndexerName makes the accessors compile as get___InternalValue and set___InternalValue
-        /// rather than get_Item and set_Item. C# callers still write obj[code], but reflection or
-        /// late-bound callers must use that name. This public indexer is what code typed as
+        /// C# callers write obj[code]; get___InternalValue and set___InternalValue are the same COM
+        /// property under the names the interfaces give it. This public indexer is what code typed as
         /// IAgLIADDescAttribInfoEnum or ISelsaBexAddlDataDesc reaches. IFenreNoObject's indexer with the
         /// same key is implemented separately below.
         /// </summary>
-        [System.Runtime.CompilerServices.IndexerName("__InternalValue")]
+        // The interfaces' get___InternalValue/set___InternalValue (DispId 10) are these two methods; the
+        // indexer below, under the default name Item, reaches the same COM property.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(10)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
+        public virtual extern object get___InternalValue([System.Runtime.InteropServices.In()] int code);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(10)]
+        public virtual extern void set___InternalValue([System.Runtime.InteropServices.In()] int code, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pVal);
         public virtual extern object this[[System.Runtime.InteropServices.In()] int code]
         {
             // With extern and InternalCall there is no managed body; the runtime sends the call to
@@ -259,25 +252,6 @@ namespace FenbeVo
         }
     }
 
-    /// <summary>
-    /// AgLIADDescAttribInfoNumericClass
-    /// </summary>
-    [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.CoClass(typeof(AgLIADDescAttribInfoNumericClass))]
-    [System.Runtime.InteropServices.Guid("E4C69C20-6D5A-11D2-BF62-00105A98AD87")]
-    [System.Runtime.InteropServices.TypeLibType(((short)(2)))]
-    public interface IAgLIADDescAttribInfoNumeric : AgLIADDescAttribInfoNumeric
-    {
-#pragma warning disable 108
-
-        /// <summary>
-        /// Same hiding redeclaration as the enum interface: it lets code typed as
-        /// IAgLIADDescAttribInfoNumeric index by code without the compiler warning about the
-        /// inherited indexer.
-        /// </summary>
-        new object this[int code] { get; set; }
-#pragma warning restore 108
-    }
 
     /// <summary>
     /// AgLIADDescAttribInfoNumericClass
@@ -301,7 +275,15 @@ namespace FenbeVo
         /// AgLIADDescAttribInfoNumeric declares no members, so this class declares no getters
         /// beyond this indexer and the explicit IFenreNoObject members below.
         /// </summary>
-        [System.Runtime.CompilerServices.IndexerName("__InternalValue")]
+        // The interfaces' get___InternalValue/set___InternalValue (DispId 10) are these two methods; the
+        // indexer below, under the default name Item, reaches the same COM property.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(10)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
+        public virtual extern object get___InternalValue([System.Runtime.InteropServices.In()] int code);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(10)]
+        public virtual extern void set___InternalValue([System.Runtime.InteropServices.In()] int code, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pVal);
         public virtual extern object this[[System.Runtime.InteropServices.In()] int code]
         {
             // Every read is a fresh COM call under DispId 10. Reading the same code twice makes
@@ -442,24 +424,6 @@ namespace FenbeVo
         }
     }
 
-    /// <summary>
-    /// AgLIADDescAttribInfoTextClass
-    /// </summary>
-    [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.CoClass(typeof(AgLIADDescAttribInfoTextClass))]
-    [System.Runtime.InteropServices.Guid("E4C69C26-6D5A-11D2-BF62-00105A98AD87")]
-    [System.Runtime.InteropServices.TypeLibType(((short)(2)))]
-    public interface IAgLIADDescAttribInfoText : AgLIADDescAttribInfoText
-    {
-#pragma warning disable 108
-
-        /// <summary>
-        /// Hides the inherited indexer for code typed as IAgLIADDescAttribInfoText, in the same way
-        /// as the numeric and enum interfaces.
-        /// </summary>
-        new object this[int code] { get; set; }
-#pragma warning restore 108
-    }
 
     /// <summary>
     /// AgLIADDescAttribInfoTextClass
@@ -483,7 +447,15 @@ namespace FenbeVo
         /// Like the numeric class, the text class declares no getters of its own; its data comes
         /// through this DispId 10 indexer and the IFenreNoObject header.
         /// </summary>
-        [System.Runtime.CompilerServices.IndexerName("__InternalValue")]
+        // The interfaces' get___InternalValue/set___InternalValue (DispId 10) are these two methods; the
+        // indexer below, under the default name Item, reaches the same COM property.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(10)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
+        public virtual extern object get___InternalValue([System.Runtime.InteropServices.In()] int code);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(10)]
+        public virtual extern void set___InternalValue([System.Runtime.InteropServices.In()] int code, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pVal);
         public virtual extern object this[[System.Runtime.InteropServices.In()] int code]
         {
             // The result is a VARIANT unpacked to a boxed value, so code expecting text casts it
@@ -612,25 +584,6 @@ namespace FenbeVo
         }
     }
 
-    /// <summary>
-    /// AgLIADDescMarkerSetClass
-    /// </summary>
-    [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.CoClass(typeof(AgLIADDescMarkerSetClass))]
-    [System.Runtime.InteropServices.Guid("5F503066-01D0-4356-B492-71B576F7CAE6")]
-    [System.Runtime.InteropServices.TypeLibType(((short)(2)))]
-    public interface IAgLIADDescMarkerSet : AgLIADDescMarkerSet
-    {
-#pragma warning disable 108
-
-        /// <summary>
-        /// Hides the inherited indexer for marker-set code. AgLIADDescMarkerSet derives directly
-        /// from ISelsaBexAddlDataDesc, not from IAgLIADDescAttribInfo, so in this type hierarchy a
-        /// marker set is not an attribute description.
-        /// </summary>
-        new object this[int code] { get; set; }
-#pragma warning restore 108
-    }
 
     /// <summary>
     /// AgLIADDescMarkerSetClass
@@ -683,7 +636,15 @@ namespace FenbeVo
         /// The public indexer for marker sets. The marker getters below are separate calls, DispIds
         /// 22 to 26, each keyed by a short markerIndex rather than by this int code.
         /// </summary>
-        [System.Runtime.CompilerServices.IndexerName("__InternalValue")]
+        // The interfaces' get___InternalValue/set___InternalValue (DispId 10) are these two methods; the
+        // indexer below, under the default name Item, reaches the same COM property.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(10)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
+        public virtual extern object get___InternalValue([System.Runtime.InteropServices.In()] int code);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(10)]
+        public virtual extern void set___InternalValue([System.Runtime.InteropServices.In()] int code, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pVal);
         public virtual extern object this[[System.Runtime.InteropServices.In()] int code]
         {
             // Unlike the marker getters, this accessor is restricted and hidden from browsers,
@@ -850,16 +811,6 @@ namespace FenbeVo
         }
     }
 
-    /// <summary>
-    /// SelsaBexAddlDataCollClass
-    /// </summary>
-    [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.CoClass(typeof(SelsaBexAddlDataCollClass))]
-    [System.Runtime.InteropServices.Guid("EEE26F24-25C4-11D4-9AAD-CE1592000000")]
-    [System.Runtime.InteropServices.TypeLibType(((short)(2)))]
-    public interface ISelsaBexAddlDataColl : SelsaBexAddlDataColl
-    {
-    }
 
     /// <summary>
     /// SelsaBexAddlDataCollClass
@@ -912,25 +863,6 @@ namespace FenbeVo
         public virtual extern ISelsaBexAddlData get_Entry([System.Runtime.InteropServices.In()] int Index);
     }
 
-    /// <summary>
-    /// SelsaBexAddlDataDescClass
-    /// </summary>
-    [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.CoClass(typeof(SelsaBexAddlDataDescClass))]
-    [System.Runtime.InteropServices.Guid("EEE26F26-25C4-11D4-9AAD-CE1592000000")]
-    [System.Runtime.InteropServices.TypeLibType(((short)(2)))]
-    public interface ISelsaBexAddlDataDesc : SelsaBexAddlDataDesc
-    {
-#pragma warning disable 108
-
-        /// <summary>
-        /// Redeclares the indexer over SelsaBexAddlDataDesc, which adds nothing to IFenreNoObject. Every
-        /// description class here implements this interface, so code typed as ISelsaBexAddlDataDesc can
-        /// use one indexer for enum, numeric, text and marker-set objects alike.
-        /// </summary>
-        new object this[int code] { get; set; }
-#pragma warning restore 108
-    }
 
     /// <summary>
     /// SelsaBexAddlDataDescClass
@@ -954,7 +886,15 @@ namespace FenbeVo
         /// The base description class implements only the shared indexer and the IFenreNoObject
         /// header, the common set that the four specialized classes also carry.
         /// </summary>
-        [System.Runtime.CompilerServices.IndexerName("__InternalValue")]
+        // The interfaces' get___InternalValue/set___InternalValue (DispId 10) are these two methods; the
+        // indexer below, under the default name Item, reaches the same COM property.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(10)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
+        public virtual extern object get___InternalValue([System.Runtime.InteropServices.In()] int code);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(10)]
+        public virtual extern void set___InternalValue([System.Runtime.InteropServices.In()] int code, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pVal);
         public virtual extern object this[[System.Runtime.InteropServices.In()] int code]
         {
             // The getter returns the VARIANT from DispId 10 as a boxed value.

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 
 namespace Fenleza.Map {
-	public class ElraLor : VisibleLayer, IEnumerable, IMapVisibleLayer {
+	public class ElraLor : VisibleLayer, IEnumerable, IMapVisibleLayer, IDisposable {
 		private ArrayList _Layers;
 		private ArrayList _Contents;
 		private ArrayList _UIDs;
@@ -33,6 +33,9 @@ namespace Fenleza.Map {
 		public ElraLor(string AName) : this() {
 			_Name = AName;
 		}
+
+		// Holds nothing to release; 021 FrmWorkOrder puts a map in a using block.
+		public void Dispose() { }
 
 		public override object SelectAt(Pt AWGSLocation) {
 			return null;

@@ -11,7 +11,7 @@ namespace Fenleza.Map
     /// <summary>
     /// Класс предназначен для хранения табличных данных (атрибутов) объектов на карте
     /// </summary>
-    public class MapDataTable : IMapLayer
+    public class MapDataTable : IMapLayer, IDisposable
     {
         public DataTable Data;
 
@@ -41,6 +41,8 @@ namespace Fenleza.Map
             Name = AName;
             _UID = Guid.NewGuid();
         }
+        // Leaves Data alone (a caller may still use the table); 021 FrmWorkOrder puts one in a using block.
+        public void Dispose() { }
     }
 
 }

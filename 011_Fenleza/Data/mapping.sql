@@ -16,8 +16,9 @@ CREATE TABLE Consumables (ConID INT, ClientID INT, ConsumableName VARCHAR(60), C
 CREATE TABLE Crops (CropID INT, ClientID INT, Crop VARCHAR(60), GUID VARCHAR(40));
 CREATE TABLE Varieties (VarietyID INT, CropID INT, ClientID INT, Variety VARCHAR(60), GUID VARCHAR(40));
 CREATE TABLE CropNames (CropID INT, GUID VARCHAR(40), CropName VARCHAR(60), HarvestUnit VARCHAR(30),
-  HarvestUnitPer VARCHAR(30), PlantUnits VARCHAR(30), PlantUnitsPer VARCHAR(30));
-CREATE TABLE CropVarieties (VarietyID INT, CropID INT, GUID VARCHAR(40), Variety VARCHAR(60), IsCurrent YESNO);
+  HarvestUnitPer VARCHAR(30), PlantUnits VARCHAR(30), PlantUnitsPer VARCHAR(30), ClientID INT);
+CREATE TABLE CropVarieties (VarietyID INT, CropID INT, GUID VARCHAR(40), Variety VARCHAR(60), IsCurrent YESNO,
+  ClientID INT);
 CREATE TABLE VRTProjects (ProjectID INT, ClientID INT, FarmID INT, FieldID INT, RateListID INT, ProjectName VARCHAR(60),
   TheDate DATETIME, Client VARCHAR(60), VRTType VARCHAR(50), PixelSize INT, [Year] INT, FallbackRate DOUBLE,
   RateType INT, UnitType INT, BoundaryLayerID INT, ExclusionLayerID INT, GUID VARCHAR(40));
@@ -41,3 +42,7 @@ CREATE TABLE Points3dNotes (ObjectID INT, Notes TEXT);
 CREATE TABLE Images (ImageID INT, ClientID INT, GroupID INT, AreaID INT, [Year] INT, Description VARCHAR(255),
   ImagePath VARCHAR(255), North DOUBLE, South DOUBLE, East DOUBLE, West DOUBLE, Notes TEXT, ServerGUID VARCHAR(40));
 CREATE TABLE MapDataSets (DatasetID INT, ServerGUID VARCHAR(40));
+-- DBGeneric.Register numbers farms and paddocks from these keys and only updates them (DBCrops and
+-- DBConsumables insert their own keys on first use).
+INSERT INTO ID (KeyName, ID, ClientID) VALUES ('GroupID', 0, 0);
+INSERT INTO ID (KeyName, ID, ClientID) VALUES ('AreaID', 0, 0);

@@ -39,11 +39,13 @@ namespace SM3.WelnoTor
 			switch (AFeature) {
 				case ExportCaps.CiDeviceControl:
 				case ExportCaps.CiDataModel:
-				case ExportCaps.CiVRTExport:
+				case ExportCaps.ExportVrtPrescriptions:
 				case ExportCaps.CiBackup:
-				case ExportCaps.CiEditVRT:
+				case ExportCaps.ExportVRT:
 				case ExportCaps.CiSetupExtra:
 				case ExportCaps.CiCardCheck:
+				case ExportCaps.UseImageForVRT:
+				case ExportCaps.UsePolygonsForVRT:
 					return true;
 				default:
 					return false;

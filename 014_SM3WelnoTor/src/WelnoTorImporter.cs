@@ -35,7 +35,7 @@ namespace SM3.WelnoTor
 			switch(AFeature)
 			{
 				case MachineCaps.SourceCampaigns:
-				case MachineCaps.Import:
+				case MachineCaps.ImportLog:
 				case MachineCaps.Reconcile:
 					return true;
 			}

@@ -5,20 +5,7 @@ using Fenleza.Common;
 
 namespace SM3.WelnoTor
 {
-	internal enum LogRecordType
-	{
-		RecordsListVRC  = 1,	//VRC List
-		CalDataVRC		= 2,	//VRC Calibration List
-		CalListVRC		= 3,	//VRC Calibration List
-		VrcRate			= 6,	//VRC Rates
-		TripVRC			= 7,	//VRC Trip
-
-		RecordsListGRN	= 21,	//list of grain totals
-		CalDataGrain	= 22,	//grain calibration
-		CalListGrain	= 23,	//grain calibration list
-		GrainWeight		= 26,	//grain weight
-		TripGrain		= 27,	//grain trip record
-	}
+	// LogRecordType: the full list is in LogRecordType.cs.
 	internal class VRCTotals
 	{
 		public string TripName;

@@ -69,11 +69,13 @@ namespace SM3.FlexiCoil
     case ExportCaps.CanRenderGIS:
     case ExportCaps.CanRenderPre3026:
     case ExportCaps.CanRenderImportPre:
-    case ExportCaps.HasVRTEdit:
-    case ExportCaps.PerformsUpload:
+    case ExportCaps.ExportVRT:
+    case ExportCaps.ExportVrtPrescriptions:
     case ExportCaps.PerformsDownload:
     case ExportCaps.HasNoIDvrt:
     case ExportCaps.HasNoVRTFile:
+    case ExportCaps.UseImageForVRT:
+    case ExportCaps.UsePolygonsForVRT:
         return true;
 
     case ExportCaps.HasMultiCellOption:

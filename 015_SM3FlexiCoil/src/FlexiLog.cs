@@ -123,7 +123,7 @@ namespace SM3.FlexiCoil
 							if (ProdCount > 9)
 							{
 								BR.Close();
-								return CmdResult.ProtocolError;
+								return CmdResult.Error;
 							}
 
 							ProductCountDefined = true;
@@ -159,7 +159,7 @@ namespace SM3.FlexiCoil
 					// unknown
 					default:
 						BR.Close();
-						return CmdResult.ProtocolError;
+						return CmdResult.Error;
 				}
 			}
 

@@ -264,7 +264,7 @@ namespace SM3.FlexiCoil
 			if (MapBytes > BR.BaseStream.Length - BR.BaseStream.Position)
 			{
 				BR.Close();
-				return CmdResult.ProtocolError;
+				return CmdResult.Error;
 			}
 			
 			byte[] buf = new byte[Width * Height * MapCount];
@@ -276,7 +276,7 @@ namespace SM3.FlexiCoil
 				if (idx < 0)
 				{
 					BR.Close();
-					return CmdResult.ProtocolError;
+					return CmdResult.Error;
 				}
 				Ofs = idx * Width * Height;
 				

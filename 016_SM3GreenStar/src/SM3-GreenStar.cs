@@ -51,7 +51,7 @@ namespace SM3.GreenStar
         /// </summary>
         public override bool IsAble(MachineCaps AFeature)
         {
-            if (AFeature == MachineCaps.OperationData)
+            if (AFeature == MachineCaps.ImportLog)
                 return true;
             return base.IsAble(AFeature);
         }

@@ -47,7 +47,8 @@ namespace SM3.GS2ESRI
                 case ExportCaps.SetupReport:
                 case ExportCaps.InferCulture:
                 case ExportCaps.SetupMessages:
-                case ExportCaps.VRTExport:
+                case ExportCaps.ExportVrtPrescriptions:
+                case ExportCaps.UsePolygonsForVRT:
                     return true;
                 default:
                     return false;

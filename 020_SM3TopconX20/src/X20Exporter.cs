@@ -36,8 +36,8 @@ namespace SM3.TopconX20
         {
             switch (AFeature)
             {
-                case ExportCaps.ECVRTPrescriptionExport:
-                case ExportCaps.ECVRTEditor:
+                case ExportCaps.ExportVrtPrescriptions:
+                case ExportCaps.ExportVRT:
                 case ExportCaps.ECVRTMultiClient:
                 case ExportCaps.ECVRTMultiClientProject:
                 case ExportCaps.ECVRTMultiFarm:
@@ -46,6 +46,8 @@ namespace SM3.TopconX20
                 case ExportCaps.ECWSCoverageMultiClient:
                 case ExportCaps.ECWSCoverageMultiClientProject:
                 case ExportCaps.ECWSCoverageMultiFarm:
+                case ExportCaps.UseImageForVRT:
+                case ExportCaps.UsePolygonsForVRT:
                     return true;
                 default:
                     return false;
@@ -78,12 +80,12 @@ namespace SM3.TopconX20
                         box.ShowDialog();
                         switch (box.Choice)
                         {
-                            case OverWriteChoice.ocSkip:
+                            case OverWriteChoice.Skip:
                                 continue;
-                            case OverWriteChoice.ocOverWrite:
+                            case OverWriteChoice.OverWrite:
                                 File.Delete(sFullName);
                                 break;
-                            case OverWriteChoice.ocOverwriteAll:
+                            case OverWriteChoice.OverWriteAll:
                                 File.Delete(sFullName);
                                 YesToAll = true;
                                 break;
@@ -168,8 +170,8 @@ namespace SM3.TopconX20
                 Ctr++;
             }
             if (Ctr > 0)
-                return CmdResult.csSuccess;
-            return CmdResult.csNoWork;
+                return CmdResult.OK;
+            return CmdResult.NothingToDo;
         }
 
        void AppChild(XmlDocument xd, XmlNode ARoot, string AChildName, string AChildValue)

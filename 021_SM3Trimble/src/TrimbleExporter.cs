@@ -48,7 +48,8 @@ namespace SM3.Trimble
 		public override bool IsAble(ExportCaps AFeature)
 		{
 			switch( AFeature ) {
-				case ExportCaps.Upload:
+				case ExportCaps.ExportVrtPrescriptions:
+				case ExportCaps.UsePolygonsForVRT:
 				case ExportCaps.Connect:
 				case ExportCaps.Disconnect:
 				case ExportCaps.Initialize:

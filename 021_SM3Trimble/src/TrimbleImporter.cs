@@ -26,6 +26,9 @@ namespace SM3.Trimble
     public override string DeviceName { get { return "Trimble Application Logs (Track 3D files)"; } }
     public override string DeviceDescription { get { return "Trimble Application Logs (Track 3D files)"; } }
     public override string FileFilter { get { return "Trimble logs (*.shp)|*.shp"; } }
+    // The files read and the system their points are in; the ESRI points importer builds on this one.
+    protected virtual string FileMask { get { return "Track3D*.shp"; } }
+    protected virtual CoordSystem LogCS { get { return CSMan.WGS84; } }
 
     public TrimbleImporter() 
     {
@@ -50,7 +53,7 @@ namespace SM3.Trimble
 
     public override bool IsCardCompatible(string ACardPath)
     {
-      string[] files = Directory.GetFiles(ACardPath, "Track3D*.shp");
+      string[] files = Directory.GetFiles(ACardPath, FileMask);
       return (files.Length > 0);
     }
 
@@ -66,7 +69,7 @@ namespace SM3.Trimble
       if (path.Length==0) return FPG;
       SMan = new SyncMan();
 
-      string[] files = Directory.GetFiles(path, "Track3D*.shp");
+      string[] files = Directory.GetFiles(path, FileMask);
       FPG.Source = path;
       foreach (string file in files)
       {
@@ -155,7 +158,7 @@ namespace SM3.Trimble
       bool newtable = true;
       SMLog log = SMan.GetLog(AStreamName) as SMLog;
       log = FPG[log.UID] as SMLog;
-      log.CSSignature = CSMan.WGS84.Signature;
+      log.CSSignature = LogCS.Signature;
       log.Description = "Trimble 3d Track";
       object[] files = SMan.SourceOf(log.Name);
       ShapefileDataReader reader = null;

@@ -69,6 +69,7 @@ namespace Fenleza.SmartMachines
         {
             FertChem = 0,
             FertChemSeed = 1,
+            actMultiBin = 2,
         }
 
 
@@ -96,6 +97,7 @@ namespace Fenleza.SmartMachines
         public void Connect(VRTProjectLayer AVRTLayer)
         {
             this.VRTLayer = AVRTLayer;
+            if (AVRTLayer == null) return; // no project yet: the editor keeps its tabs
             SuspendUpdate = true;
 
             VRTProject VRT = VRTLayer.VRT;
@@ -418,8 +420,9 @@ namespace Fenleza.SmartMachines
             // Runs for every tab change; on the "Add..." path the new bin was already appended, so
             // Idx is a valid index here.
             VRTLayer.ActivePrescriptionIdx = Idx;
-            lbLayer.Text = VRTLayer.VRT[Idx].Zones.Name;
-            MasterEditor.fnUpdateView((VRTLayer.VRT[Idx].Zones as IMapVisibleLayer));
+            // A new bin copied from no bin has no zones yet.
+            lbLayer.Text = VRTLayer.VRT[Idx].Zones == null ? "Undefined" : VRTLayer.VRT[Idx].Zones.Name;
+            if (VRTLayer.VRT[Idx].Zones != null) MasterEditor.fnUpdateView((VRTLayer.VRT[Idx].Zones as IMapVisibleLayer));
             
         }
 

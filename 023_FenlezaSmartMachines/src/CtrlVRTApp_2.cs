@@ -469,7 +469,7 @@ namespace Fenleza.SmartMachines
                     lbOperation.Text = Properties.Resources.STR_PRODUCT_APPLICATION;
                 }
                 tbxConsumable.Text = cons.Name;
-                if (SC.DefAppRate.Domain=="VolumeRate")
+                if (SC.DefAppRate.Domain=="Volume")
                 {
                     Units = UnitMan.GetList("AppVolRate");
                 }

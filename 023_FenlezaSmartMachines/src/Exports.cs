@@ -72,7 +72,12 @@ public enum MachineCaps
 /// Import device requires content name usually referencing single
 /// source file on the source media
 /// </summary>
-  HaveFileName
+  HaveFileName,
+// Further features the plug-in importers (and 012's SM2Importer) answer for.
+  SourceCampaigns, Reconcile, Input, Actual, Actual3D, MultiFile, Connect, CanHarvest, GetSourceDir,
+  DoesActivityLog, ProductApplication, Transport, YieldMonitoring, Application, HasSingleOutput,
+// The Rinex and Zynx X15 importers combine these in case labels, so each has a bit of its own.
+  VehicleLog = 0x100, JobLog = 0x200, mcData = 0x400, mcTarget = 0x800, mcActual = 0x1000
 }
 public interface ISMExporter
 {
@@ -247,7 +252,15 @@ UseImageForVRT,
 /// named LAYERXXX.gpmw, where XXX is the VRT index value registered in an Attnavcfg.fms
 /// file current machine folders
 /// </summary>
-UsePolygonsForVRT
+UsePolygonsForVRT,
+// Further features the exporters (the plug-ins' and 011's GenericESRIVRTExporter) answer for.
+CiDeviceControl, CiDataModel, CiBackup, CiSetupExtra, CiCardCheck,
+CanRenderVRTID, CanRenderIso, CanRenderGIS, CanRenderPre3026, CanRenderImportPre, PerformsDownload, HasNoIDvrt,
+HasNoVRTFile, HasMultiCellOption, HasMultiTankUploads, HasControllerVRTSelect, NoInterTankCrossOver,
+HasVariableCycleSpeed, DriverName, SetupReport, InferCulture, SetupMessages,
+ECVRTMultiClient, ECVRTMultiClientProject, ECVRTMultiFarm, ECWSCoverage, ECWSCoverageMP,
+ECWSCoverageMultiClient, ECWSCoverageMultiClientProject, ECWSCoverageMultiFarm,
+Connect, Disconnect, Initialize, GetVariables, GetVariable, GetVariableRef, GetVariableRefs, GetCardInfo
 }
 
 }

@@ -123,10 +123,10 @@ namespace Fenleza.SmartMachines {
           else {
             // If Zone is Map Image and No Suppot to It
             if (!IsAble(ExportCaps.UseImageForVRT) && aPrescription.Zones is MapImage)
-              aResult.AddErr(String.Format(Properties.Resources.MSG_PSC_UNSUPPORTED_IMAGE, aIndex + 1));
+              aResult.AddErr(String.Format(Properties.Resources.MSG_PSC_UNSUPPORTED_IMAGE, aIndex + 1, DeviceName));
             // If Zone is Map Vector and No Suppot to It
             if (!IsAble(ExportCaps.UsePolygonsForVRT) && aPrescription.Zones is PolygonLayer)
-              aResult.AddErr(String.Format(Properties.Resources.MSG_PSC_UNSUPPORTED_POLYGONS, aIndex + 1));
+              aResult.AddErr(String.Format(Properties.Resources.MSG_PSC_UNSUPPORTED_POLYGONS, aIndex + 1, DeviceName));
           }
           // Consumable Not Assigned
           if (aPrescription.Consumable == null)

@@ -157,6 +157,7 @@ namespace Fenleza.Common
             // Application variables.
             _AppFolder = Path.GetDirectoryName(Application.ExecutablePath);
             _InstallFolder = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"\Fenleza\PDP";
+            if (Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles).Length == 0) _InstallFolder = _AppFolder; // no Program Files (Mono on Linux): the program's own folder
         }
 
         /// <summary>

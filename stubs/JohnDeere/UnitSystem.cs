@@ -103,20 +103,26 @@ namespace JohnDeere.RepresentationSystem
 
 	public class DefinedRepresentation : Representation
 	{
-		public readonly Hashtable EnumerationMembers = new Hashtable();
+		public readonly EnumerationMemberCollection EnumerationMembers = new EnumerationMemberCollection();
+	}
+
+	public class EnumerationMemberCollection
+	{
+		readonly Hashtable _Members = new Hashtable();
+
+		public EnumerationMember this[string ADomainID] { get { return _Members[ADomainID] as EnumerationMember; } }
 	}
 
 	public class DefinedTypeValue
 	{
 		public DefinedRepresentation Representation;
-		public object EnumerationMember;
+		public EnumerationMember EnumerationMember;
 
 		public DefinedTypeValue(DefinedRepresentation ARepresentation) { Representation = ARepresentation; }
 
 		public override string ToString()
 		{
-			EnumerationMember m = EnumerationMember as EnumerationMember;
-			return m == null ? "" : m.DomainID;
+			return EnumerationMember == null ? "" : EnumerationMember.DomainID;
 		}
 	}
 

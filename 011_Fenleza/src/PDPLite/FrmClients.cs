@@ -45,7 +45,7 @@ namespace PDPLite
 			int i = lbxClients.SelectedIndex;
 			if (lbxClients.Items.Count > 0)
 				lbxClients.Items.Clear();
-			DataTable Clients = PDPLite.Data.DBClients.Load();
+			DataTable Clients = global::PDPLite.Data.DBClients.Load();
 			if (Clients.Rows.Count == 0)
 				return;
 			_ClientID = Fenleza.Data.DBMan.ClientID;
@@ -65,7 +65,7 @@ namespace PDPLite
 		{
 			// Baseline for the wait loop below.
 			int ClientsCount = Fenleza.Data.DBMan.Count("ClientBudget", "");
-			FrmNewClient f = new FrmNewClient(PDPLite.Data.DBClients.GetConnection(), -1);
+			FrmNewClient f = new FrmNewClient(global::PDPLite.Data.DBClients.GetConnection(), -1);
 			if (f.ShowDialog() == DialogResult.OK)
 			{
 				_IsClientsListChanged = true;
@@ -84,14 +84,15 @@ namespace PDPLite
 			// Assumes an item is selected.
 			int ClientID = ((ClientRef)lbxClients.SelectedItem).ClientID;
 			String OldTradingName = ((ClientRef)lbxClients.SelectedItem).TradingName.Trim();
-			FrmNewClient f = new FrmNewClient(PDPLite.Data.DBClients.GetConnection(), ClientID);
+			FrmNewClient f = new FrmNewClient(global::PDPLite.Data.DBClients.GetConnection(), ClientID);
 			if (f.ShowDialog() == DialogResult.OK)
 			{
 				_IsClientsListChanged = true;
 				SetWait();
 				// Only a rename is waited on, until no row keeps the old name; quotes are doubled
-				// for the SQL literal, so Bob's becomes Bob''s.
-				if (f.OldTradingName != f.NewTradingName)
+				// for the SQL literal, so Bob's becomes Bob''s. A change of letter case alone is
+				// not waited on: the stored name is title-cased and may keep the old spelling.
+				if (!String.Equals(f.OldTradingName, f.NewTradingName, StringComparison.OrdinalIgnoreCase))
 					while (Fenleza.Data.DBMan.Count("ClientBudget", "WHERE TradingName='" + OldTradingName.Replace("'", "''") + "'") > 0)
 						Application.DoEvents();
 				RefreshList();
@@ -102,7 +103,7 @@ namespace PDPLite
 		private void btDelete_Click(object sender, EventArgs e)
 		{
 			ClientRef CRef = (ClientRef)lbxClients.SelectedItem;
-			if (MessageBox.Show(String.Format(PDPLite.Properties.Resources.MSG_DELETE_CLIENT, CRef.TradingName), PDPLite.Properties.Resources.STR_CLIENTS_DELETE_CLIENT, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
+			if (MessageBox.Show(String.Format(global::PDPLite.Properties.Resources.MSG_DELETE_CLIENT, CRef.TradingName), global::PDPLite.Properties.Resources.STR_CLIENTS_DELETE_CLIENT, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
 			{
 				// Farms are removed one at a time by their GUID column so the progress dialog can
 				// show i+1 of the total.
@@ -132,7 +133,7 @@ namespace PDPLite
 				// the warning back.
 				while (Fenleza.Data.DBMan.Count("ClientBudget", "") == 0)
 				{
-					MessageBox.Show(PDPLite.Properties.Resources.STR_CLIENTS_LAST_CLIENT_DELETED, PDPLite.Properties.Resources.STR_CLIENTS_NO_CLIENTS_FOUND, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show(global::PDPLite.Properties.Resources.STR_CLIENTS_LAST_CLIENT_DELETED, global::PDPLite.Properties.Resources.STR_CLIENTS_NO_CLIENTS_FOUND, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					btAdd_Click(null, null);
 				}
 			}
@@ -145,6 +146,7 @@ namespace PDPLite
 			if (CRef.ClientID != _ClientID)
 			{
 				Fenleza.Data.DBMan.Connect(CRef.ClientID);
+				_ClientID = CRef.ClientID;
 				_IsClientChanged = true;
 			}
 			DialogResult = DialogResult.OK;

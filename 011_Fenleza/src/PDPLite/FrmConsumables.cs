@@ -14,14 +14,14 @@ using MelviDex;
 using Fenleza.SmartMachines;
 using Fenleza.Data;
 using PDPLite.Data;
+using PDPLite.Configuration;
 
 namespace PDPLite
 {
 	public class FrmConsumables : Form
 	{
 		/// <summary>
-		/// Handed to the edit dialog; RefreshList loads into a local of the same name, so this
-		/// field keeps the instance made in the constructor.
+		/// Handed to the edit dialog: the consumables RefreshList loaded last.
 		/// </summary>
 		private GenericData GD;
 		private IVRTEditor ActiveVRTEditor;
@@ -93,7 +93,7 @@ namespace PDPLite
 			int ConsumableActiveCount = Fenleza.Data.DBMan.Count("VRTApplicant","WHERE ConID=" + Consumable.ID);
 			if (ConsumableActiveCount > 0)
 			{
-				MessageBox.Show(String.Format(PDPLite.Properties.Resources.MSG_CONSUMABLE_USED_NODELETE, Consumable.Name, ConsumableActiveCount), PDPLite.Properties.Resources.STR_CONSUMABLE_USED, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(String.Format(global::PDPLite.Properties.Resources.MSG_CONSUMABLE_USED_NODELETE, Consumable.Name, ConsumableActiveCount), global::PDPLite.Properties.Resources.STR_CONSUMABLE_USED, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
 			DBConsumables.Delete(Consumable);
@@ -102,7 +102,7 @@ namespace PDPLite
 
 		private void RefreshList()
 		{
-			GenericData GD = DBConsumables.Load();
+			GD = DBConsumables.Load();
 			ISetupTable ConList = GD["Consumable"];
 			// Holds only when a tab named tabPageFert is selected, which then lists only fertilizer
 			// consumables; with just tabPageChem every consumable is listed.

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 
 using MelviDex;
 using PDPLite.Data;
+using PDPLite.Configuration;
 
 namespace PDPLite
 {
@@ -115,7 +116,7 @@ namespace PDPLite
 			// Only crops ask for confirmation; a variety is deleted at once.
 			if (N is SMCrop)
 			{
-				if (MessageBox.Show(String.Format(PDPLite.Properties.Resources.MSG_DELETE_CROP, N.Name), PDPLite.Properties.Resources.STR_DELETE_CROP, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
+				if (MessageBox.Show(String.Format(global::PDPLite.Properties.Resources.MSG_DELETE_CROP, N.Name), global::PDPLite.Properties.Resources.STR_DELETE_CROP, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
 				{
 					DBCrops.DeleteCrop(N.UID);
 					RefreshTree();

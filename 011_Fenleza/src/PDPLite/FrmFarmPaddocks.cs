@@ -20,6 +20,7 @@ using MelviDex;
 
 using Fenleza.PDP;
 using Fenleza.Data;
+using PDPLite.Configuration;
 
 
 namespace PDPLite

@@ -15,13 +15,10 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Fenleza.Common;
-using Fenleza.Controls;
 using Fenleza.Data;
-using Fenleza.Devices;
 using MelviDex;
 using Fenleza.Map;
 using Fenleza.MapJet;
-using Fenleza.Misc;
 using Fenleza.PDP;
 using Fenleza.SmartMachines;
 
@@ -286,6 +283,7 @@ namespace PDPLite {
       }
       if (fc.IsClientChanged) {
         Fenleza.Data.DBMan.Connect(fc.ClientID);
+        foreach (Data.ClientRef c in cbClient.Items) if (c.ClientID == fc.ClientID) cbClient.SelectedItem = c;
         SelectClient();
       }
     }
@@ -358,7 +356,7 @@ namespace PDPLite {
        " LEFT JOIN LayerGroups ON Layers.LayerGroupID=LayerGroups.LayerGroupID)" +
        " INNER JOIN Objects ON Objects.LayerID=Layers.LayerID" +
        " WHERE ";
-      sql += "LayerGroups.Description<>'System' AND LayerGroups.Description<>'Layout' AND Objects.ObjectType=" + ((Byte)(Fenleza.PAM.PAMObjectType_enum.Polygon)).ToString();
+      sql += "LayerGroups.Description<>'System' AND LayerGroups.Description<>'Layout' AND Objects.ObjectType=" + ((Byte)(Fenleza.Data.DBMapObjectType.otPolygon)).ToString();
       System.Data.DataTable dtMaps = DBMan.MapSelect(sql);
       if (dtMaps.Rows.Count == 0) {
         MessageBox.Show(Properties.Resources.MSG_NO_VRT_MAPS_FOUND, Properties.Resources.STR_NO_MAPS_FOUND, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -380,8 +378,8 @@ namespace PDPLite {
         IVRTEditor vrtEditor = Fenleza.PDP.PDPGlobals.SmartMachines.GetVRTEditor(vrtLayer.VRT.DeviceCode);
         if (vrtEditor != null) {
           vrtEditor.Connect(vrtLayer);
+          this.ctlVRT.SelectExporter(vrtEditor.Exporter);
         }
-        this.ctlVRT.SelectExporter(vrtEditor.Exporter);
         SetRightMode(RightPanelModeEnum.rpVRT);
         layerMan.RefreshTree();
         mvMain.Invalidate();

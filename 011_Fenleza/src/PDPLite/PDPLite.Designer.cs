@@ -28,6 +28,8 @@ namespace PDPLite {
       this.miConsumables = new System.Windows.Forms.ToolStripMenuItem();
       this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
       this.productActivationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+      this.miZoomToMap = new System.Windows.Forms.ToolStripMenuItem();
+      this.miAbout = new System.Windows.Forms.ToolStripMenuItem();
       this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
       this.ssMain = new System.Windows.Forms.StatusStrip();
       this.tslInfo = new System.Windows.Forms.ToolStripStatusLabel();
@@ -101,7 +103,9 @@ namespace PDPLite {
       //
       this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.vRTProjectsToolStripMenuItem,
-        this.configurationToolStripMenuItem});
+        this.configurationToolStripMenuItem,
+        this.miZoomToMap,
+        this.miAbout});
       resources.ApplyResources(this.menuStrip1, "menuStrip1");
       this.menuStrip1.Name = "menuStrip1";
       //
@@ -179,6 +183,18 @@ namespace PDPLite {
       this.productActivationToolStripMenuItem.Name = "productActivationToolStripMenuItem";
       resources.ApplyResources(this.productActivationToolStripMenuItem, "productActivationToolStripMenuItem");
       this.productActivationToolStripMenuItem.Click += new System.EventHandler(this.productActivationToolStripMenuItem_Click);
+      //
+      // miZoomToMap
+      //
+      this.miZoomToMap.Name = "miZoomToMap";
+      resources.ApplyResources(this.miZoomToMap, "miZoomToMap");
+      this.miZoomToMap.Click += new System.EventHandler(this.miZoomToMapClick);
+      //
+      // miAbout
+      //
+      this.miAbout.Name = "miAbout";
+      resources.ApplyResources(this.miAbout, "miAbout");
+      this.miAbout.Click += new System.EventHandler(this.miAbout_Click);
       //
       // ssMain
       //
@@ -386,5 +402,7 @@ namespace PDPLite {
     private System.Windows.Forms.ToolStripMenuItem miDebug;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
     private System.Windows.Forms.ToolStripMenuItem productActivationToolStripMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem miZoomToMap;
+    private System.Windows.Forms.ToolStripMenuItem miAbout;
   }
 }

@@ -38,8 +38,8 @@ namespace PDPLite {
         ctlVRT.Anchor = AnchorStyles.Top | AnchorStyles.Left;
         ctlVRT.Location = new System.Drawing.Point(3, 9);
         ctlVRT.Name = "ctlVRT";
-        ctlVRT.ZoomAndRefresh += new Fenleza.PDP.ZoomAndRefreshFunc(this.OnVRTRefresh);
-        ctlVRT.SaveVRTPRoject += new Fenleza.PDP.ZoomAndRefreshFunc(this.OnSaveVRTProject);
+        ctlVRT.ZoomAndRefresh += new Fenleza.SmartMachines.UpdateViewFunc(this.OnVRTRefresh);
+        ctlVRT.SaveVRTPRoject += new Fenleza.SmartMachines.UpdateViewFunc(this.OnSaveVRTProject);
         spcPDP.Panel2.Controls.Add(ctlVRT);
         SetRightMode(RightPanelModeEnum.rpHidden);
         Fenleza.PDP.PDPGlobals.DataModel = Fenleza.Data.DBGeneric.Load();

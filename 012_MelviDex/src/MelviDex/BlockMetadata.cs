@@ -53,9 +53,17 @@ namespace MelviDex
 			Blocks.Add(b);
 		}
 
+		/// <summary>The stream name: client, farm and paddock, those the card names, and the season.</summary>
 		public string Name
 		{
-			get { return ClientName + ", " + FarmName + ", " + PdkName + ", " + Season; }
+			get
+			{
+				string name = "";
+				foreach (string part in new string[] { ClientName, FarmName, PdkName })
+					if (!string.IsNullOrEmpty(part))
+						name += part + ", ";
+				return name + Season;
+			}
 		}
 
 		/// <summary>Takes the block when it is of this paddock and season.</summary>

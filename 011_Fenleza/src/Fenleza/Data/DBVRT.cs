@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using Fenleza.Common;
@@ -138,7 +139,12 @@ namespace Fenleza.Data {
       }
 
     public static void DeleteOrphanPrescriptionLayers(Guid AVRTGuid) {
-      
+      // Only the layers of this project that no other project uses: they are read, then the
+      // project is deleted so that its layers show as orphans below.
+      ArrayList ownLayers = new ArrayList();
+      foreach (DataRow r in DBMan.MapSelect("SELECT VRTProjects.GUID, VRTApplicant.LayerID FROM VRTProjects INNER JOIN VRTApplicant ON VRTProjects.ProjectID=VRTApplicant.ProjectID").Rows)
+        if (r["LayerID"] != DBNull.Value && new Guid((string)r["GUID"]) == AVRTGuid) ownLayers.Add((int)new DBInt(r["LayerID"]));
+      Delete(AVRTGuid);
       string ObjSqlStr;
       ObjSqlStr = "SELECT Layers.LayerID FROM Layers LEFT JOIN VRTApplicant ON ";
       ObjSqlStr += "Layers.LayerID=VRTApplicant.LayerID WHERE VRTApplicant.LayerID IS NULL";
@@ -146,7 +152,7 @@ namespace Fenleza.Data {
       int LayerID;
       foreach (DataRow currRow in ObjTable.Rows) {
         LayerID = (int)new DBInt(currRow["LayerID"]);
-        if (LayerID > 0) {
+        if (LayerID > 0 && ownLayers.Contains(LayerID)) {
           string fmt="DELETE FROM {0} WHERE {0}.ObjectID IN (SELECT {0}.ObjectID FROM ";
           fmt += "{0} LEFT JOIN Objects ON {0}.ObjectID=Objects.ObjectID WHERE ";
           fmt += "Objects.LayerID={1})";
@@ -247,11 +253,15 @@ namespace Fenleza.Data {
                        "WHERE [ServerGUID]=" + guidStr);
           if (LayerRow == null) {
             ElraLor Map = (vrtPresc.Zones as PolygonLayer).Map as ElraLor;
-            DBGroupTag Tag = Map.Tag as DBGroupTag;
+            DBGroupTag Tag = Map == null ? null : Map.Tag as DBGroupTag;
+            // A layer on no stored map (an imported shapefile) goes into the VRT projects' group.
+            if (Tag == null) DBLayer.Save(vrtPresc.Zones as PolygonLayer, PDPLite.Properties.Resources.STR_VRT_PROJECTS);
+            else {
             string AName = DBMan.GetUniqueName("Layers", "Description",
               vrtPresc.Zones.Name, "WHERE LayerGroupID=" + Tag.LayerGroupID);
             vrtPresc.Zones.Name = AName;
             DBLayer.Save(vrtPresc.Zones as PolygonLayer);
+            }
             LayerRow = DBMan.SelectFirst("Layers",
                          "WHERE [ServerGUID]=" + guidStr);
           }

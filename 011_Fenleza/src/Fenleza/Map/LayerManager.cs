@@ -16,12 +16,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Fenleza.Data;
-using Fenleza.Data.Types;
-using Fenleza.Map.Data.Reflectance;
 using Fenleza.PDP;
 using Fenleza.VRT;
-using Fenleza.Map.Data;
-using Fenleza.Real;
 using Fmt.ESRI;
 using Xceed.SmartUI.Controls.TreeView;
 
@@ -297,12 +293,10 @@ namespace Fenleza.Map
         if (LayerClicked != null)
           LayerClicked.Invoke((svTreeView.SelectedItem as Node).Tag as IMapLayer);
       }
-      // A project leaf passes its VRTRef to listeners through VRTProjectDoubleClicked.
+      // A project leaf is opened once, by the left click in svTreeView_MouseClick.
       if ((o != null) && (o is VRTRef))
       {
-        LoadSelectedObject();
         ViewMode = LMModeType.lmVRTProjects;
-        VRTProjectDoubleClicked.Invoke(o as VRTRef);
         
       }
     }
@@ -720,8 +714,8 @@ namespace Fenleza.Map
     {
       Node oNode = (svTreeView.SelectedItem as Node);
       VRTRef oRef = oNode.Tag as VRTRef;
-      DBVRT.Delete(oRef.UID);
       DBVRT.DeleteOrphanPrescriptionLayers(oRef.UID);
+      DBVRT.Delete(oRef.UID);
       SetViewMode(LMModeType.lmVRTProjects);
     }
 

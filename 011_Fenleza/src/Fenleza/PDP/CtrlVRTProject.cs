@@ -29,11 +29,11 @@ namespace Fenleza.PDP
         /// Raised with a chosen prescription layer and whenever the hosted editor asks for a view
         /// update.
         /// </summary>
-        public event ZoomAndRefreshFunc ZoomAndRefresh;
+        public event UpdateViewFunc ZoomAndRefresh;
         /// <summary>
         /// Raised with the editor's layer after each save that was not cancelled.
         /// </summary>
-        public event ZoomAndRefreshFunc SaveVRTPRoject;
+        public event UpdateViewFunc SaveVRTPRoject;
         private ISMExporter _Exporter;
         public ISMExporter Exporter { get { return _Exporter; } }
 
@@ -89,14 +89,14 @@ namespace Fenleza.PDP
         private IMapVisibleLayer OnLoadPrescription()
         {
             FrmLayerSelector LayerSelector = new FrmLayerSelector();
-            // Exporters with both Export and Texture accept polygons or images, Texture-only ones
+            // Exporters with both UsePolygonsForVRT and UseImageForVRT accept polygons or images, image-only ones
             // accept images, and all others accept polygon layers.
-            if (_Exporter.IsAble(ExportCaps.Export) && _Exporter.IsAble(ExportCaps.Texture))
+            if (_Exporter.IsAble(ExportCaps.UsePolygonsForVRT) && _Exporter.IsAble(ExportCaps.UseImageForVRT))
             {
                 LayerSelector.Text = Resources.MSG_SELECT_VRT_ANYTHING;
                 LayerSelector.SelectMode = LayerSelectMode.PolygonAndImage;
             }
-            else if (_Exporter.IsAble(ExportCaps.Texture))
+            else if (_Exporter.IsAble(ExportCaps.UseImageForVRT))
             {
                 LayerSelector.Text = Resources.MSG_SELECT_VRT_IMAGE;
                 LayerSelector.SelectMode = LayerSelectMode.Image;

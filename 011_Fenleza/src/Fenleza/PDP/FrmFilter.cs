@@ -112,15 +112,15 @@ namespace Fenleza.PDP
                 }
                 else {
                     if( DBMan.MasterVersion == PAMVersion.NH ) {
-                            sql = "SELECT DataGroups.Group AS [Farm], DataAreas.Area AS [Pdk], DataAreas.GroupID AS [FarmID], DataAreas.AreaID AS [PdkID]"+
+                            sql = "SELECT DataGroups.[Group] AS [Farm], DataAreas.Area AS [Pdk], DataAreas.GroupID AS [FarmID], DataAreas.AreaID AS [PdkID]"+
                           " FROM DataAreas LEFT JOIN DataGroups ON DataAreas.GroupID=DataGroups.GroupID"+
                           " WHERE DataGroups.ClientID="+DBMan.ClientID+
-                          " ORDER BY DataGroups.Group, DataAreas.Area";
+                          " ORDER BY DataGroups.[Group], DataAreas.Area";
                     }
                     else
-                        sql = "SELECT DataGroups.Group AS [Farm], DataAreas.Area AS [Pdk], DataAreas.GroupID AS [FarmID], DataAreas.AreaID AS [PdkID]"+
+                        sql = "SELECT DataGroups.[Group] AS [Farm], DataAreas.Area AS [Pdk], DataAreas.GroupID AS [FarmID], DataAreas.AreaID AS [PdkID]"+
                           " FROM DataAreas LEFT JOIN DataGroups ON DataAreas.GroupID=DataGroups.GroupID"+
-                          " ORDER BY DataGroups.Group, DataAreas.Area";
+                          " ORDER BY DataGroups.[Group], DataAreas.Area";
 
                     dtf = DBMan.MapSelect(sql);
                 }

@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using MapJet;
 using Fenleza;
 using Fenleza.Common;
 using Fenleza.Data;
 using MelviDex;
 using Fenleza.SmartMachines;
 using Fenleza.MapJet;
-using Fenleza.MapJet.Generic.Wms;
 namespace Fenleza.PDP
 {
     internal static class PDPGlobals
@@ -38,7 +36,7 @@ namespace Fenleza.PDP
 
         public static bool IsServiceMode = false;
 
-        public static SM3 SmartMachines = null;
+        public static Fenleza.SmartMachines.SM3 SmartMachines = null;
 
         public static int SelectedClientID = -1;
 

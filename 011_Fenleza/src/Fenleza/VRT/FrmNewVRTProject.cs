@@ -62,7 +62,7 @@ namespace Fenleza.VRT
 					mvPrescription.ZoomTo((AProject[0].Zones as ISpatial).MbrWGS);
 
 					tbxPrescription.Text = AProject[0].Zones.Name;
-					PrescriptionLayer = AProject[0].Zones;
+					PrescriptionLayer = (IMapVisibleLayer)AProject[0].Zones;
 				}
 			}
 
@@ -182,11 +182,11 @@ namespace Fenleza.VRT
 		{
 			FrmLayerSelector frm = new FrmLayerSelector();
 			ISMExporter exp = Exporter;
-			// With FlyInFile and RectAndPolygon both supported, polygons and images are allowed.
-			// With FlyInFile alone, only images are allowed. Otherwise only polygons are allowed.
-			if (exp.IsAble(ExportCaps.FlyInFile) && exp.IsAble(ExportCaps.RectAndPolygon))
+			// With UseImageForVRT and UsePolygonsForVRT both supported, polygons and images are allowed.
+			// With UseImageForVRT alone, only images are allowed. Otherwise only polygons are allowed.
+			if (exp.IsAble(ExportCaps.UseImageForVRT) && exp.IsAble(ExportCaps.UsePolygonsForVRT))
 				frm.SelectMode = LayerSelectMode.PolygonAndImage;
-			else if (exp.IsAble(ExportCaps.FlyInFile))
+			else if (exp.IsAble(ExportCaps.UseImageForVRT))
 				frm.SelectMode = LayerSelectMode.Image;
 			else
 				frm.SelectMode = LayerSelectMode.Polygon;

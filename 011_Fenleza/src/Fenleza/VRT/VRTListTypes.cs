@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Fenleza.VRT
 {
     // Class VRT reference
-    class VRTRef
+    public class VRTRef
     {
         public string StrSeason
         {

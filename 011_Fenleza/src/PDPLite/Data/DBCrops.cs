@@ -34,10 +34,10 @@ namespace PDPLite.Data
                 DBMan.SetLastID("CropID", crop_id);
             }
             // Create new query.
-            InsertQuery crop_q = new InsertQuery("Crops");
+            InsertQuery crop_q = new InsertQuery("CropNames");
             crop_q.Add("CropID", crop_id);
             crop_q.Add("ClientID", (int)0);
-            crop_q.Add("Crop", ACrop.Name);
+            crop_q.Add("CropName", ACrop.Name);
             crop_q.Add("GUID", ACrop.UID);
             DBMan.Exec(crop_q);
         }
@@ -65,10 +65,10 @@ namespace PDPLite.Data
                 DBMan.SetLastID("VarietyID", var_id);
             }
             // Create new SQL query.
-            InsertQuery var_q = new InsertQuery("Varieties");
+            InsertQuery var_q = new InsertQuery("CropVarieties");
             var_q.Add("VarietyID", var_id);
             // Get crop id by cropref.
-            int crop_id = DBMan.IDOf("Crops", "CropID", AVariety.CropRef);
+            int crop_id = DBMan.IDOf("CropNames", "CropID", AVariety.CropRef);
             var_q.Add("CropID", crop_id);
             var_q.Add("ClientID", (int)0);
             var_q.Add("Variety", AVariety.Name);
@@ -86,7 +86,7 @@ namespace PDPLite.Data
 			ArrayList loaded_crops = new ArrayList();
 
             // Select crops & varieties.
-            DataTable table = DBMan.Select("SELECT Crops.Crop AS Crop, Crops.[GUID] AS CropUID, Varieties.Variety AS Variety, Varieties.[GUID] AS VarUID FROM Crops LEFT JOIN Varieties ON Crops.CropID=Varieties.CropID ORDER BY Crops.Crop, Varieties.Variety");
+            DataTable table = DBMan.Select("SELECT CropNames.CropName AS Crop, CropNames.[GUID] AS CropUID, CropVarieties.Variety AS Variety, CropVarieties.[GUID] AS VarUID FROM CropNames LEFT JOIN CropVarieties ON CropNames.CropID=CropVarieties.CropID ORDER BY CropNames.CropName, CropVarieties.Variety");
             foreach (DataRow crop in table.Rows)
             {
                 // Save crop.
@@ -118,7 +118,7 @@ namespace PDPLite.Data
         /// <param name="AVarUID">Variety UID</param>
         public static void DeleteVariety(Guid AVarUID)
         {
-            DBMan.Delete("Varieties", "WHERE [GUID]=" + DBValueQuery.UIDToString(AVarUID));
+            DBMan.Delete("CropVarieties", "WHERE [GUID]=" + DBValueQuery.UIDToString(AVarUID));
         }
 
         /// <summary>
@@ -128,9 +128,9 @@ namespace PDPLite.Data
         public static void DeleteCrop(Guid ACropUID)
         {
             // Delete crop.
-            int id = DBMan.IDOf("Crops", "CropID", ACropUID);
-            DBMan.Delete("Varieties", "WHERE CropID=" + id.ToString());
-            DBMan.Delete("Crops", "WHERE CropID=" + id.ToString());
+            int id = DBMan.IDOf("CropNames", "CropID", ACropUID);
+            DBMan.Delete("CropVarieties", "WHERE CropID=" + id.ToString());
+            DBMan.Delete("CropNames", "WHERE CropID=" + id.ToString());
         }
 
         /// <summary>
@@ -140,8 +140,8 @@ namespace PDPLite.Data
         public static void Update(SMCrop ACrop)
         {
             // Create "update" query.
-            UpdateQuery upd = new UpdateQuery("Crops", "WHERE [GUID]=" + DBValueQuery.UIDToString(ACrop.UID));
-            upd.Add("Crop", ACrop.Name);
+            UpdateQuery upd = new UpdateQuery("CropNames", "WHERE [GUID]=" + DBValueQuery.UIDToString(ACrop.UID));
+            upd.Add("CropName", ACrop.Name);
             DBMan.Exec(upd);
         }
 
@@ -152,7 +152,7 @@ namespace PDPLite.Data
         public static void Update(SMVariety AVar)
         {
             // Create "update" query.
-            UpdateQuery upd = new UpdateQuery("Varieties", "WHERE [GUID]=" + DBValueQuery.UIDToString(AVar.UID));
+            UpdateQuery upd = new UpdateQuery("CropVarieties", "WHERE [GUID]=" + DBValueQuery.UIDToString(AVar.UID));
             upd.Add("Variety", AVar.Name);
             DBMan.Exec(upd);
         }

@@ -26,7 +26,8 @@ namespace PDPLite.VRT
         {
             switch (AFeature)
             {
-                case ExportCaps.SendVRT:
+                case ExportCaps.ExportVrtPrescriptions:
+                case ExportCaps.UsePolygonsForVRT:
                 case ExportCaps.GetVariables:
                 case ExportCaps.GetVariable:
                 case ExportCaps.GetVariableRef:
@@ -48,12 +49,12 @@ namespace PDPLite.VRT
 
         public override CmdResult Upload(GenericData ADataModel)
         {
-            return CmdResult.NoError;
+            return CmdResult.OK;
         }
 
         public override CmdResult Disconnect()
         {
-            return CmdResult.NoError;
+            return CmdResult.OK;
         }
     }
 }

@@ -93,7 +93,7 @@ namespace PDPLite.VRTImport
         public override VRTProject Import(GenericData AData)
         {
             ElraLor map = new ElraLor();
-            FormatResult res = FormatResult.FileOpenFailed;
+            FormatResult res = FormatResult.ReadError;
             FmtESRI fmt = new FmtESRI();
 
             try
@@ -115,19 +115,19 @@ namespace PDPLite.VRTImport
                     break;
 
                 // No data
-                case FormatResult.NothingToImport:
+                case FormatResult.NothingToDo:
                     _ImportResult = VRTImportResult.NothingToImport;
                     _ErrorMessage = "ESRI Shape File not contains shapes that could be imported as VRT project";
                     break;
 
                 // Format error
-                case FormatResult.UnknownFormat:
+                case FormatResult.DataCorrupted:
                     _ImportResult = VRTImportResult.InvalidDataFormat;
                     _ErrorMessage = "File corrupted";
                     break;
 
                 // The reader uses some unsupported feature
-                case FormatResult.UnsupportedFeature:
+                case FormatResult.Unsupported:
                     _ImportResult = VRTImportResult.InvalidDataFormat;
                     _ErrorMessage = fmt.ErrorMessage + ". Please, use ESRI Shape Polygon files for VRT Import.";
                     break;

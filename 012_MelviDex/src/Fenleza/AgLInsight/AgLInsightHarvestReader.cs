@@ -105,5 +105,15 @@ namespace Fenleza.AgLInsight
 			MergeMetadata();
 			return 0;
 		}
+
+		/// <summary>
+		/// The samples of an ILF sample group are read through members of the licensed reader that
+		/// the interop in the repository does not declare, so a stream loads no records: 1, no data.
+		/// </summary>
+		public override int Load(FPGeneric FPG, string AStreamName)
+		{
+			Log.Msg("BrateRel Insight Harvest Reader cannot read the samples of stream " + AStreamName);
+			return 1;
+		}
 	}
 }

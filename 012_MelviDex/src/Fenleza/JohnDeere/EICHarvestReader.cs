@@ -36,7 +36,7 @@ namespace Fenleza.JohnDeere
 			this.eicEngine = Engine.Instance;
 			eicEngine.Initialize();
 			this.ProviderProps = eicEngine.GetProviderProperties(Name);
-			if (ProviderProps == null) return 1;
+			if (ProviderProps == null) { SwitchDirBack(); return 1; }
 			ProviderProps.Set("CardPath", ACardPath);
 			eicEngine.SetProviderProperties(Name, ProviderProps);
 			TgStreams = new TargetStreams();

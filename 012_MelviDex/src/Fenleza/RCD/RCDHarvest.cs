@@ -9,7 +9,6 @@ using JohnDeere.EquipmentInterface.SpatialLibrary;
 using JohnDeere.GISGeneral.Interfaces;
 using JohnDeere.RepresentationSystem;
 using JohnDeere.UnitSystem;
-using JohnDeere.Utilities;
 using MelviDex;
 using Fenleza.JohnDeere;
 using JohnDeere.Exceptions;

@@ -10,7 +10,6 @@ using Fenleza;
 using Fenleza.Common;
 using MelviDex;
 
-using JohnDeere.Utilities;
 using JohnDeere.UnitSystem;
 using JohnDeere.RepresentationSystem;
 using JohnDeere.EquipmentInterface;
@@ -20,6 +19,7 @@ using JohnDeere.EquipmentInterface.RCD.ExportData;
 using JohnDeere.EquipmentInterface.RCD.ImportData;
 using JohnDeere.EquipmentInterface.SpatialCatalog;
 using SpatialII = JohnDeere.SpatialII;
+using MBR = JohnDeere.EquipmentInterface.SpatialCatalog.MBR;
 
 namespace Fenleza.RCD
 {

@@ -185,7 +185,7 @@ namespace Fenleza.SM2
 				case MachineCaps.CanHarvest:
 				case MachineCaps.GetSourceDir:
 				case MachineCaps.DoesActivityLog:
-				case MachineCaps.CanImport:
+				case MachineCaps.ImportLog:
 					return true;
 				default:
 					return false;

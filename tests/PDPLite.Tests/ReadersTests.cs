@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Linq;
+using Fenleza.SM2;
+using Fenleza.SmartMachines;
+using Fenleza.Map;
+using MelviDex;
+using Xunit;
+
+namespace PDPLite.Tests
+{
+    public class ReadersTests
+    {
+        // The bridge names its reader the way a plug-in does (016 names "GreenStar FieldDoc").
+        class AftImporter : SM2Importer
+        {
+            public override string DeviceName { get { return "Caterpillar card"; } }
+            public override string DeviceDescription { get { return "Caterpillar / Claas yield card"; } }
+            public override string FileFilter { get { return "*.aft|*.aft"; } }
+            public override GenericData Connect(string ASource) { return Connect(ASource, "Caterpillar / Claas Yield", DeviceName); }
+        }
+
+        static string NewCard()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "card_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        // An .aft file of format revision 2: a header line, then one line per sample with latitude,
+        // longitude, wet yield, time of day (HHMMSS), five other values, date and moisture in percent.
+        static void WriteAft(string AFile, int ACount)
+        {
+            using (StreamWriter w = new StreamWriter(AFile))
+            {
+                w.WriteLine("AFT,Version 1.2,1,1,Hillside,Creek,Wheat,Bob,Lexion");
+                for (int i = 0; i < ACount; i++)
+                {
+                    double lat = 35.5 + i * 0.0001, lon = 149.25 + (i % 2) * 0.0001;
+                    w.WriteLine("S" + lat.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture)
+                        + ",E" + lon.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture)
+                        + ",4.5,0800" + (i % 60).ToString("00") + ",0,0,0,0,0,2009-11-20,14.5");
+                }
+            }
+        }
+
+        [Fact]
+        public void AftCardIsReadThroughTheBridgeIntoALogWithItsRecordsAndMoisture()
+        {
+            string card = NewCard();
+            WriteAft(Path.Combine(card, "creek.aft"), 20);
+            AftImporter imp = new AftImporter();
+
+            GenericData gd = imp.Connect(card);
+            SMLog log = gd["Processing Log"].Single() as SMLog;
+            Assert.Equal("Hillside, Creek, 2009", log.Name);
+            Assert.Equal("Creek", log.Paddock.Name);
+
+            Assert.Equal(0, imp.Load(gd, log.Name));
+            imp.Disconnect();
+
+            Assert.Equal(20, log.Count);
+            HarvestRecord first = new HarvestRecord(log.Records.Rows[0]);
+            Assert.Equal(-35.5, first.Latitude, 6);
+            Assert.Equal(149.25, first.Longitude, 6);
+            Assert.Equal(new DateTime(2009, 11, 20, 8, 0, 0), first.Time);
+            for (int i = 0; i < log.Count; i++)
+                Assert.Equal(14.5, new HarvestRecord(log.Records.Rows[i]).Moisture, 9);
+        }
+
+        [Fact]
+        public void GreenStarPlugInReportsNoCardOnAnEmptyCard()
+        {
+            string dir = Environment.CurrentDirectory;
+            SmartMachine gs = new SM3.GreenStar.SMGreenStar();
+
+            GenericData gd = gs.Importer.Connect(NewCard());
+
+            Assert.Equal(0, gd["Processing Log"].Count);
+            Assert.Equal(dir, Environment.CurrentDirectory);
+        }
+
+        [Fact]
+        public void CalcDelayFindsTheDelayBuiltIntoALog()
+        {
+            GenericData gd = new GenericData();
+            SMPaddock pdk = new SMPaddock(new SMFarm(gd, Guid.NewGuid()) { Name = "North" }) { Name = "Creek" };
+            SMLog log = new SMLog(pdk, StdOperType.Harvesting);
+            Random rnd = new Random(7);
+            const int delay = 3, n = 150;
+            double[] dist = new double[n];
+            for (int i = 0; i < n; i++) dist[i] = 2 + 8 * rnd.NextDouble();
+            // The mass a sample logs was cut three samples before: mass[i + 3] = 1.5 kg per metre of dist[i].
+            for (int i = 0; i < n; i++)
+            {
+                HarvestRecord h = log.NewHarvestRecord();
+                h.Coords = new Pt3(149.25, -35.5, 0);
+                h.Time = new DateTime(2009, 11, 20).AddSeconds(i);
+                h.WetMass = i < delay ? 1 : 1.5 * dist[i - delay];
+                h.DryMass = h.WetMass;
+                h.Moisture = 0; h.Area = 0; h.WetYield = 0; h.DryYield = 0; h.HarvestRate = 0;
+                h.Distance = dist[i];
+                h.HeaderWidth = 9; h.LoadNo = 1;
+                h.Save();
+            }
+
+            Assert.Equal(delay, YieldMan.CalcDelay(log));
+            // Each sample now holds the mass of its own distance.
+            Assert.Equal(1.5 * dist[10], new HarvestRecord(log.Records.Rows[10]).WetMass, 9);
+            Assert.Equal(0, new HarvestRecord(log.Records.Rows[n - 1]).WetMass);
+        }
+
+        [Fact]
+        public void GridRejectsAPointOutsideItsCells()
+        {
+            Grid g = new Grid(new MBR(new Pt(0, 0), new Pt(10, 10)), 1);
+            Assert.True(g.Add(new Pt3(5.5, 5.5, 1)));
+            Assert.False(g.Add(new Pt3(50, 50, 1)));
+        }
+
+        [Fact]
+        public void ConsumableTypeFromAKnownGuidKeepsIt()
+        {
+            Guid fert = new Guid("FD2BFE9D-51C6-46F4-98EF-D2A02D7859EA");
+            FPConType t = new FPConType(fert);
+            Assert.Equal("Fertilizer", t.Name);
+            Assert.Equal(fert, t.Erid);
+        }
+    }
+}
