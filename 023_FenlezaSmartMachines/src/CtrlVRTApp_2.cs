@@ -290,7 +290,7 @@ namespace Fenleza.SmartMachines
                 double rate = PSC.GetRate(i);
                 string[] DisplayStr = {"","","",""};
 
-                MapMetaData MetaData = PSC.Zones.MetaData;
+                MapMetaData MetaData = (PSC.Zones as VisibleLayer)?.MetaData;
 
                 // A colour with no source range in the map metadata leaves column 0 blank, so only
                 // the cell colour shows.

@@ -90,7 +90,7 @@ namespace Fenleza.Map
 
 					if (i == 0){
                         string strLabel;
-                        if((_LableCS is ProjectedSystem) || LabelFormat== DegreesFormat.Degrees)
+                        if((_LableCS is ProjectedSystem) || LabelFormat== DegreesFormat.DecimalDegrees)
                         {
 						  strLabel = ptLabel.y.ToString();
                         }else
@@ -105,7 +105,7 @@ namespace Fenleza.Map
 					} else if(j == -1){
                         string strLabel;
 
-                        if ((_LableCS is ProjectedSystem) || LabelFormat == DegreesFormat.Degrees)
+                        if ((_LableCS is ProjectedSystem) || LabelFormat == DegreesFormat.DecimalDegrees)
                         {
                             strLabel = ptLabel.x.ToString();
                         }
