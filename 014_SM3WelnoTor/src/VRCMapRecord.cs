@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Drawing.Imaging;
 using Fenleza.Common;
 using MelviDex;

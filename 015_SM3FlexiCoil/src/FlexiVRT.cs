@@ -87,7 +87,7 @@ namespace SM3.FlexiCoil
 				ProductSetup S = Products[Idx];
 				
 				this.UploadStr(Buf,  0, 16, S.Name);
-				Buf[16] = S.MapIdx;
+				Buf[16] = (byte)S.MapIdx;
 				Buf[17] = (byte)S.MCMethod;
 				Buf[18] = (byte)S.OOFMethod;
 				

@@ -84,6 +84,8 @@ namespace PDPLite.Tests
         static void Start()
         {
             Assert.True(global::PDPLite.Data.DBStartCheck.Check());
+            // As the main window's SelectClient leaves it.
+            Fenleza.PDP.PDPGlobals.SelectedClientID = DBMan.ClientID;
             if (!UnitMan.IsLoaded)
                 UnitMan.Load(Path.Combine(Path.GetDirectoryName(typeof(ConfigurationTests).Assembly.Location), "UnitSystem.xml"));
         }

@@ -76,7 +76,7 @@ namespace PDPLite.Tests
 
             GenericData gd = gs.Importer.Connect(NewCard());
 
-            Assert.Equal(0, gd["Processing Log"].Count);
+            Assert.Equal(0, gd.CountOf("Processing Log"));
             Assert.Equal(dir, Environment.CurrentDirectory);
         }
 

@@ -26,8 +26,8 @@ namespace PDPLite.Tests
             Timer closer = new Timer();
             closer.Interval = 200;
             closer.Tick += delegate {
-                Form[] open = new Form[Application.OpenForms.Count];
-                Application.OpenForms.CopyTo(open, 0);
+                List<Form> open = new List<Form>();
+                foreach (Form f in Application.OpenForms) open.Add(f);
                 foreach (Form f in open) {
                     if (f is FrmProductActivation || f.GetType().Name.Contains("MessageBox")) {
                         shown.Add(f is FrmProductActivation ? "activation" : "message");
@@ -113,6 +113,32 @@ namespace PDPLite.Tests
             string trial = new DALNOTIX_License().Encode();
             Assert.False(WithStoredRecord("", shown, () => ProductActivation.Activate(trial)));
             Assert.Equal(new[] { "message" }, shown);
+        }
+
+        [Fact]
+        public void HandledFailure_ShowsMessageExceptionAndStackTrace()
+        {
+            Exception failure;
+            try { throw new InvalidOperationException("no such table: ClientBudget"); } catch (Exception ex) { failure = ex; }
+            string[] seen = null;
+            Timer closer = new Timer();
+            closer.Interval = 200;
+            closer.Tick += delegate {
+                foreach (Form f in Application.OpenForms) {
+                    FrmError e = f as FrmError;
+                    if (e == null) continue;
+                    seen = new[] { e.Message, e.Exception, e.StackTrace };
+                    e.Close();
+                    break;
+                }
+            };
+            closer.Start();
+            ErrHnd.Handle("DBMan failed to connect DB", failure);
+            closer.Stop();
+            closer.Dispose();
+            Assert.Equal("DBMan failed to connect DB", seen[0]);
+            Assert.Equal("no such table: ClientBudget", seen[1]);
+            Assert.Contains("HandledFailure_ShowsMessageExceptionAndStackTrace", seen[2]);
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace PDPLite {
 
     public FrmAbout() {
       InitializeComponent();
-      lbVersion.Text = "Version " + Application.ProductVersion;
+      lbVersion.Text = "Version " + typeof(FrmAbout).Assembly.GetName().Version;
       lbCopyright.Text = string.Format(Resources.MSG_APPLICATION_COPYRIGHT, DateTime.Now.Year);
     }
 
