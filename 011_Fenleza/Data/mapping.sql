@@ -2,6 +2,7 @@
 -- Every table and column the program reads or writes. Types keep the code's casts: INT reads as Int32
 -- (Jet Long), DOUBLE as Double, VARCHAR/TEXT as String, DATETIME as DateTime, YESNO as Boolean.
 -- Column order matters where the code reads by index: the ID column first, Points3d X and Y at 2 and 3.
+PRAGMA page_size = 1024;
 CREATE TABLE ClientBudget (ClientID INT, TradingName VARCHAR(60), ServerGUID VARCHAR(40),
   ContactFirstName VARCHAR(50), ContactLastName VARCHAR(50), Phone VARCHAR(30));
 CREATE TABLE Formulae (ClientID INT, SundID INT, PrimaryId INT, SystemFlags TEXT);

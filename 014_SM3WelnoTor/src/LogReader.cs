@@ -52,7 +52,9 @@ namespace SM3.WelnoTor
 				switch(lrt)
 				{
 					case LogRecordType.Map:
-						new LRVRCMap(fs);
+					case LogRecordType.CL3000Soft:
+					case LogRecordType.PodSoft:
+						result = new LRVRCMap(fs);
 						break;
 				}
 			}
@@ -82,7 +84,9 @@ namespace SM3.WelnoTor
 						result = new LRTripGrain(fs);
 						break;
 					default:
-						fs.Seek(lrs, SeekOrigin.Current);
+						fs.Seek(lrs - 1, SeekOrigin.Current);
+						result = new LogRecord();
+						result.RecordType = lrt;
 						break;
 				}
 			}

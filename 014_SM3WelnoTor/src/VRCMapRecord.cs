@@ -106,7 +106,7 @@ namespace SM3.WelnoTor
 				short rate = 0;
 				if (i < RateList.Count) 
 					rate = (short)RateList[i];
-				ByteInverter.Insert(rate, 26 + (i+1)*2, ref Hdr);
+				ByteInverter.Insert(rate, 26 + i*2, ref Hdr);
 			}
 
 			for (int i = 0; i < 4; i++) {

@@ -171,7 +171,7 @@ namespace SM3.WelnoTor
 				}
 				else
 					d = Convert.ToInt32(p[0]);
-				ds = d + "/" + m + "/" + y;
+				ds = y + "-" + m + "-" + d;
 				string strDateTime = ds + " " + ts;
 				return Convert.ToDateTime(strDateTime);
 			}

@@ -364,7 +364,7 @@ namespace SM3.FlexiCoil
 			int minute = (int)buf[5 + Offset];
 
 			double SS = (double)LoadInt16(buf, 6 + Offset) / 10.0;
-			DateTime DT = new DateTime(year, month, day, hour, minute, (int)Math.Floor(SS), (int)(10.0 * (SS - Math.Floor(SS))));
+			DateTime DT = new DateTime(year, month, day, hour, minute, (int)Math.Floor(SS), (int)(1000.0 * (SS - Math.Floor(SS))));
 			
 			return DT;
 		}

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace SM3.Trimble
 {
-    public class CtrlExtraImport : UserControl
+    internal class CtrlExtraImport : UserControl
     {
         private CheckBox cbMerge;
 

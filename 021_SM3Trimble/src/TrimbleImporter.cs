@@ -112,19 +112,19 @@ namespace SM3.Trimble
                 case "UTC_Date": dateindex = findex; break;
               }
             }
-            if (timeindex > 0)
-              date = Fields[timeindex + 1].ToString();
-            if (dateindex > 0)
-              time = Fields[dateindex + 1].ToString();
-            if (nameindex > 0)
+            if (timeindex >= 0)
+              time = Fields[timeindex + 1].ToString();
+            if (dateindex >= 0)
+              date = Fields[dateindex + 1].ToString();
+            if (nameindex >= 0)
               paddockname = (string) Fields[nameindex + 1];
 
             DateTime edited;
-            if (dateindex > 0 && DateTime.TryParse(time, out edited))
+            if (dateindex >= 0 && DateTime.TryParse(date, out edited))
             {
               year = edited.Year;
-              if (timeindex > 0)
-                TryParseTime(time, date, out edited);
+              if (timeindex >= 0)
+                TryParseTime(date, time, out edited);
             }
             SMLog Log = SMan.CreateLog(FPG, file, "Unknown Client", "Unknown Farm", paddockname, year, "Product Application");
             SMan.SaveLog(Log, file);
@@ -221,8 +221,8 @@ namespace SM3.Trimble
         while (reader.Read())
         {
           ArrayList fields = reader.CurrentData as ArrayList;
-          string date = ((DateTime) fields[dateindex + 1]).ToString();
-          string time = (string) fields[timeindex + 1];
+          string date = dateindex < 0 ? "" : fields[dateindex + 1].ToString();
+          string time = timeindex < 0 ? "" : fields[timeindex + 1].ToString();
           DateTime utctime;
 
           TryParseTime(date, time, out utctime);

@@ -320,8 +320,8 @@ namespace Fenleza.SmartMachines
                         Double R6 = (Double)R[6];
                         R[5] = R4 * (1 - R6 / 100);
                     }
-                    else
-                        R[4] = Dist * (double)R[5];
+                    else if (R[6] != DBNull.Value)
+                        R[4] = Dist * (double)R[6];
                 }
                 else
                     R[DistCol] = 0.0;

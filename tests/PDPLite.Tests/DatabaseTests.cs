@@ -29,7 +29,7 @@ static class Host {
       }
       return null;
     };
-    try { Assembly.LoadFrom(a[0]).GetType(a[1], true).GetMethod(a[2]).Invoke(null, null); return 0; }
+    try { Assembly.LoadFrom(a[0]).GetType(a[1], true).GetMethod(a[2], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null); return 0; }
     catch (TargetInvocationException e) { Console.Error.WriteLine(e.InnerException); return 1; }
   }
 }";
@@ -57,7 +57,7 @@ static class Host {
             return dir;
         }
 
-        /// <summary>Runs the public static method AType.AMethod in pdplite.exe of ADir; returns what it wrote.</summary>
+        /// <summary>Runs the static method AType.AMethod in pdplite.exe of ADir; returns what it wrote.</summary>
         public static string Run(string ADir, Type AType, string AMethod)
         {
             DumpErrors();
@@ -92,7 +92,7 @@ static class Host {
     public class DatabaseTests
     {
         // Runs in pdplite.exe: the start check, then what it left in the database.
-        public static void StartCheckBody()
+        internal static void StartCheckBody()
         {
             bool ok = global::PDPLite.Data.DBStartCheck.Check();
             Console.WriteLine(ok + " " + DBMan.MasterVersion + " " + DBMan.ClientID + " " + (DBMan.Client.Length > 0)
@@ -105,10 +105,11 @@ static class Host {
             string dir = PdpLiteProcess.NewFolder();
             Assert.Equal("True PDPLite 3 True 1 1", PdpLiteProcess.Run(dir, typeof(DatabaseTests), nameof(StartCheckBody)));
             Assert.Equal("True PDPLite 3 True 1 1", PdpLiteProcess.Run(dir, typeof(DatabaseTests), nameof(StartCheckBody)));
+            Directory.Delete(dir, true);
         }
 
         // Runs in pdplite.exe: two Config rows written by DBMan, then DBConfig's "[Domain]=?" statement.
-        public static void ParameterBody()
+        internal static void ParameterBody()
         {
             Assert.True(global::PDPLite.Data.DBStartCheck.Check());
             DBMan.SetConfigStr("Divide", "7");
@@ -121,12 +122,13 @@ static class Host {
         [Fact]
         public void JetStatementWithParameterFindsItsRow()
         {
-            Assert.Equal("True False True False",
-                PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(DatabaseTests), nameof(ParameterBody)));
+            string dir = PdpLiteProcess.NewFolder();
+            Assert.Equal("True False True False", PdpLiteProcess.Run(dir, typeof(DatabaseTests), nameof(ParameterBody)));
+            Directory.Delete(dir, true);
         }
 
         // Runs in pdplite.exe: a date written by InsertQuery in the code's own form reads back as written.
-        public static void DateBody()
+        internal static void DateBody()
         {
             Assert.True(global::PDPLite.Data.DBStartCheck.Check());
             var when = new DateTime(2026, 3, 14, 15, 9, 26);
@@ -140,7 +142,9 @@ static class Host {
         [Fact]
         public void DateReadsBackAsWritten()
         {
-            Assert.Equal("True", PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(DatabaseTests), nameof(DateBody)));
+            string dir = PdpLiteProcess.NewFolder();
+            Assert.Equal("True", PdpLiteProcess.Run(dir, typeof(DatabaseTests), nameof(DateBody)));
+            Directory.Delete(dir, true);
         }
     }
 }
