@@ -108,7 +108,7 @@ namespace ManagedBinaryProcessor
 #endregion BinaryReader class
 
 #region EvenByteDeltaReader class
-  public class EvenByteDeltaReader : BinaryReader
+  public partial class EvenByteDeltaReader : BinaryReader
   {
     public override void Close()
     {
@@ -207,7 +207,7 @@ namespace ManagedBinaryProcessor
 #endregion EvenByteDeltaReader class
 
 #region EvenByteDeltaWriter class
-  public class EvenByteDeltaWriter : BinaryWriter
+  public partial class EvenByteDeltaWriter : BinaryWriter
   {
     public override ManagedErrorCodes Close()
     {

@@ -104,6 +104,9 @@ namespace ManagedBinaryProcessor
     {
       return ManagedColumnTypes.MCT_CHARACTER;
     }
+    protected internal unsafe ChoiceDefinition(EBDChoiceDefinition* pEBDChoiceDefinition) : base((EBDDefinition*)pEBDChoiceDefinition)
+    {
+    }
 
 #region Private Functions
 
@@ -269,6 +272,9 @@ namespace ManagedBinaryProcessor
     public override ManagedColumnTypes GetColumnType()
     {
       return ManagedColumnTypes.MCT_NUMERIC;
+    }
+    protected internal unsafe DeltaDefinition(EBDDeltaDefinition* pEBDDeltaDefinition) : base((EBDDefinition*)pEBDDeltaDefinition)
+    {
     }
 
 #region Private Functions

@@ -420,7 +420,8 @@ namespace SM3.Rinex
 			}
 
 
-            Log.CreateColumns(Log.StdOperationType);
+            if (Log.Records.Columns.Count == 0)
+                Log.CreateColumns(Log.StdOperationType);
 			if(Log.StdOperationType == StdOperType.Application)
 				Log.AddColumn("Rate", typeof(double));
 

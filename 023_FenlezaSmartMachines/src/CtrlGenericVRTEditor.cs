@@ -238,6 +238,8 @@ namespace Fenleza.SmartMachines
             TabPages.RemoveAt(Idx);
 
             btRemoveBin.Enabled = VRTLayer.VRT.Count > 1;
+            // The map draws the active bin, which may have been the one removed.
+            if (VRTLayer.ActivePrescriptionIdx >= VRTLayer.VRT.Count) VRTLayer.ActivePrescriptionIdx = VRTLayer.VRT.Count - 1;
 
             // adjust bin names
             for (int i = 0; i < TabPages.Count; i++)

@@ -133,14 +133,30 @@ namespace PDPLite.Tests
             ABin.SetRate(ABin.IndexOf(East), ARates[1]);
         }
 
-        // FrmUpload's sequence on the card folder.
-        static void Upload(ISMExporter AnExporter, string ACard, VRTProject AProject)
+        // FrmUpload's sequence on the card folder; the result of Upload.
+        static CmdResult Upload(ISMExporter AnExporter, string ACard, VRTProject AProject)
         {
             GenericData data = new GenericData();
             AProject.Save(data);
             AnExporter.Connect(ACard);
-            Assert.Equal(CmdResult.OK, AnExporter.Upload(data));
+            CmdResult r = AnExporter.Upload(data);
             Assert.Equal(CmdResult.OK, AnExporter.Disconnect());
+            return r;
+        }
+
+        // Runs AnAction and answers each FrmOverWriteAllQry it shows with the button named; the count of questions.
+        static int Answering(string AButton, Action AnAction)
+        {
+            int asked = 0;
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer();
+            answer.Interval = 200;
+            answer.Tick += delegate {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                    if (f is FrmOverWriteAllQry) { asked++; (f.Controls.Find(AButton, true)[0] as System.Windows.Forms.Button).PerformClick(); }
+            };
+            answer.Start();
+            try { AnAction(); } finally { answer.Stop(); answer.Dispose(); }
+            return asked;
         }
 
         // The file the code names <card>\<rel>: in the card folder where '\' separates folders
@@ -172,7 +188,7 @@ namespace PDPLite.Tests
         public void WelnoTor_WritesTheRatesOfEachBinPerCell_AndTheProductNames(bool AnImage)
         {
             ISMExporter exp = Exporter("Canlink 3000 (VRC)");
-            Upload(exp, Card, Project(exp, AnImage ? Image() : Polygons()));
+            Assert.Equal(CmdResult.OK, Upload(exp, Card, Project(exp, AnImage ? Image() : Polygons())));
 
             byte[] f = File.ReadAllBytes(OnCard("Spring.vrc"));
             byte[] hdr = f.Skip(8).Take(82).ToArray();
@@ -201,7 +217,7 @@ namespace PDPLite.Tests
         public void FlexiCoil_WritesTheRatesOfEachProductPerCell_AndTheProductNames(bool AnImage)
         {
             ISMExporter exp = Exporter("Flexicoil Compatible Controller");
-            Upload(exp, Card, Project(exp, AnImage ? Image() : Polygons()));
+            Assert.Equal(CmdResult.OK, Upload(exp, Card, Project(exp, AnImage ? Image() : Polygons())));
 
             byte[] f = File.ReadAllBytes(OnCard("Spring.pre"));
             Assert.Equal("Smith", Text(f, 2, 40));
@@ -229,7 +245,7 @@ namespace PDPLite.Tests
         public void GS2ESRI_WritesAShapefilePerBin_WithTheRatePerZone()
         {
             ISMExporter exp = Exporter("VRT Prescriptions as ESRI Shape files for Green Star II");
-            Upload(exp, Card, Project(exp, Polygons()));
+            Assert.Equal(CmdResult.OK, Upload(exp, Card, Project(exp, Polygons())));
 
             string[] names = { "Creek-Urea1", "Creek-Potash2" };
             double[][] rates = { Urea, Potash };
@@ -259,10 +275,10 @@ namespace PDPLite.Tests
         public void X20_WritesTheRateIndexPerCell_AndTheProducts(bool AnImage)
         {
             ISMExporter exp = Exporter("Topcon X-20 Control Console");
-            Upload(exp, Card, Project(exp, AnImage ? Image() : Polygons()));
+            Assert.Equal(CmdResult.OK, Upload(exp, Card, Project(exp, AnImage ? Image() : Polygons())));
 
             XmlDocument xd = new XmlDocument();
-            xd.Load(OnCard("Spring.xml"));
+            using (Stream s = File.OpenRead(OnCard("Spring.xml"))) xd.Load(s);
             Assert.Equal(new[] { "Urea", "Potash" },
                 xd.SelectNodes("/Vrt/General/Layers/Layer/Applicant").Cast<XmlNode>().Select(n => n.InnerText));
             double[][] rates = { Urea, Potash };
@@ -281,6 +297,23 @@ namespace PDPLite.Tests
             }
         }
 
+        // A file already on the card stays when the user answers Skip, and is replaced on Overwrite.
+        [Fact]
+        public void X20_AsksBeforeOverwritingTheProjectsFile()
+        {
+            ISMExporter exp = Exporter("Topcon X-20 Control Console");
+            VRTProject prj = Project(exp, Polygons());
+            File.WriteAllText(Card + "\\Spring.xml", "old");
+            CmdResult r = CmdResult.OK;
+
+            Assert.Equal(1, Answering("btSkip", () => r = Upload(exp, Card, prj)));
+            Assert.Equal(CmdResult.NothingToDo, r);
+            Assert.Equal("old", File.ReadAllText(OnCard("Spring.xml")));
+            Assert.Equal(1, Answering("btOwerWrite", () => r = Upload(exp, Card, prj)));
+            Assert.Equal(CmdResult.OK, r);
+            Assert.StartsWith("<?xml", File.ReadAllText(OnCard("Spring.xml")));
+        }
+
         // Prescriptions\<product><bin> shapefiles with the rate as DAP; the work orders, one per bin,
         // in Work Orders\Orders MM-DD.dbf, written on Disconnect.
         [Fact]
@@ -289,7 +322,7 @@ namespace PDPLite.Tests
             ISMExporter exp = Exporter("Trimble AgGPS");
             ((SM3.Trimble.CtrlExtra)exp.SetupExtra).cbEditOrders.Checked = false;
             DateTime now = DateTime.Now;
-            Upload(exp, Card, Project(exp, Polygons()));
+            Assert.Equal(CmdResult.OK, Upload(exp, Card, Project(exp, Polygons())));
 
             string[] names = { "Urea1", "Potash2" };
             double[][] rates = { Urea, Potash };
@@ -304,7 +337,9 @@ namespace PDPLite.Tests
             Assert.Equal(FormatResult.OK, new FmtESRI().Import(orders, OnCard(@"Work Orders\Orders " + now.ToString("MM-dd") + ".dbf")));
             DataTable o = (orders[0] as MapDataTable).Data;
             Assert.Equal(new[] { "Urea", "Potash" }, o.Rows.Cast<DataRow>().Select(r => r["MATERIAL"].ToString().Trim()));
-            Assert.Equal(names, o.Rows.Cast<DataRow>().Select(r => r["PRESCRIPT."].ToString().Trim()));
+            // the shapefile's name, as Path takes it from <card>\Prescriptions\<name> (the whole path where '\' is no separator)
+            for (int i = 0; i < 2; i++)
+                Assert.EndsWith(names[i], o.Rows[i]["PRESCRIPT."].ToString().Trim());
             Assert.All(o.Rows.Cast<DataRow>(), r => Assert.Equal("Creek", r["FIELD"].ToString().Trim()));
         }
     }

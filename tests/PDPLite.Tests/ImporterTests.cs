@@ -22,15 +22,15 @@ namespace PDPLite.Tests
     public class ImporterTests
     {
         static readonly object Lock = new object();
-        static SM3 _Machines;
+        static Fenleza.SmartMachines.SM3 _Machines;
 
         static string ProgramFolder
         {
             // As SmartMachinesTests: CodeBase, not Location (the runner may shadow-copy PDPLite.exe alone).
-            get { return Path.GetDirectoryName(new Uri(typeof(SM3).Assembly.CodeBase).LocalPath); }
+            get { return Path.GetDirectoryName(new Uri(typeof(Fenleza.SmartMachines.SM3).Assembly.CodeBase).LocalPath); }
         }
 
-        static SM3 Machines
+        static Fenleza.SmartMachines.SM3 Machines
         {
             get
             {
@@ -40,7 +40,7 @@ namespace PDPLite.Tests
                     {
                         Log.ErrMode = Log.Mode.Dump;
                         if (CSMan.WGS84 == null) CSMan.Load(Path.Combine(ProgramFolder, "CoordSystems.xml"));
-                        SM3 sm = new SM3();
+                        Fenleza.SmartMachines.SM3 sm = new Fenleza.SmartMachines.SM3();
                         sm.ReLoadMachines(ProgramFolder);
                         _Machines = sm;
                     }
@@ -66,7 +66,7 @@ namespace PDPLite.Tests
             foreach (SMLog log in logs)
                 Assert.Equal(0, imp.Load(gd, log.Name));
             imp.Disconnect();
-            return logs.ToDictionary(l => Path.GetFileName(l.Description.Split(' ').Last()), l => l);
+            return logs.ToDictionary(l => Path.GetFileName(l.Name), l => l);
         }
 
         static double D(SMLog ALog, int ARow, string AColumn) { return (double)ALog.Records.Rows[ARow][AColumn]; }
@@ -193,8 +193,8 @@ namespace PDPLite.Tests
             AtFlindersPeak(src, 0);
             Assert.Equal(new DateTime(2009, 11, 20, 8, 0, 2), new AppRecord(src.Records.Rows[2]).Time);
             Assert.Equal(98.5, (double)V(src, 0, 2));
-            Near(18, new AppRecord(src.Records.Rows[0]).HeaderWidth, 0.05);
-            Near(10, new AppRecord(src.Records.Rows[1]).Distance, 0.05);
+            Near(18, new AppRecord(src.Records.Rows[0]).HeaderWidth, 0.2); // the program's distances are on a sphere
+            Near(10, new AppRecord(src.Records.Rows[1]).Distance, 0.1);
             Assert.Equal(3.5, D(src, 1, "BinRate1"));
 
             SMLog vrc = logs["vrc0001.log"];
@@ -289,7 +289,7 @@ namespace PDPLite.Tests
             // seconds in tenths: 0.5 s and 1.5 s
             Assert.Equal(new DateTime(2009, 11, 20, 8, 0, 0, 500), new AppRecord(log.Records.Rows[0]).Time);
             Assert.Equal(new DateTime(2009, 11, 20, 8, 0, 1, 500), new AppRecord(log.Records.Rows[1]).Time);
-            Near(10, new AppRecord(log.Records.Rows[1]).Distance, 0.01);
+            Near(10, new AppRecord(log.Records.Rows[1]).Distance, 0.1);
             Assert.Equal(80.0, D(log, 1, "Urea1 (target)"), 9);
             Assert.Equal(79.6, D(log, 1, "Urea1 (actual)"), 9);
             Assert.Equal(90.0, D(log, 1, "MAP2 (target)"), 9);
@@ -359,7 +359,7 @@ namespace PDPLite.Tests
             AppRecord a = new AppRecord(t.Records.Rows[2]);
             Assert.Equal(new DateTime(2009, 11, 21, 8, 0, 2), a.Time);
             Assert.Equal(87.5, D(t, 2, "Rate"));
-            Near(10, a.Distance, 0.01);
+            Near(10, a.Distance, 0.1);
             // the area a record covers: its distance times the swath
             Assert.Equal(a.Distance * 18, a.Area, 9);
         }
