@@ -1,6 +1,9 @@
 using Fenleza.Common;
 using Xunit;
 
+// Windows Forms under Mono is not safe to drive from several test threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PDPLite.Tests
 {
     public class CommonTests

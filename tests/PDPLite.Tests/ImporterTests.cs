@@ -18,7 +18,9 @@ namespace PDPLite.Tests
     // Each plug-in's log importer run through the host: SM3.ReLoadMachines on the folder of PDPLite.exe and
     // the plug-ins, SM3.GetImporter, Connect to a card folder, Load each log. The cards are written here in
     // the layout each reader expects, into cards/<name> beside the tests, where examples/ImportLogs reads
-    // them too.
+    // them too. Loading the plug-ins makes forms, which Mono's Windows Forms can't do on two threads at once:
+    // the other classes that load them belong in this collection too.
+    [Collection("Smart machines")]
     public class ImporterTests
     {
         static readonly object Lock = new object();

@@ -1,0 +1,364 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Fenleza.Common;
+using Fenleza.Data;
+using Fenleza.Map;
+using Fenleza.MapJet;
+using Fenleza.PDP;
+using Fenleza.SmartMachines;
+using Fenleza.VRT;
+using Fmt.ESRI;
+using MelviDex;
+using PDPLite.VRTImport;
+using Xunit;
+using NtsShp = NetTopologySuite.IO.Esri;
+using NetTopologySuite.IO.Esri.Dbf.Fields;
+using NetTopologySuite.IO.Esri.Shapefiles.Writers;
+using Nts = NetTopologySuite.Geometries;
+
+namespace PDPLite.Tests
+{
+    /// <summary>
+    /// The VRT project jobs of the main window, each through the code its menu or button runs, on a
+    /// database holding a farm with two paddocks, two consumables and a polygon map layer. The bodies
+    /// run in pdplite.exe (PdpLiteProcess); they print what the test compares.
+    /// </summary>
+    public class VrtProjectTests
+    {
+        static Ring Square(double x0, double y0, double x1, double y1)
+        {
+            Ring r = new Ring();
+            r.Add(new Pt(x0, y0)); r.Add(new Pt(x0, y1)); r.Add(new Pt(x1, y1)); r.Add(new Pt(x1, y0));
+            return r;
+        }
+
+        static PolygonLayer Zones(string AName, int ACount)
+        {
+            PolygonLayer l = new PolygonLayer();
+            l.Name = AName;
+            for (int i = 0; i < ACount; i++)
+            {
+                SpatialObject so = new SpatialObject(Square(147.3 + i * 0.004, -35.1, 147.304 + i * 0.004, -35.096));
+                so.Style.FillColor = Color.FromArgb(40 * i, 200, 80);
+                so.Style.UseFill = true;
+                l.Add(so);
+            }
+            return l;
+        }
+
+        static int Insert(string ATable, params object[] AColumnsValues)
+        {
+            InsertQuery q = new InsertQuery(ATable);
+            for (int i = 0; i < AColumnsValues.Length; i += 2)
+            {
+                string col = (string)AColumnsValues[i];
+                object v = AColumnsValues[i + 1];
+                if (v is int) q.Add(col, (int)v); else if (v is double) q.Add(col, (double)v); else if (v is Guid) q.Add(col, (Guid)v); else q.Add(col, (string)v);
+            }
+            return DBMan.Exec(q);
+        }
+
+        /// <summary>
+        /// Farm "Riverside" with "Home Paddock" and "Creek Paddock", consumables Urea and Glyphosate,
+        /// the map layers "Soil zones" (3 zones) and "Boundary" in group "Soil maps"; the data model
+        /// and an open filter as the main window has them after the start.
+        /// </summary>
+        static void Seed()
+        {
+            Assert.True(global::PDPLite.Data.DBStartCheck.Check());
+            Insert("DataGroups", "GroupID", 1, "Group", "Riverside", "ClientID", DBMan.ClientID, "GUID", Guid.NewGuid());
+            Insert("DataAreas", "AreaID", 1, "GroupID", 1, "Group", "Riverside", "Area", "Home Paddock", "ClientID", DBMan.ClientID, "GUID", Guid.NewGuid());
+            Insert("DataAreas", "AreaID", 2, "GroupID", 1, "Group", "Riverside", "Area", "Creek Paddock", "ClientID", DBMan.ClientID, "GUID", Guid.NewGuid());
+            Insert("Consumables", "ConID", 1, "ClientID", DBMan.ClientID, "ConsumableName", "Urea", "ConType", 0, "DefAppRate", 100.0, "AppUOM", "kg", "GUID", Guid.NewGuid());
+            Insert("Consumables", "ConID", 2, "ClientID", DBMan.ClientID, "ConsumableName", "Glyphosate", "ConType", 1, "DefAppRate", 2.0, "AppUOM", "l", "GUID", Guid.NewGuid());
+            Assert.Equal(0, DBLayer.Save(Zones("Soil zones", 3), "Soil maps"));
+            Assert.Equal(0, DBLayer.Save(Zones("Boundary", 1), "Soil maps"));
+            PDPGlobals.DF = new DataFilter();
+            PDPGlobals.DropFilter();
+            PDPGlobals.DataModel = DBGeneric.Load();
+            string bin = Path.GetDirectoryName(typeof(VrtProjectTests).Assembly.Location);
+            CSMan.Load(Path.Combine(bin, "CoordSystems.xml"));
+            if (!UnitMan.IsLoaded) UnitMan.Load(Path.Combine(bin, "UnitSystem.xml"));
+            // The plug-ins are built as SM3-<Name>.DLL, which the host's resolver (".dll") misses.
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                string f = Path.Combine(bin, new AssemblyName(e.Name).Name + ".DLL");
+                return File.Exists(f) ? Assembly.LoadFrom(f) : null;
+            };
+        }
+
+        /// <summary>A plug-in's exporter, made once Seed has set up the plug-ins' resolver.</summary>
+        static ISMExporter Plugin(Func<ISMExporter> AMake) { return AMake(); }
+
+        static SMPaddock Paddock(string AName)
+        {
+            return PDPGlobals.DataModel["Paddock"].Cast<SMPaddock>().First(p => p.Name == AName);
+        }
+
+        static SMConsumable Consumable(string AName)
+        {
+            GenericData all = new GenericData();
+            DBConsumable.LoadAllVRTConsumables(all);
+            return all["Consumable"].Cast<SMConsumable>().First(c => c.Name == AName);
+        }
+
+        /// <summary>Presses AButton of the first open form of type T once it shows (modal dialogs).</summary>
+        static void PressWhenShown<T>(string AButton, Action<T> ABefore = null) where T : Form
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f == null || !f.Visible) return;
+                t.Stop();
+                if (ABefore != null) ABefore(f);
+                ((Button)f.Controls.Find(AButton, true)[0]).PerformClick();
+            };
+            t.Start();
+        }
+
+        /// <summary>A project on "Soil zones" in Home Paddock, made as the new-project wizard makes it.</summary>
+        static VRTProject NewProject(string AName, ISMExporter AnExporter)
+        {
+            FrmNewVRTProject wiz = new FrmNewVRTProject(new MapEditor(), null);
+            IMapVisibleLayer zones = DBLayer.Load((int)new DBInt(DBMan.SelectFirst("Layers", "WHERE [Description]='Soil zones'")["LayerID"]));
+            // What its Select buttons leave behind: the controller and the prescription layer on the preview map.
+            typeof(FrmNewVRTProject).GetField("Exporter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(wiz, AnExporter);
+            typeof(FrmNewVRTProject).GetField("PrescriptionLayer", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(wiz, zones);
+            ((MapEditor)wiz.Controls.Find("mvPrescription", true)[0]).Map.Add(zones);
+            wiz.Controls.Find("tbxDescription", true)[0].Text = AName;
+            typeof(FrmNewVRTProject).GetMethod("btOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wiz, new object[] { null, EventArgs.Empty });
+            Assert.Equal(DialogResult.OK, wiz.DialogResult);
+            return wiz.VRTL.VRT;
+        }
+
+        /// <summary>The editor's part before Save: a consumable and a rate per zone colour.</summary>
+        static void PickConsumable(VRTProject AVRT, SMConsumable ACon)
+        {
+            SMVRTPrescription psc = AVRT[0];
+            ACon.ConType.Save(psc.Master);
+            ACon.Save(psc.Master);
+            psc.ConRef = ACon.UID;
+            psc.UOM = ACon.DefAppRate.UOM;
+            psc.DefaultRate = ACon.DefAppRate.Val;
+        }
+
+        // ---- Import from an ESRI shapefile (VRT Projects > Import) ----
+
+        public static void ImportBody()
+        {
+            Seed();
+            string dir = Path.Combine(Path.GetTempPath(), "vrtimp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            PolygonLayer rx = Zones("Rx", 3);
+            DataTable dt = new DataTable();
+            dt.Columns.Add("ZONE", typeof(Numeric));
+            dt.Columns.Add("RATE", typeof(Numeric));
+            double[] rates = { 80, 120, 80 };
+            for (int i = 0; i < 3; i++) dt.Rows.Add(new Numeric(i + 1), (Numeric)rates[i]);
+            rx.Tag = dt;
+            ElraLor map = new ElraLor();
+            map.Add(rx);
+            using (FmtESRI f = new FmtESRI()) Assert.Equal(FormatResult.OK, f.Export(map, Path.Combine(dir, "Riverside-Rx")));
+
+            ESRIVRTImporter esi = new ESRIVRTImporter();
+            Assert.Equal(VRTImportResult.OK, esi.Connect(Path.Combine(dir, "Riverside-Rx.shp")));
+            string[] offered = null;
+            PressWhenShown<FrmDBFValMapper>("btOK", f =>
+            {
+                ComboBox cb = (ComboBox)f.Controls.Find("cbZVal", true)[0];
+                offered = cb.Items.Cast<string>().ToArray();
+                cb.SelectedItem = "RATE";
+            });
+            VRTProject vrt = esi.Import(new GenericData());
+            Assert.NotNull(vrt);
+            SMVRTPrescription psc = vrt[0];
+            PolygonLayer z = (PolygonLayer)psc.Zones;
+            Console.WriteLine(string.Join(",", offered) + " " + esi.ImportResult + " " + vrt.DeviceCode + " " + vrt.Count + " " + psc.RateCount
+                + " " + psc.RateOf(z[0].Style.FillColor) + " " + psc.RateOf(z[1].Style.FillColor) + " " + psc.RateOf(z[2].Style.FillColor));
+
+            // FrmESRIImporter's OK: paddock, season and consumable, then the project is saved and listed.
+            Assert.True(FrmESRIImporter.Save(vrt, "Imported", Paddock("Home Paddock"), 2026, Consumable("Urea"), false));
+            DataRow row = DBMan.SelectFirst("VRTProjects", "WHERE [ProjectName]='Imported'");
+            Console.WriteLine((int)new DBInt(row["FieldID"]) + " " + DBMan.Count("VRTApplicant", "") + " " + DBMan.Count("VRTColorRates", "")
+                + " " + (DBMan.SelectFirst("Layers", "WHERE [Description]='Riverside-Rx'") != null));
+
+            // A shapefile of points is refused with the importer's message.
+            string pts = Path.Combine(dir, "Points.shp");
+            using (var w = NtsShp.Shapefile.OpenWrite(pts, new ShapefileWriterOptions(NtsShp.ShapeType.Point, new DbfField[] { new DbfNumericDoubleField("RATE", 10, 1) })))
+            {
+                w.Geometry = new Nts.Point(147.3, -35.1);
+                w.Fields[0].Value = 80.0;
+                w.Write();
+            }
+            ESRIVRTImporter pi = new ESRIVRTImporter();
+            pi.Connect(pts);
+            Console.WriteLine((pi.Import(new GenericData()) == null) + " " + pi.ImportResult + " " + (pi.ErrorMessage.Length > 0));
+        }
+
+        [Fact]
+        public void ImportFromShapefilePicksTheRateColumnAndSavesTheProject()
+        {
+            string[] lines = PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(VrtProjectTests), nameof(ImportBody)).Split('\n');
+            Assert.Equal("ZONE,RATE OK ESRI 1 2 80 120 80", lines[0].Trim());
+            Assert.Equal("1 1 2 True", lines[1].Trim());
+            Assert.Equal("True", lines[2].Trim().Split(' ')[0]);
+            Assert.NotEqual("OK", lines[2].Trim().Split(' ')[1]);
+        }
+
+        // ---- New VRT project (VRT Projects > New), then Save, Save As and load ----
+
+        public static void NewSaveLoadBody()
+        {
+            Seed();
+            ISMExporter exp = Plugin(() => new SM3.GS2ESRI.SMGS2ESRI().Exporter);
+            VRTProject vrt = NewProject("Spring urea", exp);
+            Console.WriteLine(vrt.Paddock.Name + " " + vrt.Season + " " + vrt.DeviceCode + " " + vrt.Count + " " + vrt[0].RateCount + " " + vrt[0].Zones.Name);
+
+            // Save (CtrlVRTProject's Save): a consumable and a rate for one zone colour.
+            PickConsumable(vrt, Consumable("Urea"));
+            SMVRTPrescription psc = vrt[0];
+            Color c1 = ((PolygonLayer)psc.Zones)[1].Style.FillColor;
+            psc.SetRate(psc.IndexOf(c1), 140);
+            vrt.TimeStamp = DateTime.Now;
+            DBVRT.Save(vrt);
+            Console.WriteLine(DBVRT.Exists(vrt) + " " + DBMan.Count("VRTProjects", "") + " " + DBMan.Count("Layers", ""));
+
+            // Open it again from the database, as the tree does.
+            GenericData gd = DBGeneric.Load();
+            int id = (int)new DBInt(DBMan.SelectFirst("VRTProjects", "WHERE [ProjectName]='Spring urea'")["ProjectID"]);
+            DBVRT.Load(gd, id);
+            VRTProject back = (VRTProject)gd[vrt.UID];
+            Console.WriteLine(back.Name + " " + back.Paddock.Name + " " + back[0].Consumable.Name + " " + back[0].RateOf(c1) + " " + back[0].RateCount);
+
+            // Save As: another paddock, season and name.
+            FrmVRTSaveAs saveAs = new FrmVRTSaveAs(back);
+            Console.Write(saveAs.PdkRef.Name + " " + saveAs.Season + " " + saveAs.Description);
+            ComboBox pdks = (ComboBox)saveAs.Controls.OfType<ComboBox>().First(cb => cb.Items.Cast<object>().Any(o => o.ToString() == "Creek Paddock"));
+            pdks.SelectedItem = pdks.Items.Cast<StrRef>().First(r => r.Name == "Creek Paddock");
+            saveAs.Controls.OfType<TextBox>().First().Text = "Autumn urea";
+            back.PdkRef = saveAs.PdkRef.UID;
+            back.Season = saveAs.Season;
+            back.Name = saveAs.Description;
+            DBVRT.Save(back);
+            DataRow row = DBMan.SelectFirst("VRTProjects", "WHERE [ProjectName]='Autumn urea'");
+            Console.WriteLine(" " + (int)new DBInt(row["FieldID"]) + " " + DBMan.Count("VRTProjects", ""));
+        }
+
+        [Fact]
+        public void NewProjectSavesLoadsAndSavesAs()
+        {
+            string[] lines = PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(VrtProjectTests), nameof(NewSaveLoadBody)).Split('\n');
+            Assert.Equal("Home Paddock " + DateTime.Now.Year + " ESRI 1 3 Soil zones", lines[0].Trim());
+            // The project reuses the map layer it was made on: no layer is added.
+            Assert.Equal("True 1 2", lines[1].Trim());
+            Assert.Equal("Spring urea Home Paddock Urea 140 3", lines[2].Trim());
+            // Save As keeps the project's identity: it is stored once, on the other paddock.
+            Assert.Equal("Home Paddock " + DateTime.Now.Year + " Spring urea 2 1", lines[3].Trim());
+        }
+
+        // ---- Validate ----
+
+        public static void ValidateBody()
+        {
+            Seed();
+            ISMExporter exp = Plugin(() => new SM3.GS2ESRI.SMGS2ESRI().Exporter);
+            VRTProject vrt = NewProject("Spring urea", exp);
+            VRTValidationResult noProduct = exp.Validate(vrt);
+            PickConsumable(vrt, Consumable("Urea"));
+            VRTValidationResult ok = exp.Validate(vrt);
+            FrmVRTValidationReport report = new FrmVRTValidationReport();
+            report.Report = new VRTValidationResult[] { noProduct, ok };
+            report.Populate();
+            TreeView tv = report.Controls.OfType<TreeView>().First();
+            Console.WriteLine(noProduct.IsValid + " " + ok.IsValid + " " + tv.Nodes.Count + " " + tv.Nodes[0].Nodes.Count + " " + tv.Nodes[1].Nodes.Count);
+        }
+
+        [Fact]
+        public void ValidateReportsWhatTheControllerCannotTake()
+        {
+            Assert.Equal("False True 2 1 0",
+                PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(VrtProjectTests), nameof(ValidateBody)));
+        }
+
+        // ---- Upload: the exporter behind the trial's block writes into the folder given ----
+
+        public static void UploadBody()
+        {
+            Seed();
+            ISMExporter exp = Plugin(() => new SM3.Trimble.SMTrimble().Exporter);
+            VRTProject vrt = NewProject("Spring urea", exp);
+            PickConsumable(vrt, Consumable("Urea"));
+            exp.VRTEditor.Connect(new VRTProjectLayer(vrt));
+            string parent = Path.Combine(Path.GetTempPath(), "vrtcard-" + Guid.NewGuid().ToString("N"));
+            string card = Path.Combine(parent, "card");
+            Directory.CreateDirectory(card);
+            bool done = FrmUpload.Upload(exp, card);
+            // The exporters join their paths with '\': without MONO_IOMAP the files land beside the card.
+            string[] files = Directory.GetFiles(parent, "*", SearchOption.AllDirectories);
+            Console.WriteLine(done + " " + files.Any(f => f.EndsWith(".shp")) + " " + files.Any(f => f.Contains("Orders") && f.EndsWith(".dbf")));
+        }
+
+        [Fact]
+        public void UploadWritesTheProjectAndTheWorkOrdersToTheCard()
+        {
+            Assert.Equal("True True True", PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(VrtProjectTests), nameof(UploadBody)));
+        }
+
+        // ---- Delete (tree menu): the project's rows and its own layer go, other layers stay ----
+
+        public static void DeleteBody()
+        {
+            Seed();
+            ISMExporter exp = Plugin(() => new SM3.GS2ESRI.SMGS2ESRI().Exporter);
+            VRTProject keep = NewProject("Keep", exp);
+            PickConsumable(keep, Consumable("Urea"));
+            DBVRT.Save(keep);
+            // A project on a layer of its own (as an import leaves one).
+            VRTProject gone = new VRTProject(new GenericData(), Guid.NewGuid());
+            SMVRTPrescription psc = new SMVRTPrescription(gone.Master);
+            psc.Zones = Zones("Own zones", 2);
+            psc.Save();
+            gone.Add(psc);
+            Assert.True(FrmESRIImporter.Save(gone, "Gone", Paddock("Home Paddock"), 2026, Consumable("Glyphosate"), false));
+            Console.Write(DBMan.Count("Layers", "") + " ");
+
+            // miDeleteVRTProject_Click's two calls, in its order.
+            DBVRT.DeleteOrphanPrescriptionLayers(gone.UID);
+            DBVRT.Delete(gone.UID);
+            Console.WriteLine(DBMan.Count("VRTProjects", "") + " " + DBMan.Count("VRTApplicant", "") + " "
+                + string.Join(",", DBMan.Select("Layers", "ORDER BY [Description]").Rows.Cast<DataRow>().Select(r => (string)r["Description"])));
+        }
+
+        [Fact]
+        public void DeleteRemovesTheProjectAndOnlyItsOwnLayer()
+        {
+            Assert.Equal("3 1 1 Boundary,Soil zones", PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(VrtProjectTests), nameof(DeleteBody)));
+        }
+
+        // ---- Filter (FrmFilter): farms and paddocks of the database ----
+
+        public static void FilterBody()
+        {
+            Seed();
+            FrmFilter ff = new FrmFilter(PDPGlobals.DF);
+            ff.Init();
+            Console.WriteLine(string.Join(",", ff.Controls.Find("cbFarm", true).Concat(ff.Controls.Find("cbPaddock", true))
+                .Cast<ComboBox>().SelectMany(cb => cb.Items.Cast<object>().Select(o => o.ToString()))));
+        }
+
+        [Fact]
+        public void FilterListsFarmsAndPaddocks()
+        {
+            string listed = PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(VrtProjectTests), nameof(FilterBody));
+            Assert.Contains("Riverside", listed);
+            // With every farm, the paddocks are listed as farm/paddock (the DataGroups.[Group] query).
+            Assert.Contains("Riverside/Creek Paddock", listed);
+        }
+    }
+}
