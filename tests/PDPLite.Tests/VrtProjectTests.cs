@@ -84,16 +84,15 @@ namespace PDPLite.Tests
             string bin = Path.GetDirectoryName(typeof(VrtProjectTests).Assembly.Location);
             CSMan.Load(Path.Combine(bin, "CoordSystems.xml"));
             if (!UnitMan.IsLoaded) UnitMan.Load(Path.Combine(bin, "UnitSystem.xml"));
-            // The plug-ins are built as SM3-<Name>.DLL, which the host's resolver (".dll") misses.
-            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
-            {
-                string f = Path.Combine(bin, new AssemblyName(e.Name).Name + ".DLL");
-                return File.Exists(f) ? Assembly.LoadFrom(f) : null;
-            };
+            // The start's Init loads the plug-ins of the exe's folder; here the two the jobs use.
+            string machines = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "vrtsm-" + Guid.NewGuid().ToString("N"))).FullName;
+            foreach (string dll in new[] { "SM3-GS2ESRI.DLL", "SM3-Trimble.DLL" }) File.Copy(Path.Combine(bin, dll), Path.Combine(machines, dll));
+            PDPGlobals.SmartMachines = new Fenleza.SmartMachines.SM3();
+            PDPGlobals.SmartMachines.ReLoadMachines(machines);
         }
 
-        /// <summary>A plug-in's exporter, made once Seed has set up the plug-ins' resolver.</summary>
-        static ISMExporter Plugin(Func<ISMExporter> AMake) { return AMake(); }
+        /// <summary>The exporter of the VRT editor for a device code, as the window looks it up.</summary>
+        static ISMExporter Plugin(string ADeviceCode) { return PDPGlobals.SmartMachines.GetVRTEditor(ADeviceCode).Exporter; }
 
         static SMPaddock Paddock(string AName)
         {
@@ -216,7 +215,7 @@ namespace PDPLite.Tests
         public static void NewSaveLoadBody()
         {
             Seed();
-            ISMExporter exp = Plugin(() => new SM3.GS2ESRI.SMGS2ESRI().Exporter);
+            ISMExporter exp = Plugin("ESRI");
             VRTProject vrt = NewProject("Spring urea", exp);
             Console.WriteLine(vrt.Paddock.Name + " " + vrt.Season + " " + vrt.DeviceCode + " " + vrt.Count + " " + vrt[0].RateCount + " " + vrt[0].Zones.Name);
 
@@ -267,7 +266,7 @@ namespace PDPLite.Tests
         public static void ValidateBody()
         {
             Seed();
-            ISMExporter exp = Plugin(() => new SM3.GS2ESRI.SMGS2ESRI().Exporter);
+            ISMExporter exp = Plugin("ESRI");
             VRTProject vrt = NewProject("Spring urea", exp);
             VRTValidationResult noProduct = exp.Validate(vrt);
             PickConsumable(vrt, Consumable("Urea"));
@@ -291,7 +290,7 @@ namespace PDPLite.Tests
         public static void UploadBody()
         {
             Seed();
-            ISMExporter exp = Plugin(() => new SM3.Trimble.SMTrimble().Exporter);
+            ISMExporter exp = Plugin("Trimble");
             VRTProject vrt = NewProject("Spring urea", exp);
             PickConsumable(vrt, Consumable("Urea"));
             exp.VRTEditor.Connect(new VRTProjectLayer(vrt));
@@ -315,7 +314,7 @@ namespace PDPLite.Tests
         public static void DeleteBody()
         {
             Seed();
-            ISMExporter exp = Plugin(() => new SM3.GS2ESRI.SMGS2ESRI().Exporter);
+            ISMExporter exp = Plugin("ESRI");
             VRTProject keep = NewProject("Keep", exp);
             PickConsumable(keep, Consumable("Urea"));
             DBVRT.Save(keep);

@@ -296,12 +296,14 @@ namespace MelviDex
 
 		public void HideProgress()
 		{
-			dlgProgress.Hide();
+			if (dlgProgress != null)
+				dlgProgress.Hide();
 		}
 
 		public void ClearProgressMap()
 		{
-			dlgProgress.ClearMap();
+			if (dlgProgress != null)
+				dlgProgress.ClearMap();
 		}
 	}
 }
