@@ -11,10 +11,10 @@ using Xunit;
 
 namespace PDPLite.Tests
 {
+    // The layer manager's project tree, built in pdplite.exe (PdpLiteProcess) on a fresh database.
     public class LayerManagerTests
     {
-        // A farm and a paddock of the first client, named uniquely so that rows left by other
-        // runs in the same database stay out of the tree once the filter holds this farm.
+        // A farm and a paddock of the first client.
         static int AddFarmAndPaddock(string farm, string paddock, out int pdkID)
         {
             Assert.True(global::PDPLite.Data.DBStartCheck.Check());
@@ -63,8 +63,7 @@ namespace PDPLite.Tests
             return (SmartTreeView)lm.Controls.Find("svTreeView", true)[0];
         }
 
-        [Fact]
-        public void ProjectTreeListsFarmPaddockSeasonProject()
+        static void ListBody()
         {
             string farm = "Farm " + Guid.NewGuid().ToString("N");
             int pdkID;
@@ -96,7 +95,12 @@ namespace PDPLite.Tests
         }
 
         [Fact]
-        public void ProjectsOfOnePaddockAreGroupedBySeason()
+        public void ProjectTreeListsFarmPaddockSeasonProject()
+        {
+            Run(nameof(ListBody));
+        }
+
+        static void SeasonsBody()
         {
             string farm = "Farm " + Guid.NewGuid().ToString("N");
             int pdkID;
@@ -119,7 +123,12 @@ namespace PDPLite.Tests
         }
 
         [Fact]
-        public void DoubleClickOnProjectRaisesItsReference()
+        public void ProjectsOfOnePaddockAreGroupedBySeason()
+        {
+            Run(nameof(SeasonsBody));
+        }
+
+        static void DoubleClickBody()
         {
             int pdkID;
             int farmID = AddFarmAndPaddock("Farm " + Guid.NewGuid().ToString("N"), "Creek Paddock", out pdkID);
@@ -137,6 +146,19 @@ namespace PDPLite.Tests
 
             Assert.Single(opened);
             Assert.Same(project.Tag, opened[0]);
+        }
+
+        [Fact]
+        public void DoubleClickOnProjectRaisesItsReference()
+        {
+            Run(nameof(DoubleClickBody));
+        }
+
+        static void Run(string ABody)
+        {
+            string dir = PdpLiteProcess.NewFolder();
+            PdpLiteProcess.Run(dir, typeof(LayerManagerTests), ABody);
+            System.IO.Directory.Delete(dir, true);
         }
     }
 }

@@ -147,6 +147,15 @@ namespace PDPLite.Tests
             psc.DefaultRate = ACon.DefAppRate.Val;
         }
 
+        /// <summary>After Seed, a project on "Soil zones" for the ESRI controller, applying Urea, saved.</summary>
+        static void SavedProject(string AName)
+        {
+            Seed();
+            VRTProject vrt = NewProject(AName, Plugin("ESRI"));
+            PickConsumable(vrt, Consumable("Urea"));
+            DBVRT.Save(vrt);
+        }
+
         // ---- Import from an ESRI shapefile (VRT Projects > Import) ----
 
         public static void ImportBody()
@@ -261,6 +270,36 @@ namespace PDPLite.Tests
             Assert.Equal("Home Paddock " + DateTime.Now.Year + " Spring urea 2 1", lines[3].Trim());
         }
 
+        // ---- Open from the tree: one left click opens the project once ----
+
+        public static void OpenBody()
+        {
+            SavedProject("Spring urea");
+            LayerManager lm = new LayerManager();
+            int opened = 0;
+            lm.VRTProjectDoubleClicked += r => opened++;
+            PDPGlobals.DropFilter();
+            lm.RefreshTree();
+            Xceed.SmartUI.Controls.TreeView.SmartTreeView tv = (Xceed.SmartUI.Controls.TreeView.SmartTreeView)lm.Controls.Find("svTreeView", true)[0];
+            Xceed.SmartUI.Controls.TreeView.Node project = tv.Items[0].Items[0].Items[0].Items[0].Items[0];
+            // A left click as the tree raises it: the node's MouseDown, then the tree's MouseClick.
+            project.Select();
+            MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            typeof(LayerManager).GetMethod("LayerNode_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lm, new object[] { project, left });
+            typeof(LayerManager).GetMethod("svTreeView_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lm, new object[] { tv, left });
+            int afterLeft = opened;
+            // A right click (for the project's menu) opens nothing.
+            MouseEventArgs right = new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0);
+            typeof(LayerManager).GetMethod("LayerNode_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lm, new object[] { project, right });
+            Console.WriteLine(project.Text + " " + afterLeft + " " + opened);
+        }
+
+        [Fact]
+        public void OneClickOnAProjectOpensItOnce()
+        {
+            Assert.Equal("Spring urea 1 1", PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(VrtProjectTests), nameof(OpenBody)));
+        }
+
         // ---- Validate ----
 
         public static void ValidateBody()
@@ -297,6 +336,10 @@ namespace PDPLite.Tests
             string parent = Path.Combine(Path.GetTempPath(), "vrtcard-" + Guid.NewGuid().ToString("N"));
             string card = Path.Combine(parent, "card");
             Directory.CreateDirectory(card);
+            // Trimble's Disconnect opens its work-order list (FrmOrders) after writing it; it is closed.
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate { Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == "FrmOrders" && o.Visible); if (f != null) { t.Stop(); f.Close(); } };
+            t.Start();
             bool done = FrmUpload.Upload(exp, card);
             // The exporters join their paths with '\': without MONO_IOMAP the files land beside the card.
             string[] files = Directory.GetFiles(parent, "*", SearchOption.AllDirectories);
@@ -313,17 +356,14 @@ namespace PDPLite.Tests
 
         public static void DeleteBody()
         {
-            Seed();
-            ISMExporter exp = Plugin("ESRI");
-            VRTProject keep = NewProject("Keep", exp);
-            PickConsumable(keep, Consumable("Urea"));
-            DBVRT.Save(keep);
+            SavedProject("Keep");
             // A project on a layer of its own (as an import leaves one).
             VRTProject gone = new VRTProject(new GenericData(), Guid.NewGuid());
             SMVRTPrescription psc = new SMVRTPrescription(gone.Master);
             psc.Zones = Zones("Own zones", 2);
             psc.Save();
             gone.Add(psc);
+            gone.DeviceCode = "ESRI";
             Assert.True(FrmESRIImporter.Save(gone, "Gone", Paddock("Home Paddock"), 2026, Consumable("Glyphosate"), false));
             Console.Write(DBMan.Count("Layers", "") + " ");
 

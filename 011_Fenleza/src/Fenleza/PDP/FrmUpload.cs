@@ -1,5 +1,5 @@
 /*
- * Asks for the card folder and uploads the project of the exporter's VRT editor there: the
+ * Asks for the card folder (one the exporter takes as its kind) and uploads the project of the exporter's VRT editor there: the
  * exporter's Connect(folder), Upload (a data set holding only that project) and Disconnect, which
  * finishes the card (the Trimble exporter writes its work orders there). The result is reported
  * in the form.
@@ -62,7 +62,7 @@ namespace Fenleza.PDP
 
         private void btUpload_Click(object sender, EventArgs e)
         {
-            if (CardPath.Length == 0 || !Directory.Exists(CardPath))
+            if (CardPath.Length == 0 || !Directory.Exists(CardPath) || !Exporter.IsCardCompatible(CardPath))
             {
                 MessageBox.Show(Resources.MSG_SELECT_VALID_PATH, Resources.STR_INVALID_CARD_PATH, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
