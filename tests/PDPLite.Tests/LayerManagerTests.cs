@@ -14,11 +14,12 @@ namespace PDPLite.Tests
     // The layer manager's project tree, built in pdplite.exe (PdpLiteProcess) on a fresh database.
     public class LayerManagerTests
     {
-        // A farm and a paddock of the first client.
+        // A farm and a paddock of the first client, the first of each in the fresh database
+        // (the tree lists only projects whose farm and paddock IDs are above 0).
         static int AddFarmAndPaddock(string farm, string paddock, out int pdkID)
         {
             Assert.True(global::PDPLite.Data.DBStartCheck.Check());
-            int farmID = DBMan.GetMaxInt("DataGroups", "GroupID") + 1;
+            int farmID = 1;
             InsertQuery q = new InsertQuery("DataGroups");
             q.Add("GroupID", farmID);
             q.Add("Group", farm);
@@ -26,7 +27,7 @@ namespace PDPLite.Tests
             q.Add("GUID", Guid.NewGuid());
             DBMan.Exec(q);
 
-            pdkID = DBMan.GetMaxInt("DataAreas", "AreaID") + 1;
+            pdkID = 1;
             q = new InsertQuery("DataAreas");
             q.Add("AreaID", pdkID);
             q.Add("GroupID", farmID);
@@ -71,7 +72,6 @@ namespace PDPLite.Tests
             AddProject(farmID, pdkID, "Spring urea", 2024);
 
             SmartTreeView tv = ProjectTree(new LayerManager(), farmID);
-
             Assert.Equal(1, tv.Items.Count);
             Node root = tv.Items[0];
             Assert.Equal(DBMan.FarmNamePlural, root.Text);
