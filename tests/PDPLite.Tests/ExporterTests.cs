@@ -320,7 +320,8 @@ namespace PDPLite.Tests
         public void Trimble_WritesAShapefilePerBin_AndTheWorkOrdersOnDisconnect()
         {
             ISMExporter exp = Exporter("Trimble AgGPS");
-            ((SM3.Trimble.CtrlExtra)exp.SetupExtra).cbEditOrders.Checked = false;
+            // The user unticks the setup panel's box, so that no work order dialog opens.
+            ((System.Windows.Forms.CheckBox)exp.SetupExtra.Controls["cbEditOrders"]).Checked = false;
             DateTime now = DateTime.Now;
             Assert.Equal(CmdResult.OK, Upload(exp, Card, Project(exp, Polygons())));
 

@@ -51,9 +51,12 @@ namespace PDPLite.Tests
             }
         }
 
+        // The cards are written in a temp folder of this run.
+        static readonly string Cards = Path.Combine(Path.GetTempPath(), "pdp_cards_" + Guid.NewGuid().ToString("N"));
+
         static string Card(string AName)
         {
-            string dir = Path.Combine(ProgramFolder, "cards", AName);
+            string dir = Path.Combine(Cards, AName);
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
             Directory.CreateDirectory(dir);
             return dir;

@@ -68,13 +68,16 @@ namespace PDPLite.Tests
                 Assert.Equal(14.5, new HarvestRecord(log.Records.Rows[i]).Moisture, 9);
         }
 
+        // The GreenStar plug-in's importer as the host reaches it: SM3.ReLoadMachines on the program's
+        // folder (found as SmartMachinesTests finds it), then GetImporter.
         [Fact]
         public void GreenStarPlugInReportsNoCardOnAnEmptyCard()
         {
+            Fenleza.SmartMachines.SM3 sm = new Fenleza.SmartMachines.SM3();
+            sm.ReLoadMachines(Path.GetDirectoryName(new Uri(typeof(Fenleza.SmartMachines.SM3).Assembly.CodeBase).LocalPath));
             string dir = Environment.CurrentDirectory;
-            SmartMachine gs = new SM3.GreenStar.SMGreenStar();
 
-            GenericData gd = gs.Importer.Connect(NewCard());
+            GenericData gd = sm.GetImporter("GreenStar Field Documentation (*.gsd)").Connect(NewCard());
 
             Assert.Equal(0, gd.CountOf("Processing Log"));
             Assert.Equal(dir, Environment.CurrentDirectory);
