@@ -49,6 +49,7 @@ namespace PDPLite.Configuration
         public FrmEditConsumable(GenericData AGD, SMConsumable AConsumable, StdConType AConType, bool AnIsEditing)
         {
             InitializeComponent();
+            ActiveControl = tbxName;
             GD = AGD;
             _Consumable = AConsumable;
             StdConType conType = _Consumable != null ? _Consumable.ConType.ConType : AConType;

@@ -31,6 +31,7 @@ namespace PDPLite.Configuration
         public FrmEditCrop(GenericData AGD, SMCrop ACrop, bool AnIsEditing)
         {
             InitializeComponent();
+            ActiveControl = tbxName;
             GD = AGD;
             _Crop = ACrop;
             Text = AnIsEditing ? Resources.STR_EDIT_CROP : Resources.STR_NEW_CROP;

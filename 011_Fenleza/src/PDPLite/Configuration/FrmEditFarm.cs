@@ -31,6 +31,7 @@ namespace PDPLite.Configuration
         public FrmEditFarm(GenericData AGD, SMFarm AFarm, bool AnIsEditing)
         {
             InitializeComponent();
+            ActiveControl = tbxName;
             GD = AGD;
             _Farm = AFarm;
             Text = AnIsEditing ? Resources.STR_EDIT_FARM : Resources.STR_NEW_FARM;

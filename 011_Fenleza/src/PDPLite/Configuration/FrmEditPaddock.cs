@@ -35,6 +35,7 @@ namespace PDPLite.Configuration
         public FrmEditPaddock(GenericData AGD, SMPaddock APaddock, SMFarm AFarm, bool AnIsEditing)
         {
             InitializeComponent();
+            ActiveControl = tbxName;
             GD = AGD;
             _Paddock = APaddock;
             Text = AnIsEditing ? Resources.STR_EDIT_PADDOCK : Resources.STR_NEW_PADDOCK;

@@ -33,6 +33,7 @@ namespace PDPLite.Configuration
         public FrmEditVariety(SMCrop ACrop, SMVariety AVariety, bool AnIsEditing)
         {
             InitializeComponent();
+            ActiveControl = tbxName;
             Crop = ACrop;
             _Variety = AVariety;
             Text = AnIsEditing ? Resources.STR_EDIT_VARIETY : Resources.STR_NEW_VARIETY;
