@@ -1,7 +1,7 @@
 /*
  * The error dialog Log.Err shows when Log_ErrorMode is "Show": the message, and where a caller
  * gives them, the exception's message and stack trace, in a read-only box with an OK button.
- * 011's ErrHnd asks the same of its FrmError (Message, Exception, StackTrace).
+ * 011's FrmError, which ErrHnd.Handle shows, is this dialog.
  */
 using System;
 using System.Drawing;
