@@ -367,9 +367,8 @@ namespace PDPLite.Tests
             Assert.True(FrmESRIImporter.Save(gone, "Gone", Paddock("Home Paddock"), 2026, Consumable("Glyphosate"), false));
             Console.Write(DBMan.Count("Layers", "") + " ");
 
-            // miDeleteVRTProject_Click's two calls, in its order.
+            // What miDeleteVRTProject_Click calls: the project's own layers are read, then the project goes.
             DBVRT.DeleteOrphanPrescriptionLayers(gone.UID);
-            DBVRT.Delete(gone.UID);
             Console.WriteLine(DBMan.Count("VRTProjects", "") + " " + DBMan.Count("VRTApplicant", "") + " "
                 + string.Join(",", DBMan.Select("Layers", "ORDER BY [Description]").Rows.Cast<DataRow>().Select(r => (string)r["Description"])));
         }

@@ -715,7 +715,6 @@ namespace Fenleza.Map
       Node oNode = (svTreeView.SelectedItem as Node);
       VRTRef oRef = oNode.Tag as VRTRef;
       DBVRT.DeleteOrphanPrescriptionLayers(oRef.UID);
-      DBVRT.Delete(oRef.UID);
       SetViewMode(LMModeType.lmVRTProjects);
     }
 
