@@ -1,8 +1,9 @@
 /*
- * Names a new object of one type of the data model (a farm, a crop) or renames one. The dialog is
- * built with the data model the list shows, the object (null for a new one), the type's name and
- * its texts; OK hands the object back and the caller writes it to the database. OK stays disabled
- * while the name is empty, and a name another object of that type already has is refused.
+ * Names a new object of one type of the data model (a farm, a crop, a paddock, a variety) or renames
+ * one. The dialog is built with the data model the list shows, the object (null for a new one), the
+ * type's name and its texts; OK hands the object back and the caller writes it to the database. OK
+ * stays disabled while the name is empty, and a name another object of that type (of the same farm or
+ * crop, where Competes says so) already has is refused.
  */
 using System;
 using System.ComponentModel;
@@ -46,6 +47,12 @@ namespace PDPLite.Configuration
         /// <summary>The new object OK makes when the dialog was given none.</summary>
         protected abstract GenericObject Create();
 
+        /// <summary>False while a field other than the name lacks a value; OK then does nothing.</summary>
+        protected virtual bool CanSave() { return true; }
+
+        /// <summary>Whether AnOther's name is taken for the edited object; all of the type by default.</summary>
+        protected virtual bool Competes(ISetupObject AnOther) { return true; }
+
         protected void tbxName_TextChanged(object sender, EventArgs e)
         {
             btOK.Enabled = tbxName.Text.Trim().Length > 0;
@@ -53,8 +60,10 @@ namespace PDPLite.Configuration
 
         protected void btOK_Click(object sender, EventArgs e)
         {
+            if (!CanSave())
+                return;
             string name = tbxName.Text.Trim();
-            if (GD[TypeName] != null && GD[TypeName].Any(o => o != Edited && String.Equals(o.Name, name, StringComparison.OrdinalIgnoreCase)))
+            if (GD[TypeName] != null && GD[TypeName].Any(o => o != Edited && Competes(o) && String.Equals(o.Name, name, StringComparison.OrdinalIgnoreCase)))
             {
                 MessageBox.Show(String.Format(MsgAlreadyExists, name), StrAlreadyExists, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
