@@ -46,14 +46,13 @@ namespace Fenleza.Map
 			double scale = Math.Min( AnOutMbr.Width / m.Width, AnOutMbr.Height / m.Height);
 			if ( double.IsInfinity( scale)) { scale = 0; } // a single spot
 			using ( Graphics g = Graphics.FromImage( bmp))
+			using ( SolidBrush b = new SolidBrush( Color.Black))
 			{
 				foreach ( Pt3 p in Points)
 				{
 					Pt pm = ToMetres.Direct( (Pt)p) - m.Min;
-					using ( Brush b = new SolidBrush( AHist.GetColor( p.z)))
-					{
-						g.FillRectangle( b, (float)( AnOutMbr.xmin + pm.x * scale) - 1, (float)( AnOutMbr.ymax - pm.y * scale) - 1, 2, 2);
-					}
+					b.Color = AHist.GetColor( p.z);
+					g.FillRectangle( b, (float)( AnOutMbr.xmin + pm.x * scale) - 1, (float)( AnOutMbr.ymax - pm.y * scale) - 1, 2, 2);
 				}
 			}
 			return bmp;

@@ -218,7 +218,7 @@ namespace Fenleza.MapJet
 
 		double LngFactor
 		{
-			get { return Math.Cos(_WGSCenter.y * Math.PI / 180); }
+			get { return Math.Cos(_WGSCenter.rLat); }
 		}
 
 		void UpdateTransform()
