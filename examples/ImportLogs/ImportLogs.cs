@@ -39,7 +39,8 @@ static class ImportLogs
                 + string.Join(", ", log.Records.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName))
                 + " | " + log.Count + " records" + (result == 0 ? "" : " (load result " + result + ")"));
         }
-        imp.Disconnect();
+        if (gd != null)
+            imp.Disconnect();
         return 0;
     }
 }
