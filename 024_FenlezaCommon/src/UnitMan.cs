@@ -1,6 +1,6 @@
 /*
  * The units manager. Load reads UnitSystem.xml: the domains (Length, Mass, ... and the composed
- * ones such as Area = Length2 or MassRate = Mass1Area-1), the units with their domain, label and
+ * ones such as Area = Length2 or Density = Mass1Volume-1), the units with their domain, label and
  * factor to the base unit of their domain, the standard unit of each StdVar and the named lists.
  * A unit code is the code's own form read by SMUOM: units and their powers, such as kg1ha-1;
  * a composed code is translated through its parts.
@@ -85,7 +85,7 @@ namespace Fenleza.Common
         }
 
         /// <summary>
-        /// The domain of a unit: "Mass" for kg, "Area" for m2 or ha, "MassRate" for kg1ha-1.
+        /// The domain of a unit: "Mass" for kg, "Area" for m2 or ha, and "Mass" for the rate kg1ha-1 too.
         /// A composition no named domain matches is returned as its parts, e.g. Mass1Length-1;
         /// an unknown unit gives "".
         /// </summary>
@@ -98,6 +98,10 @@ namespace Fenleza.Common
             Hashtable sig = new Hashtable();
             for (int i = 0; i < uom.Order; i++)
                 AddPower(sig, UnitOf(uom.GetUnit(i)).Domain, uom.GetPower(i));
+            // A rate per area is of the domain of its amount: kg1ha-1 is Mass, l1ha-1 is Volume.
+            if (sig.Count == 2 && sig["Area"] is int && (int)sig["Area"] == -1)
+                foreach (DictionaryEntry de in sig)
+                    if ((string)de.Key != "Area" && (int)de.Value == 1) return (string)de.Key;
             foreach (string name in DomainOrder)
             {
                 Hashtable parts = Domains[name] as Hashtable;

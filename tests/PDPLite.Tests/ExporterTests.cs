@@ -124,7 +124,7 @@ namespace PDPLite.Tests
         {
             SMConsumable con = new SMConsumable(ABin.Master, StdConType.Fertilizer, Guid.NewGuid());
             con.Name = AProduct;
-            con.DefAppRate = new SMValue(10, "kg");
+            con.DefAppRate = new SMValue(10, "kg1ha-1"); // as Configuration > Consumables keeps it
             con.Save();
             ABin.ConRef = con.UID;
             ABin.UOM = "kg1ha-1";
@@ -275,12 +275,17 @@ namespace PDPLite.Tests
         public void X20_WritesTheRateIndexPerCell_AndTheProducts(bool AnImage)
         {
             ISMExporter exp = Exporter("Topcon X-20 Control Console");
-            Assert.Equal(CmdResult.OK, Upload(exp, Card, Project(exp, AnImage ? Image() : Polygons())));
+            VRTProject prj = Project(exp, AnImage ? Image() : Polygons());
+            // Bin 2 a liquid, in L/ha.
+            (prj[1].Consumable as SMConsumable).DefAppRate = new SMValue(10, "l1ha-1");
+            prj[1].UOM = "l1ha-1";
+            Assert.Equal(CmdResult.OK, Upload(exp, Card, prj));
 
             XmlDocument xd = new XmlDocument();
             using (Stream s = File.OpenRead(OnCard("Spring.xml"))) xd.Load(s);
-            Assert.Equal(new[] { "Urea", "Potash" },
-                xd.SelectNodes("/Vrt/General/Layers/Layer/Applicant").Cast<XmlNode>().Select(n => n.InnerText));
+            Assert.Equal(new[] { "SeedRate 1 Urea Weight Kg", "SprayRate 2 Potash Volume L" },
+                xd.SelectNodes("/Vrt/General/Layers/Layer").Cast<XmlNode>().Select(n => string.Join(" ",
+                    new[] { "Controller", "Resource", "Applicant", "Target", "TargetUnit" }.Select(c => n[c]?.InnerText))));
             double[][] rates = { Urea, Potash };
             XmlNodeList layers = xd.SelectNodes("/Vrt/Layers/Layer");
             Assert.Equal(2, layers.Count);

@@ -89,12 +89,14 @@ namespace PDPLite.Tests
         }
 
         [Fact]
-        public void VolumeRateAndMassRateAreDifferentDomains()
+        public void ARateIsOfTheDomainOfItsAmount()
         {
             LoadSystems();
-            Assert.NotEqual(new SMValue(1, "l1ha-1").Domain, new SMValue(1, "kg1ha-1").Domain);
-            Assert.Equal("Volume", UnitMan.DomainOf(new SMUOM("l1ha-1")[0]));
-            Assert.Equal("Mass", UnitMan.DomainOf("kg"));
+            Assert.Equal("Mass", new SMValue(1, "kg1ha-1").Domain);
+            Assert.Equal("Volume", new SMValue(1, "l1ha-1").Domain);
+            Assert.Equal("Count", UnitMan.DomainOf("kSeed1ac-1"));
+            Assert.Equal("Area", UnitMan.DomainOf("ha"));
+            Assert.Equal("Density", UnitMan.DomainOf("kg1l-1"));
             Assert.Throws<ArgumentException>(() => UnitMan.Translate(1, "l1ha-1", "kg1ha-1"));
         }
 
