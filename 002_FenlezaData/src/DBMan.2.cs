@@ -789,7 +789,7 @@ namespace Fenleza.Data
             return Delete(ATable, "WHERE [" + AnIndexColumn + "]=" + AnIndexValue.ToString());
         }
 
-        static OleDbConnection GetConnection(String ATableName)
+        internal static OleDbConnection GetConnection(String ATableName)
         {
             if (MappingTables.Contains(ATableName))
                 return cnMapping;

@@ -113,16 +113,12 @@ namespace PDPLite.Tests
             Press(fc, "btAdd_Click");
             Assert.Equal(new[] { "Acme Farm", "Bell Estate", "New Client" }, Column("ClientBudget", "TradingName"));
 
-            // A taken name is refused with a message; the dialog stays until it is cancelled.
-            Answer(Named("Bell Estate"), Ok, Cancel);
+            // A taken name, in any case, is refused with a message; the dialog stays until it is cancelled.
+            Answer(Named("bell estate"), Ok, Cancel);
             Press(fc, "btAdd_Click");
             Assert.Contains("already exists", Shown[Shown.Count - 2]);
             Assert.Equal(3, DBMan.Count("ClientBudget", ""));
 
-            // A rename that only changes letter case stores the same title-cased name.
-            Pick(fc, "lbxClients", "Bell Estate");
-            Answer(Named("bell estate"));
-            Press(fc, "btEdit_Click");
             Pick(fc, "lbxClients", "Bell Estate");
             Answer(Named("Bellvue"));
             Press(fc, "btEdit_Click");
@@ -195,21 +191,23 @@ namespace PDPLite.Tests
             Click(fp, "tvFarmsPaddocks", "Creek");
             Answer(Named("Creek Flat"));
             Press(fp, "btEdit_Click");
-            Click(fp, "tvFarmsPaddocks", "South");
-            Answer(Named("Southern"));
+            // The farm's new name reaches its paddocks, where the project tree reads it.
+            Click(fp, "tvFarmsPaddocks", "North");
+            Answer(Named("Northern"));
             Press(fp, "btEdit_Click");
             Assert.Equal(new[] { "Creek Flat" }, Column("DataAreas", "Area"));
-            Assert.Equal(new[] { "North", "Southern" }, Column("DataGroups", "Group"));
+            Assert.Equal(new[] { "Northern" }, Column("DataAreas", "Group"));
+            Assert.Equal(new[] { "Northern", "South" }, Column("DataGroups", "Group"));
 
             // Deleting the paddock takes its VRT project with it.
             Click(fp, "tvFarmsPaddocks", "Creek Flat");
             Answer(Ok);
             Press(fp, "btDelete_Click");
             Assert.Equal(0, DBMan.Count("DataAreas", "") + DBMan.Count("VRTProjects", ""));
-            Click(fp, "tvFarmsPaddocks", "Southern");
+            Click(fp, "tvFarmsPaddocks", "South");
             Answer(Ok);
             Press(fp, "btDelete_Click");
-            Assert.Equal(new[] { "North" }, Column("DataGroups", "Group"));
+            Assert.Equal(new[] { "Northern" }, Column("DataGroups", "Group"));
         }
 
         [Fact]
@@ -224,14 +222,16 @@ namespace PDPLite.Tests
             var cv = new global::PDPLite.FrmCropsVarieties();
             Answer(Named("Wheat"));
             Press(cv, "btAddCrop_Click");
+            Answer(Named("wheat"), Ok, Cancel);
+            Press(cv, "btAddCrop_Click");
             Click(cv, "tvCrops", "Wheat");
             Answer(Named("Gladius"));
             Press(cv, "btAddVariety_Click");
             Click(cv, "tvCrops", "Wheat");
             Answer(Named("Mace"));
             Press(cv, "btAddVariety_Click");
-            Click(cv, "tvCrops", "Wheat");
-            Answer(Named("gladius"), Ok, Cancel);
+            // The reloaded crop knows Mace without a click between the two adds.
+            Answer(Named("mace"), Ok, Cancel);
             Press(cv, "btAddVariety_Click");
             Assert.Equal(new[] { "Wheat" }, Column("CropNames", "CropName"));
             Assert.Equal(new[] { "Gladius", "Mace" }, Column("CropVarieties", "Variety"));

@@ -1,8 +1,8 @@
 /*
  * Shows crops as top-level tree nodes with their varieties as children, and reloads everything
  * from DBCrops after each add, edit or delete. SelectedCrop and SelectedVariety carry the choice
- * across reloads. HighLightNode matches them by UID to the new nodes, selects one and shades the
- * crop. The variety, edit and delete buttons are disabled when no crops exist.
+ * across reloads. HighLightNode matches them by UID to the new nodes, takes the reloaded crop,
+ * selects one and shades the crop. The variety, edit and delete buttons are disabled when no crops exist.
  */
 using System;
 using System.Collections.Generic;
@@ -199,6 +199,7 @@ namespace PDPLite
 				}
 				else if (C.UID == SelectedCrop.UID)
 				{
+					SelectedCrop = C;
 					tvCrops.SelectedNode = Node;
 				}
 				foreach (TreeNode CNode in Node.Nodes)

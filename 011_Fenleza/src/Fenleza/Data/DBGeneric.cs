@@ -331,6 +331,11 @@ namespace Fenleza.Data
             UpdateQuery upd = new UpdateQuery("DataGroups", "WHERE [GUID]=" + DBValueQuery.UIDToString(AFarm.UID));
             upd.Add("Group", AFarm.Name);
             DBMan.Exec(upd);
+            // Its paddocks keep the farm's name too.
+            OleDbCommand cmd = new OleDbCommand("UPDATE DataAreas SET [Group]=? WHERE [GroupID]=?", DBMan.GetConnection("DataAreas"));
+            cmd.Parameters.AddWithValue("@Group", AFarm.Name);
+            cmd.Parameters.AddWithValue("@GroupID", DBMan.IDOf("DataGroups", "GroupID", AFarm.UID));
+            cmd.ExecuteNonQuery();
 		}
 
         /// <summary>
