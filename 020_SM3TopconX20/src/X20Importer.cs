@@ -482,7 +482,7 @@ namespace SM3.TopconX20
 							LabelCS = "MGA 94";
 							ErrorCode = 5;
 							ErrorMessage = SM3.TopconX20.Properties.Resources.STR_UNSUPPORTED_OPERATION + " " + OperationName;
-							break;
+							continue;
 					}
 					operation.Save();
 					log.OperTypeRef = operation.UID;

@@ -116,7 +116,7 @@ namespace SM3.Trimble
 				
 				ElraLor m = new ElraLor(  ) ;
 				DataTable dt = new DataTable(  ) ;
-				dt.Columns.Add( "DAP", typeof(Numeric) ) ;
+				dt.Columns.Add( "Rate", typeof(Numeric) ) ;
 				dt.Columns.Add( "Yield", typeof( Numeric ) ) ;
 				
                 for (var i = 0; i < ((PolygonLayer)pr.Zones).Count; i++) {

@@ -2,7 +2,7 @@
  * Makes names safe for the files and XML the exporters write: FixFile replaces the characters a
  * file name can't hold, FixFolder drops a trailing separator (callers append "\" and a name),
  * FixXml drops the characters XML can't hold, GetUniqFileName numbers a name whose file exists:
- * "Rx.vrt" gives "Rx_1.vrt", then "Rx_2.vrt".
+ * "Rx.vrt" gives "Rx_1.vrt", then "Rx_2.vrt"; "Rx" gives "Rx_1" when any "Rx.*" exists.
  */
 using System;
 using System.IO;
@@ -38,10 +38,11 @@ namespace Fenleza.Common
 
         public static string GetUniqFileName(string AFileName)
         {
-            if (!File.Exists(AFileName)) return AFileName;
             int sep = AFileName.LastIndexOfAny(new char[] { '\\', '/' });
             int dot = AFileName.LastIndexOf('.');
-            if (dot <= sep) dot = AFileName.Length;
+            bool bare = dot <= sep;
+            if (bare) dot = AFileName.Length;
+            if (!Taken(AFileName, bare)) return AFileName;
             string stem = AFileName.Substring(0, dot);
             string ext = AFileName.Substring(dot);
             string name;
@@ -50,8 +51,14 @@ namespace Fenleza.Common
             {
                 name = stem + "_" + n + ext;
                 n++;
-            } while (File.Exists(name));
+            } while (Taken(name, bare));
             return name;
+        }
+
+        // A name given without an extension (the format adds it) is taken by a file of that name with any extension.
+        static bool Taken(string AFileName, bool ABare)
+        {
+            return File.Exists(AFileName) || ABare && Directory.GetFiles(Path.GetDirectoryName(AFileName), Path.GetFileName(AFileName) + ".*").Length > 0;
         }
     }
 }

@@ -314,34 +314,62 @@ namespace PDPLite.Tests
             Assert.StartsWith("<?xml", File.ReadAllText(OnCard("Spring.xml")));
         }
 
-        // Prescriptions\<product><bin> shapefiles with the rate as DAP; the work orders, one per bin,
-        // in Work Orders\Orders MM-DD.dbf, written on Disconnect.
+        // The Trimble exporter of a fresh host, with the setup panel's box unticked by the user, so that no work order dialog opens.
+        static ISMExporter Trimble()
+        {
+            ISMExporter exp = Exporter("Trimble AgGPS");
+            ((System.Windows.Forms.CheckBox)exp.SetupExtra.Controls["cbEditOrders"]).Checked = false;
+            return exp;
+        }
+
+        // The work orders in Work Orders\Orders MM-DD<suffix>.dbf.
+        DataTable Orders(DateTime ADay, string ASuffix)
+        {
+            ElraLor orders = new ElraLor();
+            Assert.Equal(FormatResult.OK, new FmtESRI().Import(orders, OnCard(@"Work Orders\Orders " + ADay.ToString("MM-dd") + ASuffix + ".dbf")));
+            return (orders[0] as MapDataTable).Data;
+        }
+
+        // Prescriptions\<product><bin> shapefiles with the rate in the column the work order names;
+        // the work orders, one per bin, in Work Orders\Orders MM-DD.dbf, written on Disconnect.
         [Fact]
         public void Trimble_WritesAShapefilePerBin_AndTheWorkOrdersOnDisconnect()
         {
-            ISMExporter exp = Exporter("Trimble AgGPS");
-            // The user unticks the setup panel's box, so that no work order dialog opens.
-            ((System.Windows.Forms.CheckBox)exp.SetupExtra.Controls["cbEditOrders"]).Checked = false;
+            ISMExporter exp = Trimble();
             DateTime now = DateTime.Now;
             Assert.Equal(CmdResult.OK, Upload(exp, Card, Project(exp, Polygons())));
 
+            DataTable o = Orders(now, "");
+            Assert.Equal(new[] { "Urea", "Potash" }, o.Rows.Cast<DataRow>().Select(r => r["MATERIAL"].ToString().Trim()));
+            Assert.All(o.Rows.Cast<DataRow>(), r => Assert.Equal("Creek", r["FIELD"].ToString().Trim()));
             string[] names = { "Urea1", "Potash2" };
             double[][] rates = { Urea, Potash };
             for (int i = 0; i < 2; i++)
             {
+                // the shapefile's name, as Path takes it from <card>\Prescriptions\<name> (the whole path where '\' is no separator)
+                Assert.EndsWith(names[i], o.Rows[i]["PRESCRIPT."].ToString().Trim());
                 ElraLor back = new ElraLor();
                 Assert.Equal(FormatResult.OK, new FmtESRI().Import(back, OnCard(@"Prescriptions\" + names[i] + ".shp")));
                 DataTable t = (back[0] as PolygonLayer).Tag as DataTable;
-                Assert.Equal(rates[i], t.Rows.Cast<DataRow>().Select(r => (r["DAP"] as Numeric).Val));
+                string column = o.Rows[i]["COLUMN"].ToString().Trim();
+                Assert.Equal(rates[i], t.Rows.Cast<DataRow>().Select(r => (r[column] as Numeric).Val));
             }
-            ElraLor orders = new ElraLor();
-            Assert.Equal(FormatResult.OK, new FmtESRI().Import(orders, OnCard(@"Work Orders\Orders " + now.ToString("MM-dd") + ".dbf")));
-            DataTable o = (orders[0] as MapDataTable).Data;
-            Assert.Equal(new[] { "Urea", "Potash" }, o.Rows.Cast<DataRow>().Select(r => r["MATERIAL"].ToString().Trim()));
-            // the shapefile's name, as Path takes it from <card>\Prescriptions\<name> (the whole path where '\' is no separator)
-            for (int i = 0; i < 2; i++)
-                Assert.EndsWith(names[i], o.Rows[i]["PRESCRIPT."].ToString().Trim());
-            Assert.All(o.Rows.Cast<DataRow>(), r => Assert.Equal("Creek", r["FIELD"].ToString().Trim()));
+        }
+
+        // A second upload of the project keeps the first's prescriptions and writes its own under new names, which its orders name.
+        [Fact]
+        public void Trimble_UploadingAgain_KeepsThePrescriptionsOnTheCard()
+        {
+            ISMExporter exp = Trimble();
+            DateTime now = DateTime.Now;
+            VRTProject prj = Project(exp, Polygons());
+            Assert.Equal(CmdResult.OK, Upload(exp, Card, prj));
+            File.WriteAllText(OnCard(@"Prescriptions\Urea1.shp"), "first");
+            Assert.Equal(CmdResult.OK, Upload(exp, Card, prj));
+
+            Assert.Equal("first", File.ReadAllText(OnCard(@"Prescriptions\Urea1.shp")));
+            Assert.EndsWith("Urea1_1", Orders(now, "_1").Rows[0]["PRESCRIPT."].ToString().Trim());
+            Assert.True(File.Exists(OnCard(@"Prescriptions\Urea1_1.shp")));
         }
     }
 }

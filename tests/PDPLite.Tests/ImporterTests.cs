@@ -408,6 +408,29 @@ namespace PDPLite.Tests
             Assert.Equal(121.5, D(log, 1, "Elevation (m)"));
         }
 
+        // A card holding a file of an operation the importer doesn't know beside a good one: the message box
+        // it shows is closed, and the good file is imported.
+        [Fact]
+        public void TopconX20_SkipsAFileOfAnUnknownOperation_AndImportsTheOthers()
+        {
+            string card = X20Card();
+            File.WriteAllLines(Path.Combine(card, "other.gdx"), new[] {
+                "$company: Topcon", "$program: X20", "$version: 1.0.0", "$operation: seeding",
+                "28800 " + E0 + " " + N0 + " 55 1 85.5" });
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
+            closer.Interval = 200;
+            closer.Tick += delegate {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                    if (f.GetType().Name.Contains("MessageBox")) f.Close();
+            };
+            closer.Start();
+            SMLog log;
+            try { log = Import("Topcon X20 (*.gdx)", card).Values.Single(); }
+            finally { closer.Stop(); closer.Dispose(); }
+            Assert.Equal("Creek", log.Paddock.Name);
+            Assert.Equal(2, log.Count);
+        }
+
         public static string X15Card()
         {
             string card = Card("x15");
