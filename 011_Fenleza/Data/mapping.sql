@@ -44,7 +44,12 @@ CREATE TABLE Points3dNotes (ObjectID INT, Notes TEXT);
 CREATE TABLE Images (ImageID INT, ClientID INT, GroupID INT, AreaID INT, [Year] INT, Description VARCHAR(255),
   ImagePath VARCHAR(255), North DOUBLE, South DOUBLE, East DOUBLE, West DOUBLE, Notes TEXT, ServerGUID VARCHAR(40));
 CREATE TABLE MapDataSets (DatasetID INT, ServerGUID VARCHAR(40));
--- DBGeneric.Register numbers farms and paddocks from these keys and only updates them (DBCrops and
--- DBConsumables insert their own keys on first use).
+-- The last ID of every key read through DBMan.GetLastID/SetLastID; SetLastID only updates them, so IDs start at 1.
 INSERT INTO ID (KeyName, ID, ClientID) VALUES ('GroupID', 0, 0);
 INSERT INTO ID (KeyName, ID, ClientID) VALUES ('AreaID', 0, 0);
+INSERT INTO ID (KeyName, ID, ClientID) VALUES ('LayerID', 0, 0);
+INSERT INTO ID (KeyName, ID, ClientID) VALUES ('ObjectID', 0, 0);
+INSERT INTO ID (KeyName, ID, ClientID) VALUES ('LayerGroup', 0, 0);
+INSERT INTO ID (KeyName, ID, ClientID) VALUES ('CropID', 0, 0);
+INSERT INTO ID (KeyName, ID, ClientID) VALUES ('VarietyID', 0, 0);
+INSERT INTO ID (KeyName, ID, ClientID) VALUES ('ConID', 0, 0);

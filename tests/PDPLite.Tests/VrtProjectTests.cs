@@ -174,16 +174,21 @@ namespace PDPLite.Tests
             map.Add(rx);
             using (FmtESRI f = new FmtESRI()) Assert.Equal(FormatResult.OK, f.Export(map, Path.Combine(dir, "Riverside-Rx")));
 
-            ESRIVRTImporter esi = new ESRIVRTImporter();
-            Assert.Equal(VRTImportResult.OK, esi.Connect(Path.Combine(dir, "Riverside-Rx.shp")));
+            ESRIVRTImporter esi = null;
             string[] offered = null;
-            PressWhenShown<FrmDBFValMapper>("btOK", f =>
+            Func<VRTProject> import = () =>
             {
-                ComboBox cb = (ComboBox)f.Controls.Find("cbZVal", true)[0];
-                offered = cb.Items.Cast<string>().ToArray();
-                cb.SelectedItem = "RATE";
-            });
-            VRTProject vrt = esi.Import(new GenericData());
+                esi = new ESRIVRTImporter();
+                Assert.Equal(VRTImportResult.OK, esi.Connect(Path.Combine(dir, "Riverside-Rx.shp")));
+                PressWhenShown<FrmDBFValMapper>("btOK", f =>
+                {
+                    ComboBox cb = (ComboBox)f.Controls.Find("cbZVal", true)[0];
+                    offered = cb.Items.Cast<string>().ToArray();
+                    cb.SelectedItem = "RATE";
+                });
+                return esi.Import(new GenericData());
+            };
+            VRTProject vrt = import();
             Assert.NotNull(vrt);
             SMVRTPrescription psc = vrt[0];
             PolygonLayer z = (PolygonLayer)psc.Zones;
@@ -195,6 +200,19 @@ namespace PDPLite.Tests
             DataRow row = DBMan.SelectFirst("VRTProjects", "WHERE [ProjectName]='Imported'");
             Console.WriteLine((int)new DBInt(row["FieldID"]) + " " + DBMan.Count("VRTApplicant", "") + " " + DBMan.Count("VRTColorRates", "")
                 + " " + (DBMan.SelectFirst("Layers", "WHERE [Description]='Riverside-Rx'") != null));
+
+            // The same file again, for another season: each project keeps its zones and rates, as stored.
+            VRTProject again = import();
+            Assert.True(FrmESRIImporter.Save(again, "Imported 2027", Paddock("Home Paddock"), 2027, Consumable("Urea"), false));
+            GenericData gd = DBGeneric.Load();
+            foreach (VRTProject p in new[] { vrt, again })
+            {
+                DBVRT.Load(gd, DBMan.IDOf("VRTProjects", "ProjectID", p.UID));
+                SMVRTPrescription b = ((VRTProject)gd[p.UID])[0];
+                PolygonLayer l = (PolygonLayer)b.Zones;
+                Console.Write(l.Name + ":" + string.Join("/", Enumerable.Range(0, l.Count).Select(i => b.RateOf(l[i].Style.FillColor))) + " ");
+            }
+            Console.WriteLine();
 
             // A shapefile of points is refused with the importer's message.
             string pts = Path.Combine(dir, "Points.shp");
@@ -215,8 +233,9 @@ namespace PDPLite.Tests
             string[] lines = PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(VrtProjectTests), nameof(ImportBody)).Split('\n');
             Assert.Equal("ZONE,RATE OK ESRI 1 2 80 120 80", lines[0].Trim());
             Assert.Equal("1 1 2 True", lines[1].Trim());
-            Assert.Equal("True", lines[2].Trim().Split(' ')[0]);
-            Assert.NotEqual("OK", lines[2].Trim().Split(' ')[1]);
+            Assert.Equal("Riverside-Rx:80/120/80 Riverside-Rx (1):80/120/80", lines[2].Trim());
+            Assert.Equal("True", lines[3].Trim().Split(' ')[0]);
+            Assert.NotEqual("OK", lines[3].Trim().Split(' ')[1]);
         }
 
         // ---- New VRT project (VRT Projects > New), then Save, Save As and load ----
@@ -352,7 +371,7 @@ namespace PDPLite.Tests
             Assert.Equal("True True True", PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(VrtProjectTests), nameof(UploadBody)));
         }
 
-        // ---- Delete (tree menu): the project's rows and its own layer go, other layers stay ----
+        // ---- Delete (tree menu): the project's rows and the layers no other project uses go, other layers stay ----
 
         public static void DeleteBody()
         {
@@ -369,14 +388,17 @@ namespace PDPLite.Tests
 
             // What miDeleteVRTProject_Click calls: the project's own layers are read, then the project goes.
             DBVRT.DeleteOrphanPrescriptionLayers(gone.UID);
-            Console.WriteLine(DBMan.Count("VRTProjects", "") + " " + DBMan.Count("VRTApplicant", "") + " "
-                + string.Join(",", DBMan.Select("Layers", "ORDER BY [Description]").Rows.Cast<DataRow>().Select(r => (string)r["Description"])));
+            Func<string> layers = () => string.Join(",", DBMan.Select("Layers", "ORDER BY [Description]").Rows.Cast<DataRow>().Select(r => (string)r["Description"]));
+            Console.Write(DBMan.Count("VRTProjects", "") + " " + DBMan.Count("VRTApplicant", "") + " " + layers());
+            // The last project on the first layer stored: that layer and its objects go too.
+            DBVRT.DeleteOrphanPrescriptionLayers(new Guid((string)DBMan.SelectFirst("VRTProjects", "WHERE [ProjectName]='Keep'")["GUID"]));
+            Console.WriteLine(" " + layers() + " " + DBMan.Count("Objects", ""));
         }
 
         [Fact]
         public void DeleteRemovesTheProjectAndOnlyItsOwnLayer()
         {
-            Assert.Equal("3 1 1 Boundary,Soil zones", PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(VrtProjectTests), nameof(DeleteBody)));
+            Assert.Equal("3 1 1 Boundary,Soil zones Boundary 1", PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(VrtProjectTests), nameof(DeleteBody)));
         }
 
         // ---- Filter (FrmFilter): farms and paddocks of the database ----

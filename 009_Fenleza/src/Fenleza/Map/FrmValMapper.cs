@@ -352,7 +352,7 @@ namespace Fenleza.Map {
 			return 0;
 		}
 
-		private void btOK_Click(object sender, System.EventArgs e) {
+		protected virtual void btOK_Click(object sender, System.EventArgs e) {
 			_XColName = cbXVal.SelectedItem as string;		
 			_YColName = cbYVal.SelectedItem as string;		
 			_ZColName = cbZVal.SelectedItem as string;		

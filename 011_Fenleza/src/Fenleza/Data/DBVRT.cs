@@ -254,14 +254,12 @@ namespace Fenleza.Data {
           if (LayerRow == null) {
             ElraLor Map = (vrtPresc.Zones as PolygonLayer).Map as ElraLor;
             DBGroupTag Tag = Map == null ? null : Map.Tag as DBGroupTag;
+            string AName = DBMan.GetUniqueName("Layers", "Description",
+              vrtPresc.Zones.Name, Tag == null ? "" : "WHERE LayerGroupID=" + Tag.LayerGroupID);
+            vrtPresc.Zones.Name = AName;
             // A layer on no stored map (an imported shapefile) goes into the VRT projects' group.
             if (Tag == null) DBLayer.Save(vrtPresc.Zones as PolygonLayer, PDPLite.Properties.Resources.STR_VRT_PROJECTS);
-            else {
-            string AName = DBMan.GetUniqueName("Layers", "Description",
-              vrtPresc.Zones.Name, "WHERE LayerGroupID=" + Tag.LayerGroupID);
-            vrtPresc.Zones.Name = AName;
-            DBLayer.Save(vrtPresc.Zones as PolygonLayer);
-            }
+            else DBLayer.Save(vrtPresc.Zones as PolygonLayer);
             LayerRow = DBMan.SelectFirst("Layers",
                          "WHERE [ServerGUID]=" + guidStr);
           }

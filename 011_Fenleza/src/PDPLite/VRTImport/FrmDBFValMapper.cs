@@ -42,32 +42,28 @@ namespace PDPLite.VRTImport
             get { return ZColName == null ? -1 : Table.Columns.IndexOf(ZColName); }
         }
 
-        protected override void OnFormClosing(FormClosingEventArgs e)
+        // Refused before the dialog result is set: Mono closes a modal dialog once it is.
+        protected override void btOK_Click(object sender, EventArgs e)
         {
-            if (DialogResult == DialogResult.OK)
-            {
-                string msg = null;
-                if (RateColumnIdx < 0)
-                    msg = Resources.MSG_NO_RATE_COLUMN;
-                else
-                    foreach (DataRow row in Table.Rows)
-                    {
-                        object v = row[RateColumnIdx];
-                        double d;
-                        if (v != DBNull.Value && !(v is Numeric) && !double.TryParse(v.ToString().Trim(), out d))
-                        {
-                            msg = Resources.MSG_INVALID_RATE_COLUMN;
-                            break;
-                        }
-                    }
-                if (msg != null)
+            int idx = Table.Columns.IndexOf((Controls["cbZVal"] as ComboBox).SelectedItem as string);
+            string msg = null;
+            if (idx < 0)
+                msg = Resources.MSG_NO_RATE_COLUMN;
+            else
+                foreach (DataRow row in Table.Rows)
                 {
-                    MessageBox.Show(msg, Resources.STR_INVALID_RATE_COLUMN, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    DialogResult = DialogResult.None;
-                    e.Cancel = true;
+                    object v = row[idx];
+                    double d;
+                    if (v != DBNull.Value && !(v is Numeric) && !double.TryParse(v.ToString().Trim(), out d))
+                    {
+                        msg = Resources.MSG_INVALID_RATE_COLUMN;
+                        break;
+                    }
                 }
-            }
-            base.OnFormClosing(e);
+            if (msg != null)
+                MessageBox.Show(msg, Resources.STR_INVALID_RATE_COLUMN, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            else
+                base.btOK_Click(sender, e);
         }
     }
 }
