@@ -108,7 +108,7 @@ namespace Fenleza.Licensing
 	   	
 	   	private int FProductID;
 
-		public TUserDetail gRegUser;	   	
+		public TUserDetail gRegUser = new TUserDetail { TradingName = "", ContactPerson = "", Address1 = "", Address2 = "", State = "", PostCode = "", Phone = "", Fax = "", EMail = "", GUID = "" };	   	
 
 	   	private bool FNetwork;
 
@@ -223,7 +223,7 @@ namespace Fenleza.Licensing
 			if (Diskless && InstanceName == "") {
 				S = gRegUser.GUID;
 				for (L = 1; L <= Delphi.Length(S); L++) {
-					if (S[L] < 'A' || S[L] > 'Z') {
+					if (S[L - 1] < 'A' || S[L - 1] > 'Z') {
 						Delphi.SetChar(ref S, 'X', L);
 					}
 					CD += S;
@@ -234,7 +234,7 @@ namespace Fenleza.Licensing
 				CD = CD + "IJKLMNOPQ";
 			}
 			for (L = 1; L<= 9; L++) {
-				I = Delphi.Ord(CD[L]);
+				I = Delphi.Ord(CD[L - 1]);
 				if ((I > Delphi.Ord('A')-1) && (I < Delphi.Ord('Z') + 1)) {
 					if ( (I >= Delphi.Ord('J')) && (I <= Delphi.Ord('R'))) {
 						I -= Delphi.Ord('J') - 1;
@@ -310,6 +310,7 @@ namespace Fenleza.Licensing
 			Delphi.StrPCopy(u, RegUtils.StringToHexString(gRegUser.Fax));      u = Delphi.StrEnd(u) + 1;
 			Delphi.StrPCopy(u, RegUtils.StringToHexString(gRegUser.EMail));      u = Delphi.StrEnd(u) + 1;
 			Delphi.StrPCopy(u, Delphi.IntToStr((int) gRegUser.VolSerNo));      u = Delphi.StrEnd(u) + 1;
+			if (Diskless) { Delphi.StrPCopy(u, gRegUser.GUID);      u = Delphi.StrEnd(u) + 1; }
 
 			int _Len = u.Ptr - _User.Ptr;
 			RegUtils.Encrypt(_User, cEncryptString, _Len);
@@ -329,7 +330,7 @@ namespace Fenleza.Licensing
 				if (InstanceName != "")	{
 					k = 0;
 					for (uint I = 1; I <= Delphi.Length(InstanceName); I++) {
-						k += (uint) Delphi.Ord(InstanceName[(int) I]);
+						k += (uint) Delphi.Ord(InstanceName[(int) I - 1]);
 					}
 				}	else {
 					k = 1737415578;
