@@ -119,7 +119,7 @@ namespace Fenleza.Licensing
 
 		private bool FDiskless;
 		private bool ChangingName;
-		private string FInstanceName;
+		private string FInstanceName = "";
 		private bool FUnlockViaInternet;
 		private string FFCMNumber;
 		private string FFCMEmail;
