@@ -51,8 +51,7 @@ namespace PDPLite.Tests
             }
         }
 
-        // The cards are written in a temp folder of this run.
-        static readonly string Cards = Path.Combine(Path.GetTempPath(), "pdp_cards_" + Guid.NewGuid().ToString("N"));
+        static readonly string Cards = Path.Combine(ProgramFolder, "cards");
 
         static string Card(string AName)
         {
@@ -413,7 +412,8 @@ namespace PDPLite.Tests
         [Fact]
         public void TopconX20_SkipsAFileOfAnUnknownOperation_AndImportsTheOthers()
         {
-            string card = X20Card();
+            string card = Card("x20-unknown");
+            File.Copy(Path.Combine(X20Card(), "creek.gdx"), Path.Combine(card, "creek.gdx"));
             File.WriteAllLines(Path.Combine(card, "other.gdx"), new[] {
                 "$company: Topcon", "$program: X20", "$version: 1.0.0", "$operation: seeding",
                 "28800 " + E0 + " " + N0 + " 55 1 85.5" });
