@@ -319,6 +319,51 @@ namespace PDPLite.Tests
             Assert.Equal("Spring urea 1 1", PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(VrtProjectTests), nameof(OpenBody)));
         }
 
+        // ---- Open projects of two controllers in turn (main window, double click in the tree), then Save ----
+
+        public static void OpenInTurnBody()
+        {
+            Seed();
+            foreach (string[] p in new[] { new[] { "East", "Trimble" }, new[] { "Home", "ESRI" } })
+            {
+                VRTProject vrt = NewProject(p[0], Plugin(p[1]));
+                PickConsumable(vrt, Consumable("Urea"));
+                DBVRT.Save(vrt);
+            }
+            // The main window as the start makes it; Init loads the plug-ins beside the program.
+            string bin = Path.GetDirectoryName(typeof(VrtProjectTests).Assembly.Location);
+            foreach (string dll in new[] { "SM3-GS2ESRI.DLL", "SM3-Trimble.DLL" }) File.Copy(Path.Combine(bin, dll), Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), dll));
+            global::PDPLite.PDPLite main = new global::PDPLite.PDPLite();
+            main.Init();
+            CtrlVRTProject ctl = (CtrlVRTProject)typeof(global::PDPLite.PDPLite).GetField("ctlVRT", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            MethodInfo open = typeof(global::PDPLite.PDPLite).GetMethod("layerMan_VRTProjectDoubleClicked", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (string name in new[] { "East", "Home", "East" })
+            {
+                DataRow row = DBMan.SelectFirst("VRTProjects", "WHERE [ProjectName]='" + name + "'");
+                open.Invoke(main, new object[] { new VRTRef { ID = (int)new DBInt(row["ProjectID"]), UID = new Guid((string)row["GUID"]), Name = name } });
+                Console.Write(ctl.Exporter.VRTEditor.DeviceCode + " ");
+            }
+            // Save with nothing changed: Yes to the overwrite prompt, then OK.
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name.Contains("MessageBox") && o.Visible);
+                Button b = f == null ? null : f.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Yes" || x.Text == "OK");
+                if (b != null) b.PerformClick();
+            };
+            t.Start();
+            typeof(CtrlVRTProject).GetMethod("btSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { null, EventArgs.Empty });
+            t.Stop();
+            Console.WriteLine(string.Join(" ", DBMan.Select("VRTProjects", "ORDER BY [ProjectName]").Rows.Cast<DataRow>().Select(r => r["ProjectName"] + ":" + r["VRTType"])));
+        }
+
+        [Fact]
+        public void ProjectsOpenedInTurnKeepTheirControllers()
+        {
+            Assert.Equal("Trimble ESRI Trimble East:Trimble Home:ESRI",
+                PdpLiteProcess.Run(PdpLiteProcess.NewFolder(), typeof(VrtProjectTests), nameof(OpenInTurnBody)));
+        }
+
         // ---- Validate ----
 
         public static void ValidateBody()

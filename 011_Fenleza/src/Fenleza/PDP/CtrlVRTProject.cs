@@ -64,8 +64,9 @@ namespace Fenleza.PDP
 
         public void SelectExporter(ISMExporter AnExporter)
         {
-            VRTProjectLayer SourceVRT = null;
-            if (null != _Exporter) { SourceVRT = _Exporter.VRTEditor.VRTLayer; }
+            // The project the new editor holds takes its device code; Select... connects the editor
+            // to the open project first, so that project moves to the chosen controller.
+            VRTProjectLayer SourceVRT = AnExporter.VRTEditor.VRTLayer;
             Clear(); UserControl ctrl = AnExporter.VRTEditor.VRTEditor;
             tbxController.Text = AnExporter.DeviceName;
             Controls.Add(ctrl);
@@ -81,8 +82,6 @@ namespace Fenleza.PDP
             btSaveAs.Location = new System.Drawing.Point(ActionsLeft + ctrl.Width - btSaveAs.Width - 3, ActionsTop);
             btSave.Location = new System.Drawing.Point(btSaveAs.Location.X - 5 - btSave.Width, ActionsTop);
             if (null != SourceVRT) { SourceVRT.VRT.DeviceCode = AnExporter.VRTEditor.DeviceCode; }
-            // Assigned last, so the steps above still see the previous exporter and can give its
-            // project the new device code.
             _Exporter = AnExporter;
         }
 

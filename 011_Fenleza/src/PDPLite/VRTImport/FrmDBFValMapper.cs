@@ -48,7 +48,7 @@ namespace PDPLite.VRTImport
             int idx = Table.Columns.IndexOf((Controls["cbZVal"] as ComboBox).SelectedItem as string);
             string msg = null;
             if (idx < 0)
-                msg = Resources.MSG_NO_RATE_COLUMN;
+                msg = Resources.MSG_NO_RATE_COLUMN_SELECTED;
             else
                 foreach (DataRow row in Table.Rows)
                 {
