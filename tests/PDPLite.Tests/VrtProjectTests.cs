@@ -85,7 +85,7 @@ namespace PDPLite.Tests
             CSMan.Load(Path.Combine(bin, "CoordSystems.xml"));
             if (!UnitMan.IsLoaded) UnitMan.Load(Path.Combine(bin, "UnitSystem.xml"));
             // The start's Init loads the plug-ins of the exe's folder; here the two the jobs use.
-            string machines = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "vrtsm-" + Guid.NewGuid().ToString("N"))).FullName;
+            string machines = Path.GetDirectoryName(Application.ExecutablePath);
             foreach (string dll in new[] { "SM3-GS2ESRI.DLL", "SM3-Trimble.DLL" }) File.Copy(Path.Combine(bin, dll), Path.Combine(machines, dll));
             PDPGlobals.SmartMachines = new Fenleza.SmartMachines.SM3();
             PDPGlobals.SmartMachines.ReLoadMachines(machines);
@@ -330,9 +330,7 @@ namespace PDPLite.Tests
                 PickConsumable(vrt, Consumable("Urea"));
                 DBVRT.Save(vrt);
             }
-            // The main window as the start makes it; Init loads the plug-ins beside the program.
-            string bin = Path.GetDirectoryName(typeof(VrtProjectTests).Assembly.Location);
-            foreach (string dll in new[] { "SM3-GS2ESRI.DLL", "SM3-Trimble.DLL" }) File.Copy(Path.Combine(bin, dll), Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), dll));
+            // The main window as the start makes it; Init loads the plug-ins Seed put beside the program.
             global::PDPLite.PDPLite main = new global::PDPLite.PDPLite();
             main.Init();
             CtrlVRTProject ctl = (CtrlVRTProject)typeof(global::PDPLite.PDPLite).GetField("ctlVRT", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
