@@ -117,6 +117,7 @@ namespace ManagedBinaryProcessor
         if (!(_pEBDReader == null))
         {
           EBDReader.@delete(_pEBDReader);
+          _pEBDReader = null;
         }
       }
       return ;
