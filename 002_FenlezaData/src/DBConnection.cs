@@ -89,6 +89,7 @@ namespace Fenleza.Data {
       }
       sr.Close();
       } catch (Exception e){
+        if (sr != null) sr.Close();
         _ErrMsg = "Error reading file: " + dfn;
         Log.Err(_ErrMsg,e);
         return 3;
