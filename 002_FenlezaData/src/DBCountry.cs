@@ -26,7 +26,7 @@ public static class DBCountry {
   
   public static CultureInfo GetCultureInfo (string ALanguage) {
     switch(ALanguage.ToUpper().Trim()) {
-      case "PTB": return new CultureInfo(2070);    // Portuguese, Brasilian
+      case "PTB": return new CultureInfo(1046);    // Portuguese, Brasilian
       case "ENU": return new CultureInfo(0x0409);  // English US
       case "ES" : return new CultureInfo(3082);    // Spanish
       case "RU" : return new CultureInfo(0x0019);  // Russian
