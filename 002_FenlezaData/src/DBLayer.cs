@@ -170,6 +170,7 @@ namespace Fenleza.Data
             catch (Exception exc)
             {
                 Log.Err("Failed to Save Layer Boundaries in DB.", exc);
+                return 1;
             }
              
             return 0;
@@ -316,6 +317,7 @@ namespace Fenleza.Data
             catch (Exception exc)
             {
                 Log.Err("Failed to Save Layer Boundaries in DB.", exc);
+                return 1;
             }
 
             return 0;
