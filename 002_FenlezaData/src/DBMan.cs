@@ -126,9 +126,16 @@ namespace Fenleza.Data
         public void Create(string AMemo)
         {
             int pos = AMemo.IndexOf("\r\n");  // find the first line: name
+            if (pos < 0) return;
             Name = AMemo.Substring(0,pos);
             int startpos = AMemo.IndexOf("\r\n",pos+2);
             pos+=2;
+            if (Name.IndexOf('=') > 0) // no name line, the first line is already a value
+            {
+                Name = "";
+                startpos = pos-2;
+                pos = 0;
+            }
 
             while(pos<AMemo.Length)
             {
@@ -251,6 +258,7 @@ namespace Fenleza.Data
                 UseMultiClient = GetFlag( xDoc, "UseMulticlient" );
                 UseNet = GetFlag( xDoc, "UseNet" );
             }
+            PAMVer = _PAMVer;
         }
 
         #endregion
