@@ -247,7 +247,7 @@ namespace MelviDex
       AFileName = NameChecker.GetUniqFileName(AFileName);
 
       string folder = Path.GetDirectoryName(AFileName);
-      if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
+      if (!string.IsNullOrEmpty(folder) && !Directory.Exists(folder)) Directory.CreateDirectory(folder);
       StreamWriter log = null;
       try
       {
