@@ -36,7 +36,10 @@ namespace MelviDex
         {
             CropRef = ACrop.UID;
         }
-        public SMVariety(GenericData gd, SMVariety APrototype) : base(gd, APrototype) { }
+        public SMVariety(GenericData gd, SMVariety APrototype) : base(gd, APrototype)
+        {
+            CropRef = APrototype.CropRef;
+        }
         public SMVariety(GenericData gd, Guid AnUID) : base(gd, AnUID) { }
     }
 }
