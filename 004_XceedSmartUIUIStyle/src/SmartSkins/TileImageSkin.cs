@@ -128,7 +128,7 @@ namespace Xceed.SmartUI.UIStyle.SmartSkins
       {
         Color pixel = this.Bitmap.GetPixel(m_sizingMargins.Left, m_sizingMargins.Top);
 
-        using (SolidBrush brush = new SolidBrush(pixel))
+        using (SolidBrush brush = new SolidBrush(Color.FromArgb((int)(pixel.A * opacity), pixel)))
         {
           graphics.FillRectangle(brush, destinationRectangle);
         }
