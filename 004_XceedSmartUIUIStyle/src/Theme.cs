@@ -291,7 +291,7 @@ namespace Xceed.SmartUI.UIStyle
 				case ThemeColor.NormalGroupTaskOver:
 					if( this.m_uiStyle == Xceed.SmartUI.UIStyle.UIStyle.WindowsXP || this.m_uiStyle == Xceed.SmartUI.UIStyle.UIStyle.ResourceAssembly )
 					{
-						return this.ReadColorFromResource( "SpecialGroupPanelHover.ForeColor" );
+						return this.ReadColorFromResource( "NormalGroupPanelHover.ForeColor" );
 					}
 					return SystemColors.WindowText;
 
