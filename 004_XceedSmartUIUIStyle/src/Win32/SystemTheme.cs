@@ -633,7 +633,7 @@ namespace Xceed.SmartUI.UIStyle.Win32
           else
           {
             byte[] arrData = new byte[nSize];
-            CopyMemory(arrData, rscGlobal.ToInt32(), nSize);
+            Marshal.Copy(rscGlobal, arrData, 0, nSize);
 
             StringBuilder result = null;
             int j = 0, k = 0;
@@ -1155,6 +1155,8 @@ namespace Xceed.SmartUI.UIStyle.Win32
 
       // Create Skin Library
       IResourceWriter writer = new ResourceWriter(fileName);
+      try
+      {
 
       // The three header entries have names in parentheses, so they cannot clash with the enum
       // names used for parts.
@@ -2285,7 +2287,7 @@ namespace Xceed.SmartUI.UIStyle.Win32
             if (spaceSize.Length > 0)
               nProgressSpaceSize = Convert.ToInt32(spaceSize, CultureInfo.InvariantCulture);
 
-            if (newSkin.Bitmap != null)
+            if (newSkin.Bitmap != null && (nProgressChunkSize + nProgressSpaceSize) > 0)
             {
               using (Bitmap newImage = new Bitmap(newSkin.Bitmap, nProgressChunkSize + nProgressSpaceSize, newSkin.Bitmap.Height))
               {
@@ -2535,7 +2537,7 @@ namespace Xceed.SmartUI.UIStyle.Win32
                   {
                     if (att.StartsWith("background:"))
                     {
-                      backGround = GetColorFromString(att.Substring(12).Trim());
+                      backGround = GetColorFromString(att.Substring(11).Trim());
                       break;
                     }
                   }
@@ -2726,7 +2728,19 @@ namespace Xceed.SmartUI.UIStyle.Win32
       // Closing the writer generates the file from the collected entries. The style module is
       // released last.
       writer.Close();
+      }
+      catch
+      {
+        // Closing writes the entries made so far, and their revision would pass as a whole file;
+        // without the file, the next start generates it again.
+        writer.Close();
+        File.Delete(fileName);
+        throw;
+      }
+      finally
+      {
       SystemTheme.FreeLibrary(theme);
+      }
 
     }
 
