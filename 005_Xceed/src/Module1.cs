@@ -755,8 +755,8 @@ internal partial class Module1
 	/// Byte 0 of the context is the number of states minus one and must be at least 1, because the
 	/// loop always runs at least once. sr resizes the state block (pointer at offset 4) from OldNU
 	/// units to (count+2)/2 units. Each state record is 6 bytes: symbol, frequency, successor. Each
-	/// frequency grows by Scale, and the summary at offset 2 is rebuilt from (frequency
-	/// &gt;&gt;&gt; Scale). Bit 3 of the flags is set when any symbol is 64 or above. The remainder
+	/// frequency becomes (frequency + Scale) &gt;&gt; Scale, and the summary at offset 2 is rebuilt
+	/// from those values. Bit 3 of the flags is set when any symbol is 64 or above. The remainder
 	/// of the old summary is added back at the end as (remainder + Scale) &gt;&gt; Scale.
 	/// </summary>
 	internal static unsafe void RescaleContextStates(PPMdModelBase* c, int OldNU, int Scale, PPM_CONTEXT* context)
@@ -779,21 +779,21 @@ internal partial class Module1
 		*(sbyte*)((nint)context + 1) = (sbyte)(num4 * 8 + (Scale * 4 + 16 & *(byte*)((nint)context + 1)));
 		byte b = *(byte*)((nint)ptr + 1);
 		int num5 = *(ushort*)((nint)context + 2) - b;
-		byte b2 = (byte)(b + Scale);
+		byte b2 = (byte)((b + Scale) >> Scale);
 		*(byte*)((nint)ptr + 1) = b2;
 		byte b3 = (byte)Scale;
-		*(ushort*)((nint)context + 2) = (ushort)(b2 >>> (int)b3);
+		*(ushort*)((nint)context + 2) = (ushort)b2;
 		// For example, with Scale 1, frequencies 6 and 4, and an old summary of 14, the
-		// frequencies become 7 and 5, the summary becomes 3 + 2 = 5, and the remainder 14 - 6 - 4
+		// frequencies become 3 and 2, the summary becomes 3 + 2 = 5, and the remainder 14 - 6 - 4
 		// = 4 adds (4 + 1) >> 1 = 2, giving 7.
 		do
 		{
 			ptr = (PPM_CONTEXT.STATE*)((nint)ptr + 6);
 			byte b4 = *(byte*)((nint)ptr + 1);
 			num5 -= b4;
-			byte b5 = (byte)(b4 + Scale);
+			byte b5 = (byte)((b4 + Scale) >> (int)b3);
 			*(byte*)((nint)ptr + 1) = b5;
-			*(short*)((nint)context + 2) = (short)((b5 >>> (int)b3) + *(ushort*)((nint)context + 2));
+			*(short*)((nint)context + 2) = (short)(b5 + *(ushort*)((nint)context + 2));
 			int num6;
 			if (*(byte*)ptr < 64)
 			{
