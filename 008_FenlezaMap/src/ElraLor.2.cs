@@ -83,6 +83,14 @@ namespace Fenleza.Map {
 			if (ml == null) {
 				return 1;
 			}
+			if (_Contents.Contains(ALayerName) == false) {
+				foreach (IMapLayer l in _Layers) {
+					if (l is ElraLor && (l as ElraLor).Remove(ALayerName) == 0) {
+						return 0;
+					}
+				}
+				return 1;
+			}
 			_Layers.Remove(ml);
 			_Contents.Remove(ALayerName);
 			_UIDs.Remove(ml.UID);
@@ -99,6 +107,8 @@ namespace Fenleza.Map {
 			_Layers.Insert(idx, l);
 			_UIDs.Remove(bl.UID);
 			_UIDs.Insert(idx, l.UID);
+			l.Map = this;
+			RefreshMBR();
 			return 0;
 		}
 		public bool Contains(string ALayerName) {
@@ -177,9 +187,12 @@ namespace Fenleza.Map {
 			}
 			if (MbrCount > 0) {
 				_FromWGS = ReferenceEllipsoid.GetTransform(_Mbr);
-				if (this.Map != null && this.Map is ElraLor) {
-					(this.Map as ElraLor).RefreshMBR();
-				}
+			} else {
+				_Mbr = new MBR();
+				_FromWGS = new TrSS();
+			}
+			if (this.Map != null && this.Map is ElraLor) {
+				(this.Map as ElraLor).RefreshMBR();
 			}
 		}
 	}
