@@ -11,7 +11,7 @@ namespace Fenleza.Map {
 		static Estimator() {
 			EstTab = new double[EstLength];
 			for (int i = 0; i < EstLength; i++) {
-				EstTab[i] = 1 / Math.Cos(Math.Atan((double)i/(EstLength)));
+				EstTab[i] = 1 / Math.Cos(Math.Atan((double)i/(EstLength - 1)));
 			}
 		}
 		public static double Estimate(Pt p1, Pt p2) {
