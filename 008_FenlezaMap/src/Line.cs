@@ -21,10 +21,12 @@ namespace Fenleza.Map {
 			for (int i = 0; i < Count; i++) {
 				line.Points[i] = Points[i].Clone();
 			}
-			line._mbr = _mbr.Clone() as MBR;
-			line.Style = Style.Clone();
+			line._mbr = _mbr == null ? null : _mbr.Clone() as MBR;
+			if (Style != null) {
+				line.Style = Style.Clone();
+			}
 			if (Tag != null) {
-				line.Tag = (Tag as ICloneable).Clone();
+				line.Tag = (Tag is ICloneable) ? (Tag as ICloneable).Clone() : Tag;
 			}
 			return line;
 		}
