@@ -41,7 +41,7 @@ namespace Fenleza.Map
         {
             Create();
             Polygons.Add(new MapPolygon(r));
-            _MbrWGS = r.Mbr;
+            _MbrWGS = r.Mbr == null ? null : r.Mbr.Clone() as MBR;
             _Map = null;
         }
 
