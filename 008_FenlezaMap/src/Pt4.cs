@@ -49,11 +49,11 @@ namespace Fenleza.Map
 
         public Int32 CompareTo(Object p1)
         {
-            // Any argument that is a Pt, including another Pt4, is handled here on x and y alone.
+            // An argument that is a Pt but neither a Pt3 nor a Pt4 is handled here on x and y alone.
             // Exact equality returns 0; otherwise the result is 1 when the argument's x + y is
             // larger and -1 when it is not. For this (1, 2) and argument (2, 2), the sums 3 and 4
             // give 1.
-            if (p1 is Pt)
+            if (p1 is Pt && !(p1 is Pt3) && !(p1 is Pt4))
             {
                 if (((p1 as Pt).x == x) && ((p1 as Pt).y == y))
                 {
@@ -79,6 +79,10 @@ namespace Fenleza.Map
                 return -1;
             }
 
+            if (!(p1 is Pt4))
+            {
+                throw new ArgumentException("Object is not a point.", "p1");
+            }
             if (((p1 as Pt4).x == x) && ((p1 as Pt4).y == y) && ((p1 as Pt4).z == z) && ((p1 as Pt4).m == m))
             {
                 return 0;
