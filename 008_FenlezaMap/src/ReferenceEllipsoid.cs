@@ -61,15 +61,15 @@ namespace Fenleza.Map
             // dX and dY are in degrees, and 0.000001 is added to each before use, so a dY of
             // exactly zero does not divide by zero in the ratio. The cosine of the mean y,
             // converted to radians, scales that ratio before the arctangent. The result is the
-            // scaled y difference divided by the cosine of that angle, times 1000, so its sign
-            // follows dY + 0.000001.
+            // scaled y difference divided by the cosine of that angle, times 1000, taken as an
+            // absolute value.
             double dY = b.y - a.y;
             double dX = b.x - a.x;
             double dLat = 111.08956*(dY+0.000001);
             double Coef = System.Math.Cos(3.141592653589793 * (a.y + dY / 2) / 180);
             double ab = (dX + 0.000001) / (dY + 0.000001);
             double dLng = 1000*dLat / System.Math.Cos(System.Math.Atan(ab * Coef));
-            return dLng;
+            return System.Math.Abs(dLng);
         }
 
         /// <summary>
