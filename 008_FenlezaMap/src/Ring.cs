@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.Xml;
 
 namespace Fenleza.Map
@@ -140,6 +141,7 @@ namespace Fenleza.Map
 			path.AddPolygon( pf);
 			path.CloseFigure();
 			Region rgn = new Region( path);
+			path.Dispose();
 			return rgn;
 		}
 
@@ -284,7 +286,7 @@ namespace Fenleza.Map
         bool nspace = false;
         for ( int i=0; i<crdstr.Length; i++)
         {
-          if ( crdstr[i] != ' ')
+          if ( !char.IsWhiteSpace( crdstr[i]))
           {
             t += crdstr[i];
             nspace = false;
@@ -303,7 +305,7 @@ namespace Fenleza.Map
         for ( int i=0; i<pstrs.Count; i++)
         {
           ArrayList pstrstr = Parse( (string)pstrs[i], ",");
-          Points[i] = new Pt( Convert.ToDouble( (string)pstrstr[0]), Convert.ToDouble( (string)pstrstr[1]));
+          Points[i] = new Pt( Convert.ToDouble( (string)pstrstr[0], CultureInfo.InvariantCulture), Convert.ToDouble( (string)pstrstr[1], CultureInfo.InvariantCulture));
         }
         UpdateMBR();
       }
@@ -352,7 +354,7 @@ namespace Fenleza.Map
 
 		public override string ToString()
 		{
-			return "MBR="+_mbr.ToString()+", "+Points.Length.ToString()+" Points";
+			return "MBR="+_mbr+", "+Points.Length.ToString()+" Points";
 		}
 
 		public Ring Clone()
