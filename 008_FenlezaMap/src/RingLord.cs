@@ -28,7 +28,7 @@ namespace Fenleza.Map
           Pt p0 = AMetricRing[i];
           Pt p1 = AMetricRing.GetPrevPt( i);
           double d = ( p0 - p1).Norm;
-          if ( d > 0d)
+          if ( d > ATolerance)
           {
             ret.Add( p0);
           }
@@ -102,9 +102,11 @@ namespace Fenleza.Map
         else
         {
           // выкидываем точку
-          e = e + 1;
-          if ( e > 0)
+          if ( e == 0)
             break;
+          e = e + 1;
+          if ( e >= rgLord.Count)
+            e = 0;
           ++x;
         }
       }
