@@ -103,7 +103,7 @@ namespace Fenleza.Map
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Alpha.GetHashCode();
         }
 
         public override Boolean Equals(Object t)
