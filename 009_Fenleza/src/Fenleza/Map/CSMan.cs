@@ -87,10 +87,11 @@ namespace Fenleza.Map
 
 			string curDir = Environment.CurrentDirectory;
 			string cfgDir = Path.GetDirectoryName(AFileName);
-			Environment.CurrentDirectory = cfgDir;
+			if (!string.IsNullOrEmpty(cfgDir))
+				Environment.CurrentDirectory = cfgDir;
 
 			XmlDocument m_xmld = new XmlDocument();
-			XmlTextReader reader;
+			XmlTextReader reader = null;
 			try
 			{
 				reader = new XmlTextReader(AFileName);
@@ -101,6 +102,7 @@ namespace Fenleza.Map
 			}
 			catch (Exception e)
 			{
+				if (reader != null) reader.Close();
 				m_xmld = null;
 				Fenleza.Common.Log.Err("Smart Machines failed to load the Coordinate Systems definition file: "
 							+ AFileName + "\r\nCheck the file is exists and not locked by another software.\r\n"
