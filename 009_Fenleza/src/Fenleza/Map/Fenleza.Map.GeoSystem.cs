@@ -33,7 +33,10 @@ namespace Fenleza.Map
     #region Public Methods
     public override CoordSystem Clone()
     {
-      return this;
+      GeoSystem gs = (GeoSystem)MemberwiseClone();
+      gs.Pt1 = new Pt3();
+      gs.Pt2 = new Pt3();
+      return gs;
     }
     public override void Create(XmlNode xn)
     {
@@ -215,9 +218,9 @@ namespace Fenleza.Map
       Pt3 result = new Pt3();
       if (Inverse) 
       {
-        result.x = M * (p.x - rZ * p.y + rY * p.z) - dX;
-        result.y = M * (rZ * p.x + p.y - rX * p.z) - dY;
-        result.z = M * (-rY * p.x + rX * p.y + p.z) - dZ;
+        result.x = (p.x - rZ * p.y + rY * p.z) / M - dX;
+        result.y = (rZ * p.x + p.y - rX * p.z) / M - dY;
+        result.z = (-rY * p.x + rX * p.y + p.z) / M - dZ;
       }
       else
       {
@@ -267,6 +270,7 @@ namespace Fenleza.Map
         sin_lam = Math.Sin(Lambda);	
         cos_lam = Math.Cos(Lambda);	    
         sinsig = Math.Sqrt(Squ(cu2s1 * sin_lam) + Squ((cu1s2 * su2) - (su1 * cu2s1 * cos_lam))); 
+        if (sinsig == 0.0) return 0.0;  // coincident points
         cossig = (su1 * su2) + (cu1s2 * cu2s1 * cos_lam);
         if (cossig==0.0) sig = HALF_PI;  // atan(infinite)
         else sig = Math.Atan2(sinsig,cossig);   
