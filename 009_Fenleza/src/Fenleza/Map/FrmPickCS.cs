@@ -54,6 +54,7 @@ namespace Fenleza.Map
             {
                 rbGeographic.Checked = true;
                 rbProjective.Checked = false;
+                SetZoneVisible(false);
             }
             UpdateCSList();
             // IndexOf returns -1 when the name is missing, which leaves the list with no
@@ -135,13 +136,15 @@ namespace Fenleza.Map
         private void btOK_Click(object sender, EventArgs e)
         {
             CS = CSMan.GetCS(cbCS.SelectedItem as string);
-            // DefCS is saved before the zone is parsed.
+            int zone = 0;
+            if (CS is ProjectedSystem && !int.TryParse(tbZone.Text, out zone))
+                return;
+            // DefCS is saved after the zone is parsed.
             DefCS.Val = CS.Name;
             if (CS is ProjectedSystem)
             {
-                // Convert.ToInt32 throws FormatException on empty or non-numeric zone text, so the
-                // dialog stays open.
-                Zone.Val = Convert.ToInt32(tbZone.Text);
+                // Empty or non-numeric zone text returns early above, so the dialog stays open.
+                Zone.Val = zone;
                 (CS as ProjectedSystem).Zone = Zone;
                 if (rbNorth.Checked)
                 {
