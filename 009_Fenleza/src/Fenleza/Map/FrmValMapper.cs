@@ -371,6 +371,10 @@ namespace Fenleza.Map {
 					System.Windows.Forms.MessageBox.Show(AlreZa.Properties.Resources.MSG_INVALID_COORDS, AlreZa.Properties.Resources.MSG_INV_COORD_VALUES, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
 				}
+				if (n == 0) {
+					System.Windows.Forms.MessageBox.Show(AlreZa.Properties.Resources.MSG_INVALID_COORDS, AlreZa.Properties.Resources.MSG_INV_COORD_VALUES, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					return;
+				}
 				pt /= n;
 
 				// Averages inside ±90 latitude and ±180 longitude are read as degrees. For
