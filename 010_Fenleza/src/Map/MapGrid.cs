@@ -125,6 +125,7 @@ namespace Fenleza.Map
 				}
 			}
 
+			fLabel.Dispose();
 		}
 
         void DrawGridCross(Graphics g, Pt3 pPix)
@@ -206,7 +207,7 @@ namespace Fenleza.Map
 
         static double Fit(double z, int n)
         {
-            if (z == 0) { return 0; }
+            if (z == 0 || n == 0) { return 0; }
 
             double Min, Max;
 
