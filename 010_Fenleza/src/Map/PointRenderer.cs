@@ -17,7 +17,7 @@ class PointRenderer : IRenderer {
 	}
 	public Int32 Render(SFG g, IMapLayer layer, Transform ToScreen){
 		if ( layer.Instance is PointLayer ) {
-			PointLayer points = layer as PointLayer;
+			PointLayer points = layer.Instance as PointLayer;
 			if ( points.Count == 0 ) {
 				return 0;
 			}
@@ -85,6 +85,10 @@ class PointRenderer : IRenderer {
 				}
 				g.SmoothingMode = sm;
 			}
+			pen.Dispose();
+			sb.Dispose();
+			sbt.Dispose();
+			f1.Dispose();
 		}
 		return 0;
 	}
