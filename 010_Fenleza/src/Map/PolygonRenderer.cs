@@ -29,7 +29,7 @@ namespace Fenleza.Map
                 if (p is SpatialObject)
                     Style = (p as SpatialObject).Style;
                 else
-                    Style = (layer as PolygonLayer).Style;
+                    Style = (layer.Instance as PolygonLayer).Style;
 
                 RenderPolygon(g, Style, p, ToScreen);
             }
@@ -68,6 +68,7 @@ namespace Fenleza.Map
             if (pp.Length == 2 && AStyle.ShowBnd) {
                 gp.AddLine(pp[0], pp[1]); // special case!
                 g.DrawPath(Pens.Black, gp);
+                gp.Dispose();
                 return;
             }
 
@@ -86,6 +87,7 @@ namespace Fenleza.Map
                         GraphicsPath gpt = new GraphicsPath();
                         gpt.AddLine((PointF)ToScreen.Direct(r[0]), (PointF)ToScreen.Direct(r[1])); // special case!
                         g.DrawPath(Pens.Black, gpt);
+                        gpt.Dispose();
                     }
                 }
             }
@@ -96,10 +98,12 @@ namespace Fenleza.Map
                 gp.FillMode = FillMode.Alternate;
                 SolidBrush BrFill = new SolidBrush(AStyle.FillColor);
                 g.FillPath(BrFill, gp); // fill our path
+                BrFill.Dispose();
             }
             if (AStyle.ShowBnd) {  // for stroke
                 Pen p1 = new Pen(AStyle.BndColor);
                 g.DrawPath(p1, gp); // stroke our path
+                p1.Dispose();
             }
             if (AStyle.Highlight) { // show nodes
                 Pt scrpt;
@@ -108,6 +112,7 @@ namespace Fenleza.Map
                     g.FillEllipse(Brushes.Black, (float)scrpt.x - 3, (float)scrpt.y - 3, 6, 6);
                 }
             }
+            gp.Dispose();
         }
     } // end class
 }
