@@ -230,13 +230,13 @@ public class EventMan {
 		if ( Undo != null && _Ctrl && e.KeyCode == System.Windows.Forms.Keys.Z ){
 			Undo();
 		}
-		if ( e.Alt ) {
+		if ( !e.Alt ) {
 			_Alt = false;
 		}
-		if ( e.Control ) {
+		if ( !e.Control ) {
 			_Ctrl = false;
 		}
-		if ( e.Shift ) {
+		if ( !e.Shift ) {
 			_Shift = false;
 		}
 	}
