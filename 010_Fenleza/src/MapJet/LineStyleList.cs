@@ -50,17 +50,22 @@ namespace Fenleza.MapJet
             if (this.DesignMode)
                 return;
 
+            if (e.Index < 0)
+                return;
+
             StdPolygonStyle s = new StdPolygonStyle();
 
             if (e.Index > 0)
                 s = this.MapStyles[e.Index - 1] as StdPolygonStyle;
 
             Brush b = new SolidBrush(s.BndColor);
-            Pen p = new Pen(b, e.Index + 1);
-            int yline = (e.Index + 1) * e.Bounds.Height + (int)(e.Bounds.Height / 2);
+            Pen p = new Pen(b, (float)s.LineWidth);
+            int yline = e.Bounds.Top + (int)(e.Bounds.Height / 2);
 
             e.Graphics.DrawString((string) this.Items[e.Index], e.Font, Brushes.Black, e.Bounds, StringFormat.GenericDefault);
             e.Graphics.DrawLine(p, new Point(25, yline), new Point(e.Bounds.Width -5, yline)); 
+            p.Dispose();
+            b.Dispose();
         }
     }
 }
