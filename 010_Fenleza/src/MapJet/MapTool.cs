@@ -70,13 +70,15 @@ namespace Fenleza.MapJet
 			points[2] = (PointF)p1;
 			points[1] = new PointF(points[0].X, points[2].Y);
 			points[3] = new PointF(points[2].X, points[0].Y);
-			GraphicsPath path = new GraphicsPath();
-			path.StartFigure();
-			path.AddPolygon(points);
-			path.CloseFigure();
-			HatchBrush brush = new HatchBrush(HatchStyle.BackwardDiagonal, Color.Black,Color.White);
-			Pen pen = new Pen(brush, 3.0f);
-			g.DrawPath(pen, path);
+			using (GraphicsPath path = new GraphicsPath())
+			using (HatchBrush brush = new HatchBrush(HatchStyle.BackwardDiagonal, Color.Black,Color.White))
+			using (Pen pen = new Pen(brush, 3.0f))
+			{
+				path.StartFigure();
+				path.AddPolygon(points);
+				path.CloseFigure();
+				g.DrawPath(pen, path);
+			}
 		}
 
 		protected void SetCursor(string AName)
