@@ -55,8 +55,8 @@ namespace Fenleza.MapJet
             EvMan.RightDown -= RightDown;
 
             if (!bSwitchSurf) {
-                if (_Poly != null)
-                    (_Poly as MapPolygon).Boundary.CutTail();
+                if (_Poly != null && HoleIdx >= 0)
+                    SelectedRing.CutTail();
             }
 
             _Poly = null;
@@ -85,7 +85,7 @@ namespace Fenleza.MapJet
         private void RightDown()
         {
             // transfer data from mouse buffer to shape object
-            if (_Poly != null) {
+            if (_Poly != null && HoleIdx >= 0) {
                 try {
                     if (!bSwitchSurf)
                         (_Poly as MapPolygon).AllRings[HoleIdx].CutTail();
@@ -100,8 +100,9 @@ namespace Fenleza.MapJet
                     _Poly = null;
                     HoleIdx = -1;
                     Refresh();
-                } catch (Exception ex) {
-                    _Poly.ToString();
+                } catch (Exception) {
+                    _Poly = null;
+                    HoleIdx = -1;
                 }
             }
             bSwitchSurf = false;
@@ -136,7 +137,7 @@ namespace Fenleza.MapJet
                         // create history for undo
                         if (SelectedRing.Count > 3) {
                             var action = new NewPointAction(this, PolyIdx, HoleIdx,
-                                (_Poly as MapPolygon).Boundary.Count - 1); // not include cursor point
+                                SelectedRing.Count - 1); // not include cursor point
                             ED.UndoStack.Push(action);
                         }
                         if (SelectedRing.Count == 3) { // first added point
