@@ -228,6 +228,7 @@ namespace Fenleza.MapJet
 
                 _Poly = new SpatialObject();
                 _Poly.Boundary = new Ring();
+                ED.SelectedLayer = l;
 
                 (ED.SelectedLayer as PolygonLayer).Add(_Poly);
                 PolyIdx = (ED.SelectedLayer as PolygonLayer).Count - 1;
