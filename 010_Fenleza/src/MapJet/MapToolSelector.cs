@@ -65,6 +65,7 @@ namespace Fenleza.MapJet
         void miDeselectObject_Click(object sender, EventArgs e)
         {
             SelectedPoly = null;
+            UpdateMenu();
             ED.Invalidate();
         }
 
@@ -170,14 +171,13 @@ namespace Fenleza.MapJet
 
         void LeftUp()
         {
+            if (EvMan.PixDistanceDragged > 2)
+                return;
            
             SelectedPoly = SelectAt(EvMan.WGSLoc) as SpatialObject;
 
-            if (SelectedPoly != null)
-            {
-               UpdateMenu();
-               ED.Invalidate();
-            }
+            UpdateMenu();
+            ED.Invalidate();
 
         }
 
