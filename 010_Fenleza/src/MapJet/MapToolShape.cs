@@ -393,6 +393,7 @@ namespace Fenleza.MapJet
 
             miAddPoint = new ToolStripMenuItem("Add Point (Ins)");
             miAddPoint.Name = "miAddPoint";
+            miAddPoint.Click += new EventHandler(miAddPoint_Click);
             menu.Items.Add(miAddPoint);
             
             miDeletePoint = new ToolStripMenuItem("Delete Point (Del)");
@@ -435,6 +436,12 @@ namespace Fenleza.MapJet
         private void miDeleteObject_Click(object sender, System.EventArgs e)
         {
             DeleteSelectedPoly();
+        }
+
+        private void miAddPoint_Click(object sender, System.EventArgs e)
+        {
+            AddPoint();
+            Refresh();
         }
 
         private void miDeselectObject_Click(object sender, System.EventArgs e)
@@ -486,7 +493,7 @@ namespace Fenleza.MapJet
         {
             PolygonLayer lyr = ED.SelectedLayer as PolygonLayer;
             int idx = Selection.PolyIdx;
-            if (idx >= lyr.Count - 1) return;
+            if (idx < 0 || idx >= lyr.Count - 1) return;
             SpatialObject spo = lyr[idx + 1] as SpatialObject;
             lyr[idx + 1] = (MapPolygon)Selection.Poly;
             lyr[idx] = (MapPolygon)spo;
@@ -522,7 +529,7 @@ namespace Fenleza.MapJet
         {
             PolygonLayer lyr = ED.SelectedLayer as PolygonLayer;
             int idx = Selection.PolyIdx;
-            if (idx == 0) return;
+            if (idx <= 0) return;
             SpatialObject spo = Selection.Poly;
             for (int i = idx; i > 0; --i)
             {
@@ -787,8 +794,8 @@ namespace Fenleza.MapJet
                     Pt v = ToScr.Direct(r[i]);
                     if (ARingNo == Selection.RingIdx && i == Selection.PtIdx)
                     {
-                        SolidBrush Brush = new SolidBrush(Selection.Poly.Style.FillColor);
-                        g.FillRectangle(Brush, (float)(v.x - 3), (float)(v.y - 3), 6, 6);
+                        using (SolidBrush Brush = new SolidBrush(Selection.Poly.Style.FillColor))
+                            g.FillRectangle(Brush, (float)(v.x - 3), (float)(v.y - 3), 6, 6);
                         g.DrawRectangle(Pens.DarkGray, (float)(v.x - 3), (float)(v.y - 3), 6, 6);
                     }
                     else
@@ -798,8 +805,8 @@ namespace Fenleza.MapJet
                 if (ARingNo == Selection.RingIdx && i == Selection.SegmentIdx && Selection.PtNewPix != null)
                      //draw possible new Pt as circle
                 {
-                    SolidBrush Brush = new SolidBrush(Selection.Poly.Style.FillColor);
-                    g.FillEllipse(Brush, (float)(Selection.PtNewPix.x - 3), (float)(Selection.PtNewPix.y - 3), 6, 6);
+                    using (SolidBrush Brush = new SolidBrush(Selection.Poly.Style.FillColor))
+                        g.FillEllipse(Brush, (float)(Selection.PtNewPix.x - 3), (float)(Selection.PtNewPix.y - 3), 6, 6);
                     g.DrawEllipse(Pens.DarkGray, (float)(Selection.PtNewPix.x - 3), (float)(Selection.PtNewPix.y - 3), 6, 6);
                 }
             }
