@@ -13,7 +13,7 @@ internal static class MapTools {
 	static ArrayList Content = new ArrayList();
 	static Hashtable Tools = new Hashtable();
 	public static string[] List {
-		get { return Content.ToArray() as string[]; }
+		get { return (string[])Content.ToArray(typeof(string)); }
 	}
 	static MapTool SelectedTool;
 	/// <summary>
