@@ -32,6 +32,7 @@ namespace Fenleza.MapJet
         /// <returns></returns>
         public static bool operator ==(MapViewState mvs1, MapViewState mvs2)
         {
+            if (ReferenceEquals(mvs1, null) || ReferenceEquals(mvs2, null)) return ReferenceEquals(mvs1, mvs2);
             return mvs1.WGSCenter == mvs2.WGSCenter && mvs1.Resolution == mvs2.Resolution &&
                 mvs1.SelectedLayerUID == mvs2.SelectedLayerUID;
         }
@@ -44,6 +45,7 @@ namespace Fenleza.MapJet
         /// <returns></returns>
         public static bool operator !=(MapViewState mvs1, MapViewState mvs2)
         {
+            if (ReferenceEquals(mvs1, null) || ReferenceEquals(mvs2, null)) return !ReferenceEquals(mvs1, mvs2);
             return mvs1.WGSCenter != mvs2.WGSCenter || mvs1.Resolution != mvs2.Resolution ||
                 mvs1.SelectedLayerUID != mvs2.SelectedLayerUID;
         }
