@@ -57,7 +57,7 @@ namespace Fenleza.Data
 
                         // Create farm		
                         SMFarm farm = null;
-                        if (!hashGroups.ContainsValue(farmGuid))
+                        if (!hashGroups.ContainsKey(((int)row["FID"]).ToString()))
                         {
                             farm = new SMFarm(res, farmGuid, cli.UID);
                             farm.Name = (string)row["Group"];
@@ -66,7 +66,7 @@ namespace Fenleza.Data
                             hashGroups.Add(farm.ID, farm.UID);
                             farm.Save();
                         }
-                        else farm = res[farmGuid] as SMFarm;
+                        else farm = res[(Guid)hashGroups[((int)row["FID"]).ToString()]] as SMFarm;
 
                         // Get paddock's GUID.
                         Guid pdkGuid;
