@@ -193,6 +193,14 @@ namespace Fenleza.Data {
           "WHERE [ProjectID]=" + vCol);
       }      
 
+      int boundaryID = -1;
+      if (AVRT.Boundary != null) {
+        DataRow bRow = DBMan.SelectFirst("Layers",
+          "WHERE [ServerGUID]='{" + AVRT.Boundary.UID.ToString().ToUpper() + "}'");
+        if (bRow != null)
+          boundaryID = (int)new DBInt(bRow["LayerID"]);
+      }
+
       InsertQuery iq;
       iq = new InsertQuery("VRTProjects");
       iq.Add ("ProjectID", vrtID);
@@ -209,7 +217,7 @@ namespace Fenleza.Data {
       iq.Add ("FallbackRate", 0);
       iq.Add ("RateType", 611);
       iq.Add ("UnitType", 0);
-      iq.Add ("BoundaryLayerID", -1);
+      iq.Add ("BoundaryLayerID", boundaryID);
       iq.Add ("ExclusionLayerID", -1);
       iq.Add ("GUID", AVRT.UID);
       
@@ -245,7 +253,7 @@ namespace Fenleza.Data {
         }
         
         string S = "'{";
-        Guid guid = vrtPresc.Zones.UID;
+        Guid guid = vrtPresc.Zones != null ? vrtPresc.Zones.UID : Guid.Empty;
         string guidStr = S + guid.ToString().ToUpper() + "}'";
         InsertQuery iq2 = new InsertQuery("VRTApplicant");
         if (vrtPresc.Zones is PolygonLayer) {
@@ -266,7 +274,7 @@ namespace Fenleza.Data {
           int lgVal = (int)new DBInt(LayerRow["LayerID"]);
           iq2.Add ("LayerID", lgVal);
         }
-        else {
+        else if (vrtPresc.Zones != null) {
           DataRow imageRow = DBMan.SelectFirst("Images",
                                "WHERE [ServerGUID]=" + guidStr);
           int igVal = (int)new DBInt(imageRow["ImageID"]);
