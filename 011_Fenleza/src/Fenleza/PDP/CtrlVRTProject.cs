@@ -106,15 +106,16 @@ namespace Fenleza.PDP
                 LayerSelector.SelectMode = LayerSelectMode.Polygon;
             }
             LayerSelector.ShowDialog();
-            if (null != ZoomAndRefresh && null != LayerSelector.SelectedLayer)
+            IMapVisibleLayer Selected = LayerSelector.SelectedLayer; LayerSelector.Dispose();
+            if (null != ZoomAndRefresh && null != Selected)
             {
-                ZoomAndRefresh(LayerSelector.SelectedLayer);
+                ZoomAndRefresh(Selected);
             }
             // Null when the user picks nothing; the zoom event is raised only for a chosen layer.
-            return LayerSelector.SelectedLayer;
+            return Selected;
         }
 
-        private void OnZoomAndRefresh(IMapVisibleLayer ALayer) { ZoomAndRefresh(ALayer); }
+        private void OnZoomAndRefresh(IMapVisibleLayer ALayer) { if (null != ZoomAndRefresh) { ZoomAndRefresh(ALayer); } }
 
         private void btSelectController_Click(object sender, EventArgs e)
         {
@@ -131,6 +132,7 @@ namespace Fenleza.PDP
                     SelectExporter(DeviceSelector.Exporter);
                 }
             }
+            DeviceSelector.Dispose();
         }
 
         private void btSave_Click(object sender, EventArgs e)
@@ -166,6 +168,7 @@ namespace Fenleza.PDP
                 // SaveVRTPRoject event apply to the project with its new details.
                 btSave_Click(null, null);
             }
+            SaveAs.Dispose();
         }
 
         private void btUpload_Click(object sender, EventArgs e)
@@ -178,7 +181,7 @@ namespace Fenleza.PDP
             _Exporter.VRTEditor.UpdateProject(); VRTProject Project = _Exporter.VRTEditor.VRTLayer.VRT;
             // The project is saved without an overwrite prompt before the upload dialog opens.
             Project.TimeStamp = DateTime.Now; DBVRT.Save(Project);
-            FrmUpload Uploader = new FrmUpload(_Exporter); Uploader.ShowDialog();
+            FrmUpload Uploader = new FrmUpload(_Exporter); Uploader.ShowDialog(); Uploader.Dispose();
         }
 
         private void btValidate_Click(object sender, EventArgs e)
@@ -202,6 +205,7 @@ namespace Fenleza.PDP
             for (int i = 0; i < arrval.Count; i++) { frmres.Report[i] = (VRTValidationResult)arrval[i]; }
             frmres.Populate();
             frmres.ShowDialog();
+            frmres.Dispose();
         }
 
         protected override void Dispose(bool disposing)
