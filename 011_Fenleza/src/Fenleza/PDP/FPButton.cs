@@ -61,10 +61,10 @@ namespace Fenleza.PDP {
         {
             try {
                 Graphics g = pevent.Graphics;
-                Pen pShadow = new Pen(System.Drawing.SystemColors.ButtonShadow, 2);
-                Pen pLight = new Pen(System.Drawing.SystemColors.ButtonHighlight, 2);
-                SolidBrush bCopyBack = new SolidBrush(System.Drawing.SystemColors.ButtonFace);
-                SolidBrush bText = new SolidBrush(System.Drawing.SystemColors.ControlText);
+                using (Pen pShadow = new Pen(System.Drawing.SystemColors.ButtonShadow, 2))
+                using (Pen pLight = new Pen(System.Drawing.SystemColors.ButtonHighlight, 2))
+                using (SolidBrush bCopyBack = new SolidBrush(System.Drawing.SystemColors.ButtonFace))
+                using (SolidBrush bText = new SolidBrush(System.Drawing.SystemColors.ControlText)) {
 
                 // Covers the whole client area first, so the custom drawing starts from a plain
                 // face.
@@ -99,6 +99,7 @@ namespace Fenleza.PDP {
                         // the button size.
                         g.DrawImage(Image, new Point(3, 2));
                     }
+                }
                 }
             } catch (Exception ex) { Fenleza.Common.Log.Err("FPButton paint crashed", ex) ; }
         }
