@@ -69,6 +69,10 @@ namespace Fenleza.PDP {
                         g.DrawImage(Image, new Point(3, 2));
                     }
                 }
+                pShadow.Dispose();
+                pLight.Dispose();
+                bCopyBack.Dispose();
+                bText.Dispose();
             } catch (Exception ex) { Fenleza.Common.Log.Err("FPToolstripButton paint crashed", ex) ; }
         }
 
