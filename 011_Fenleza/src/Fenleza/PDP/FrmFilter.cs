@@ -193,7 +193,7 @@ namespace Fenleza.PDP
             cbCrop.Items.Add(new IDRef(-1, PDPLite.Properties.Resources.STR_ALL_CROPS));
             cbCrop.Items.Add(new IDRef(-2, PDPLite.Properties.Resources.STR_NO_CROP));
 
-            int idx = 0;
+            int idx = (DF.CropID == -2) ? 1 : 0;
             for( int i = 0; i < dt.Rows.Count; i++ ) {
                 DataRow dr = dt.Rows[i];
 
