@@ -80,7 +80,7 @@ namespace Fenleza.VRT
 			if (bEditMode && AProject.Paddock != null)
 				strFarm = AProject.Paddock.Farm.Name.Trim();
 			else
-				strFarm = LastFarm.Val;
+				strFarm = LastFarm.Val.Trim();
 
 			List<ISetupObject> farms = PDPGlobals.FarmsFiltered;
 			foreach (SMFarm farm in farms)
@@ -176,6 +176,7 @@ namespace Fenleza.VRT
 				tbxController.Text = fr.Exporter.DeviceName;
 				Exporter = fr.Exporter;
 			}
+			fr.Dispose();
 		}
 
 		private void btSelectPrescription_Click(object sender, EventArgs e)
@@ -201,6 +202,7 @@ namespace Fenleza.VRT
 				tbxPrescription.Text = frm.SelectedLayer.Name;
 				PrescriptionLayer = frm.SelectedLayer;
 			}
+			frm.Dispose();
 			btOK.Enabled = IsCompleted();
 		}
 		#endregion Event handlers
@@ -244,9 +246,13 @@ namespace Fenleza.VRT
 
 		private void btOK_Click(object sender, EventArgs e)
 		{
-			// The project and its prescription are saved before the duplicate-name check.
-			// Answering No there returns with the dialog still open, but those saves have already
-			// happened.
+			// The project and its prescription are saved after the duplicate-name check, so
+			// answering No there returns with the dialog still open and nothing saved yet.
+			if (cbxPaddock.SelectedItem == null || cbxSeason.SelectedItem == null)
+			{
+				MessageBox.Show("Please select a paddock and a season.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
 			if (!bEditMode)
 				VRT = new VRTProject(PDPGlobals.DataModel, Guid.NewGuid());
 
@@ -264,14 +270,6 @@ namespace Fenleza.VRT
 				VRT.Add(prescription);
 			}
 
-			prescription.Zones = PrescriptionLayer;
-			prescription.Save();
-
-			VRT.PdkRef = (cbxPaddock.SelectedItem as StrRef).UID;
-			VRT.Season = (int)cbxSeason.SelectedItem;
-
-			RateListMaster.CreateRateList(VRT[0]);
-
 			ElraLor fpVRT = mainView[Resources.STR_VRT_PROJECTS] as ElraLor;
 			if (fpVRT == null)
 			{
@@ -287,6 +285,14 @@ namespace Fenleza.VRT
 				else
 					return;
 			}
+
+			prescription.Zones = PrescriptionLayer;
+			prescription.Save();
+
+			VRT.PdkRef = (cbxPaddock.SelectedItem as StrRef).UID;
+			VRT.Season = (int)cbxSeason.SelectedItem;
+
+			RateListMaster.CreateRateList(VRT[0]);
 
 			// Only new projects get a layer. An edited project keeps the caller's VRTL, which is
 			// already in the group.
