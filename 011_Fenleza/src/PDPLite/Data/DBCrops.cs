@@ -98,6 +98,7 @@ namespace PDPLite.Data
                 {
                     generic_crop = new SMCrop(result, c, DBMan.SafeStr(crop["Crop"]));
                     generic_crop.Save();
+                    loaded_crops.Add(c);
                 }
                 else generic_crop = result[c] as SMCrop;
                 // Save variety, if crop has any.
