@@ -42,7 +42,10 @@ namespace PDPLite.Data
                 ErrHnd.Handle("DBMan failed to connect DB", ex);
                 return false;
             }
-            if (con.State == System.Data.ConnectionState.Open) con.Close();
+            finally
+            {
+                if (con.State == System.Data.ConnectionState.Open) con.Close();
+            }
             return true;
         }
 
