@@ -71,6 +71,8 @@ namespace PDPLite
 		private void btEdit_Click(object sender, EventArgs e)
 		{
 			ListBox lbxActiveCon = GetActiveListBox();
+			if (lbxActiveCon.SelectedItem == null)
+				return;
 			int RowNo = lbxActiveCon.SelectedIndex;
 			FrmEditConsumable f = new FrmEditConsumable(GD,(lbxActiveCon.SelectedItem as ConRef).Consumable,GetActiveConType(),true);
 			if (f.ShowDialog() == DialogResult.OK)
@@ -87,6 +89,8 @@ namespace PDPLite
 
 		private void btDelete_Click(object sender, EventArgs e)
 		{
+			if (GetActiveListBox().SelectedItem == null)
+				return;
 			SMConsumable Consumable = (GetActiveListBox().SelectedItem as ConRef).Consumable;
 			// Counts VRTApplicant rows with this ConID; any use, e.g. 2 rows, blocks deletion, and
 			// the count is shown in the message.
