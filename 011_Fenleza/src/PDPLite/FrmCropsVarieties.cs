@@ -119,6 +119,8 @@ namespace PDPLite
 				if (MessageBox.Show(String.Format(global::PDPLite.Properties.Resources.MSG_DELETE_CROP, N.Name), global::PDPLite.Properties.Resources.STR_DELETE_CROP, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
 				{
 					DBCrops.DeleteCrop(N.UID);
+					SelectedCrop = null;
+					SelectedVariety = null;
 					RefreshTree();
 				}
 			}
