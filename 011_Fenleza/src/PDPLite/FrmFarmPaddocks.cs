@@ -72,12 +72,16 @@ namespace PDPLite
                 SelectedPaddock = null;
                 RefreshTree();
             }
+            fef.Dispose();
         }
 
         private void btAddPaddock_Click(object sender, EventArgs e)
         {
             // The owning farm is the current SelectedFarm; RefreshTree disables this button when
             // no farms exist.
+            TreeNode sel = tvFarmsPaddocks.SelectedNode;
+            if( sel != null )
+                SelectedFarm = sel.Tag is SMPaddock ? (sel.Tag as SMPaddock).Farm : sel.Tag as SMFarm;
             FrmEditPaddock fep = new FrmEditPaddock(_GD, null, SelectedFarm,  false);
 
             if( fep.ShowDialog() == DialogResult.OK ) {
@@ -88,6 +92,7 @@ namespace PDPLite
                 SelectedFarm = fep.Paddock.Farm;
                 RefreshTree();
             }
+            fep.Dispose();
         }
 
         private void btEdit_Click(object sender, EventArgs e)
@@ -100,7 +105,7 @@ namespace PDPLite
             if( ob is SMFarm ) 
                 frm = new FrmEditFarm(_GD, ob as SMFarm, true);
             else 
-                frm = new FrmEditPaddock(_GD, ob as SMPaddock, SelectedFarm, true);
+                frm = new FrmEditPaddock(_GD, ob as SMPaddock, (ob as SMPaddock).Farm, true);
 
             if( frm.ShowDialog() == DialogResult.OK ) {
                 // Edits go through Update, while the add buttons use Register.
@@ -110,6 +115,7 @@ namespace PDPLite
                     DBGeneric.Update((frm as FrmEditPaddock).Paddock);
                 RefreshTree();
             }
+            frm.Dispose();
             // Returns focus to the tree so the selection stays visible after the dialog closes.
             tvFarmsPaddocks.Focus();
         }
@@ -217,6 +223,8 @@ namespace PDPLite
                         } // Paddock
                     } // Client
                 } // for All Farms
+
+                btDelete.Enabled = btEdit.Enabled = btAddPaddock.Enabled = tvFarmsPaddocks.Nodes.Count > 0;
 
                 // Runs only after every node exists, so the selection kept from before the rebuild
                 // can be found again.
