@@ -149,6 +149,14 @@ namespace System.Data.OleDb
                 return cmd.ExecuteNonQuery();
         }
 
+        public object ExecuteScalar()
+        {
+            if (Connection == null || Connection.State != ConnectionState.Open)
+                throw new InvalidOperationException("ExecuteScalar requires an open connection.");
+            using (SqliteCommand cmd = ToSqlite())
+                return cmd.ExecuteScalar();
+        }
+
         /// <summary>The command in SQLite's terms; parameters go by position, as in Jet.</summary>
         internal SqliteCommand ToSqlite()
         {

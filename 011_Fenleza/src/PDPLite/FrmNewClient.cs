@@ -65,12 +65,12 @@ namespace PDPLite
         {
             IsEditMode = AClientID > 0;
             ClientID = AClientID;
+            cnClients = AConnection;
+            InitializeComponent();
             if (IsEditMode)
             {
                 Text = Resources.STR_CLIENTS_EDIT_CLIENT_REGISTRATION;
             }
-            cnClients = AConnection;
-            InitializeComponent();
             tbxClientName.Focus();
         }
 
@@ -85,7 +85,7 @@ namespace PDPLite
             DataTable Checker = new DataTable(); da.Fill(Checker);
             // A match is allowed only when it is the client's own loaded name, so an edit that
             // keeps the name passes.
-            if (Checker.Rows.Count > 0 && _OldTradingName != ClientName)
+            if (Checker.Rows.Count > 0 && !string.Equals(_OldTradingName, ClientName, StringComparison.OrdinalIgnoreCase))
             {
                 MessageBox.Show(string.Format(Resources.STR_CLIENTS_ALREADY_EXISTS, ClientName),
                     Resources.STR_CLIENTS_CLIENT_REGISTRATION,
@@ -110,9 +110,9 @@ namespace PDPLite
                 OleDbCommand cm = new OleDbCommand(
                     "SELECT COUNT(ClientID) FROM ClientBudget WHERE TradingName=?", cnClients);
                 cm.Parameters.AddWithValue("@TradingName", ClientName);
-                if (cm.ExecuteNonQuery() > 0)
+                if (Convert.ToInt32(cm.ExecuteScalar()) > 0)
                 {
-                    if (_OldTradingName != ClientName) { InvNameMsg(); return; }
+                    if (!string.Equals(_OldTradingName, ClientName, StringComparison.OrdinalIgnoreCase)) { DialogResult = DialogResult.None; InvNameMsg(); return; }
                 }
                 // Title-casing happens after the duplicate checks, so the stored name may differ
                 // in case from the name that was looked up. ToTitleCase leaves all-capital words
