@@ -110,7 +110,8 @@ namespace PDPLite {
         }
         cbClient.Items.Add(c);
       }
-      cbClient.SelectedIndex = selectedIdx;
+      if (cbClient.Items.Count > 0)
+        cbClient.SelectedIndex = selectedIdx;
     }
   }
 }
