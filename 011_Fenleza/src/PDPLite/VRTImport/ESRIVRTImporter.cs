@@ -157,7 +157,8 @@ namespace PDPLite.VRTImport
                 PolygonLayer pzone = visObj as PolygonLayer;
                 DataTable tblDBF = (pzone.Tag as DataTable);
                 string strDBFpath = Path.GetDirectoryName(shapePath) + "\\" + Path.GetFileNameWithoutExtension(shapePath) + ".dbf";
-                FrmDBFValMapper frmMap = new FrmDBFValMapper(tblDBF);
+                using (FrmDBFValMapper frmMap = new FrmDBFValMapper(tblDBF))
+                {
                 frmMap.DBFFile = strDBFpath;
                 if (frmMap.ShowDialog() == DialogResult.OK)
                 {
@@ -276,6 +277,7 @@ namespace PDPLite.VRTImport
                 _ImportResult = VRTImportResult.AbortedByUser;
                 _ErrorMessage = Resources.MSG_VRT_IMPORT_CANCELLED;
                 return null;
+                }
             }
             catch (Exception e)
             {
