@@ -35,6 +35,13 @@ namespace Fenleza.BrateRel
 		{
 			base.Connect(ACardPath);
 
+			if(CurrentFileName.Length != 0)
+			{
+				if(AgFile != null)
+					AgFile.CloseFile();
+				CurrentFileName = "";
+			}
+
 			if(SearchForFiles("*.yld") == 0)
 				return 1;
 
@@ -58,6 +65,8 @@ namespace Fenleza.BrateRel
 				string sName = "", sDesc = "", sTimestamp = "";
 				foreach(String fileName in Files)
 				{
+					try
+					{
 					file.FileInfo(fileName,
 						ref eFileType, ref sName, ref sDesc, ref sTimestamp);
 					file.ReadFile(fileName);
@@ -85,7 +94,16 @@ namespace Fenleza.BrateRel
 							rc = 2;
 						}
 					}
-					file.CloseFile();
+					}
+					catch(Exception ex)
+					{
+						Log.Msg("BrateRel HWR failed to read file " + fileName + ": " + ex);
+						rc = 2;
+					}
+					finally
+					{
+						file.CloseFile();
+					}
 				}
 			}
 			catch(Exception ex)
