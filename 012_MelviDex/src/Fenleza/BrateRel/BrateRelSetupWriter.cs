@@ -67,6 +67,7 @@ namespace Fenleza.BrateRel
             catch (Exception x)
             {
                 Fenleza.Common.Log.Msg(Name + ": " + x);
+                throw;
             }
 
             int index;
