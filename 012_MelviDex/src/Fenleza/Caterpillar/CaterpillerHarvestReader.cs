@@ -51,6 +51,7 @@ namespace Fenleza.Caterpillar
 			FPHarvestData block;
 			string currentfilename = "";
 			int currentlinenumber =0;
+			StreamReader sr = null;
 
 
 			try//nested try
@@ -64,14 +65,16 @@ namespace Fenleza.Caterpillar
 				FPHarvestData stream = new FPHarvestData();
                 BlockMetadata currBlock = o as BlockMetadata;
                 currentfilename = currBlock.FileName;
+                currentlinenumber = 1;
 
-				StreamReader sr = new StreamReader(currBlock.FileName);
+				sr = new StreamReader(currBlock.FileName);
 				string str = sr.ReadLine();
 				FirstTag(str);
 				GetVersion(NextTag());
 
 
                 str = sr.ReadLine();
+                currentlinenumber = 2;
 		
 
 				while (str != null)
@@ -135,6 +138,7 @@ namespace Fenleza.Caterpillar
 			}//nested try
 			catch(Exception E)
 			{
+				if (sr != null) sr.Close();
 				Log.Warn("Caterpillar .AFT file reading error",
 					"SmartMachines will try to continue downloading.\r\n\r\nFile: " + currentfilename + 
 					", Line No: " + currentlinenumber  + "\r\n\r\nSystem Message: " + E.Message);
@@ -166,6 +170,8 @@ namespace Fenleza.Caterpillar
         private BlockMetadata GetMetadata(string AFileName)
 		{
 			StreamReader sr = new StreamReader(AFileName);
+			try
+			{
 			string str = sr.ReadLine();
 			FirstTag(str);
 			GetVersion(NextTag());
@@ -222,9 +228,12 @@ namespace Fenleza.Caterpillar
 			bmd.StartTime = DateTime.Parse(NextTag());
 			bmd.StartTime += sleague;
 
-			sr.Close();
-
 			return bmd;
+			}
+			finally
+			{
+				sr.Close();
+			}
 		}
 
 		private string strIdx;
