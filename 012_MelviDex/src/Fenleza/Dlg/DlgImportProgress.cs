@@ -284,7 +284,12 @@ namespace Fenleza.Dlg
         om.Move( 5.0, 5.0 );
         Map.UpdateHistogramm( ref Hist );
         Transform transform = ReferenceEllipsoid.GetTransform( Map.Mbr.Min );
+        Image oldImage = pMap.Image;
         pMap.Image = Map.ToImage( im, om, Hist, transform );
+        if( oldImage != null )
+        {
+          oldImage.Dispose();
+        }
         String As = Hist.Avg.ToString();
         // Cuts the average's text to five characters, so 12.3456 shows as 12.34.
         if( As.Length > 5 )
