@@ -50,14 +50,16 @@ namespace Fenleza.GSx
 				BlockMetadata bmda = new BlockMetadata();
 				
 				int coma = name.IndexOf(',');
+				if(coma < 0) coma = testforfields.IndexOf("farm");
 				int beginindex = name.IndexOf(' ');
 				bmda.ClientName = name.Substring(beginindex+1,coma - (beginindex+1) ).Trim();
 			
-				beginindex = name.IndexOf("Farm")+("Farm").Length;
+				beginindex = testforfields.IndexOf("farm",coma)+("Farm").Length;
 				coma= name.IndexOf(',',beginindex);
+				if(coma < 0) coma = testforfields.IndexOf("field",beginindex);
 				bmda.FarmName = name.Substring(beginindex+1,coma - (beginindex+1)).Trim();
 
-				beginindex = name.IndexOf("Field")+("Field").Length;
+				beginindex = testforfields.IndexOf("field",coma)+("Field").Length;
 				bmda.PdkName = name.Substring(beginindex+1).Trim();
 
 				return bmda;							
