@@ -149,7 +149,7 @@ namespace Fenleza.GSx
                                     record.HarvestRate = 0;
                                     if (recordCount > 0)
                                     {
-                                      FPHarvestRecord prevRecord = harvest.Records[recordCount - 1] as FPHarvestRecord;
+                                      FPHarvestRecord prevRecord = harvest.Records[harvest.Records.Count - 1] as FPHarvestRecord;
                                       ts = record.Time - prevRecord.Time;
                                       if(ts.TotalMilliseconds > 0)
                                       {
@@ -191,20 +191,23 @@ namespace Fenleza.GSx
       // make sure records are linear in time
       hvData.SortByTime();
       // remove records duplication
-      ArrayList records = new ArrayList();
-      records.Add(hvData.Records[0]);
-      Pt3 pp = (hvData.Records[0] as FPHarvestRecord).Coords;
-      for(int i=1; i<hvData.Records.Count; i++)
+      if (hvData.Records.Count > 0)
       {
-        FPHarvestRecord r = hvData.Records[i] as FPHarvestRecord;
-        if(r.Coords != pp)
+        ArrayList records = new ArrayList();
+        records.Add(hvData.Records[0]);
+        Pt3 pp = (hvData.Records[0] as FPHarvestRecord).Coords;
+        for(int i=1; i<hvData.Records.Count; i++)
         {
-          records.Add(r);
-          pp = r.Coords;
+          FPHarvestRecord r = hvData.Records[i] as FPHarvestRecord;
+          if(r.Coords != pp)
+          {
+            records.Add(r);
+            pp = r.Coords;
+          }
         }
+        // change the Record ArrayList
+        hvData.Records = records;
       }
-      // change the Record ArrayList
-      hvData.Records = records;
 
       // Rectify the harvest data
       hvData.Rectify();
