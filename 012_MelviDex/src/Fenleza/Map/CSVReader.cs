@@ -49,10 +49,13 @@ namespace Fenleza.Map
 
             //-3- Parse headers
             string str = SR.ReadLine();
-            str.Replace("\"", "");
+            if (str == null) str = "";
+            str = str.Replace("\"", "");
 
             int columnOrder = 0;
-            for (string tag = FirstTag(str); tag.Length > 0; tag = NextTag())
+            Columns = new Hashtable();
+            ColumnsByName = new Hashtable();
+            for (string tag = FirstTag(str); tag.Length > 0 || strIdx < strCurrent.Length; tag = NextTag())
             {
                 Column c = new Column();
                 c.Number = columnOrder;  
@@ -148,11 +151,16 @@ namespace Fenleza.Map
             strCurrent = str;
             string r = "";
             int i = strCurrent.IndexOf(strSeparator);
-            if (i > 0)
+            if (i >= 0)
             {
                 r = strCurrent.Substring(0, i);
-                r.Trim();
+                r = r.Trim();
                 strIdx = i+1;  //index2 - after ;
+            }
+            else
+            {
+                r = strCurrent.Trim();
+                strIdx = strCurrent.Length;
             }
             return r;
         }
@@ -164,14 +172,14 @@ namespace Fenleza.Map
             if (i > 0)
             {
                 r = strCurrent.Substring(strIdx,i-strIdx);
-                r.Trim();
+                r = r.Trim();
                 strIdx = i + 1;  //index2 - after ;
             }
             else //last tag
                 if (strIdx < strCurrent.Length)
                 {
                     r = strCurrent.Substring(strIdx);
-                    r.Trim();
+                    r = r.Trim();
                     strIdx = strCurrent.Length;
                 }
             return r;
