@@ -35,6 +35,9 @@ namespace Fenleza.Map
 
             _TotalSum = 0;
             _ProcessedSum = 0;
+
+            Array.Clear(SubRanges, 0, SubRanges.Length);
+            Array.Clear(CumFreqs, 0, CumFreqs.Length);
         }
 
         public void Clear(double min, double max)
