@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 
 namespace Fenleza.Map
@@ -27,7 +28,7 @@ namespace Fenleza.Map
             foreach (XmlNode xs in xn.ChildNodes)
                 switch (xs.Name)
                 {
-                    case "Val": Val = Convert.ToDouble(xs.InnerText); break;
+                    case "Val": Val = Convert.ToDouble(xs.InnerText, CultureInfo.InvariantCulture); break;
                     case "UOM": UOM = xs.InnerText; break;
                     default: break;
                 }
@@ -72,9 +73,10 @@ namespace Fenleza.Map
             NamedValue nv = new NamedValue();
             nv.UOM = uom;
             string strUOM = nv.GetPartOfUOM(0);
-            if (strUOM.Length > 1)
+            if (strUOM.Length > 0)
             {
-                strUOM = strUOM.Remove(strUOM.Length - 1);
+                if (strUOM != uom)
+                    strUOM = strUOM.Remove(strUOM.Length - 1);
                 return (strUOM == "l" || strUOM == "ml" || strUOM == "kl" || strUOM == "Ml" || strUOM == "pt" || strUOM == "qt" || strUOM == "gal");
             }
             else
