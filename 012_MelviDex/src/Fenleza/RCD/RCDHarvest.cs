@@ -33,6 +33,7 @@ namespace Fenleza.RCD
             catch( Exception e )
             {
                 ExceptionManager.Show(e);
+                return (1);
             }
             return (0);
         }
@@ -201,7 +202,7 @@ namespace Fenleza.RCD
             h.Coords.x = shape.X.SourceValue;
             h.Coords.y = shape.Y.SourceValue;
 
-            if (taskRegion.SpatialLayer.Elevation != null)
+            if (taskRegion.SpatialLayer.Elevation != null && taskRegion.SpatialLayer.SpatialValueElevation.Value != null)
             {
                 taskRegion.SpatialLayer.SpatialValueElevation.Value.TargetUnitOfMeasure = JDUnits.uomMeter;
                 h.Coords.z = taskRegion.SpatialLayer.SpatialValueElevation.Value.TargetValue;
