@@ -105,7 +105,6 @@ namespace Fenleza.RCD
 				EIC.SetProviderProperties("GreenStar 2", arguments);
 				result = FP2JD(FPG);
 				EIC.Export("GreenStar 2", JDM, true); // write the farm setup
-				SwitchDirBack();
 			}
 			catch (Exception eEicExport )
 			{
@@ -114,6 +113,7 @@ namespace Fenleza.RCD
 			}
 			finally
 			{
+				SwitchDirBack();
 				_rcdExportModel = null;
 				GC.Collect();
 			}
@@ -198,7 +198,7 @@ namespace Fenleza.RCD
 					jdf.Active = true;
 					JDM.Setup.Farms.Add( jdf );
 				}
-				if ( SyncDic.ContainsKey( fpf.Erid ) == false ) { SyncDic.Add( fpf.Erid, jdf ); }
+				SyncDic[ fpf.Erid ] = jdf;
 			}
 
 			FPPaddock fpk;
