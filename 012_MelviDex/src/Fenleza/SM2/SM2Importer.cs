@@ -82,7 +82,7 @@ namespace Fenleza.SM2
 			{
 				// The log was created by Connect under this stream name. Returns 1 when loading
 				// fails or yields no points, and 2 when no harvest record has the stream's name.
-				// Otherwise it returns 0, including after a caught exception.
+				// Otherwise it returns 0; a caught exception returns 1.
 				SMLog rcd = FPG[SMII.GetLogUID(AStreamName)] as SMLog;
 				FPGeneric fpgen = SMII.Load(AStreamName);
 				if (fpgen == null)
@@ -168,6 +168,7 @@ namespace Fenleza.SM2
 				SMII.Manage("Disconnect", 0);
 				InProgress = false;
 				Log.Err("Import Failed", ex);
+				return 1;
 			}
 			return 0;
 		}
@@ -194,12 +195,12 @@ namespace Fenleza.SM2
 
 		private UserAction PdkUpdateProgress(int ACurrentValue, int ATotalValue, string AComment)
 		{
-			// The first callback of a batch sets the total and shows the display. The import is
+			// Each callback sets the total, and the first of a batch shows the display. The import is
 			// never asked to stop.
+			SMII.Manage("Total", ATotalValue);
 			if (!InProgress)
 			{
 				InProgress = true;
-				SMII.Manage("Total", ATotalValue);
 				SMII.Manage("ShowProgress", 0);
 			}
 			return UserAction.Calm;
