@@ -45,7 +45,7 @@ namespace Fenleza.SM2
 		public static GenericData GetStreams()
 		{
 			GenericData gData = new GenericData();
-			if (HReader.StreamCount == 0) return gData;
+			if (HReader == null || HReader.StreamCount == 0) return gData;
 
 			// After enumeration the first stream is already current, so it is added before the
 			// loop; NextStream returns an empty string after the last stream.
@@ -125,6 +125,7 @@ namespace Fenleza.SM2
 
 		public static void Manage(string AnAction, int AValue)
 		{
+			if (HReader == null) return;
 			switch (AnAction)
 			{
 				case "ShowProgress":
