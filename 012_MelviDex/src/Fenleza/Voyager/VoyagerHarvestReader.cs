@@ -153,7 +153,7 @@ namespace Fenleza.Voyager
 							r.Moisture = sample.CropMoisturePercent / 100;
 							r.Time = sample.EditTime;
 							r.Oil = sample.CropOilPercent / 100;
-							r.Protein= sample.CropProteinPercent;
+							r.Protein= sample.CropProteinPercent / 100;
 							r.Area = sample.Area;
 							r.HWDistance = sample.DistanceTraveled;
 							if (sample.DistanceTraveled > 0) 
