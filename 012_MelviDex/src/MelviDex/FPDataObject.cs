@@ -146,7 +146,7 @@ namespace MelviDex
 		{
 			XmlDocument doc = new XmlDocument();
 			doc.LoadXml(strXML);
-			XmlNode xn = doc.FirstChild;
+			XmlNode xn = doc.DocumentElement;
 			FPDataObject fo;
 
 			switch (xn.Name)
