@@ -111,6 +111,7 @@ namespace MelviDex
 			Machines.Clear();
 			MachineTypes.Clear();
 			Jobs.Clear();
+			Operations.Clear();
 			Operators.Clear();
 			HarvestRecords.Clear();
 			System.GC.Collect();
@@ -347,6 +348,7 @@ namespace MelviDex
 		{
 			// The parsed object picks its own table through AddSelf.
 			FPDataObject fo = FPDataObject.Create(strXML);
+			if (fo == null) return false;
 			return fo.AddSelf(this);
 		}
 		#endregion
