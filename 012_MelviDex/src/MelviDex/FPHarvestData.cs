@@ -86,11 +86,12 @@ namespace MelviDex {
       foreach(FPHarvestRecord AHV in Records) {
         if(mbr.IsInside(AHV.Coords)&&(AHV.WetMass>=0)) {AList.Add(AHV);}
       }
-      Log.Msg("(I) Statistical Rectifier had discarded "+(Records.Count-AList.Count).ToString()+" of "+Records.Count.ToString()+" points at "+Farm.Name+"/"+Paddock.Name+".");
+      Log.Msg("(I) Statistical Rectifier had discarded "+(Records.Count-AList.Count).ToString()+" of "+Records.Count.ToString()+" points at "+(Farm!=null?Farm.Name:"")+"/"+(Paddock!=null?Paddock.Name:"")+".");
       Records = null;
       Records = AList;
     }
     public void RemoveDuplicates() {
+      if(Records.Count==0) {return;}
       ArrayList RecV = new ArrayList();
       DateTime TimeStamp = (Records[0] as FPHarvestRecord).Time;
 
@@ -289,12 +290,13 @@ namespace MelviDex {
         if(File.Exists(AFileName)) {
           File.Delete(AFileName);
         }
-        StreamWriter SW = new StreamWriter(AFileName);
+        using(StreamWriter SW = new StreamWriter(AFileName)) {
         SW.WriteLine((Records[0] as FPHarvestRecord).CSVHeader);
         for(int i=0;i<Records.Count;i++) {
           SW.WriteLine((Records[i] as FPHarvestRecord).CSVString);
         }
         SW.Close();
+        }
       }
       catch(Exception ex) {
         Log.Err("Unable to save Harvest Data into CSV File "+AFileName, ex); return 2;
