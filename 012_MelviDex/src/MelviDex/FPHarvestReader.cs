@@ -76,8 +76,10 @@ namespace MelviDex
 					dlgProgress = new DlgImportProgress();
 
 			} 
-			catch
+			catch (Exception e)
 			{
+				Log.Msg("Connect " + Name + " Harvest Reader failed: " + e.Message);
+				return 1;
 			}
 			return 0;
 		}
@@ -215,6 +217,9 @@ namespace MelviDex
 		{
 			if (Streams == null) 
 				Streams = new ArrayList();
+			
+			if (Paddocks == null) 
+				Paddocks = new ArrayList();
 			
 			Streams.Add(p.Name);
 			Paddocks.Add(p);
