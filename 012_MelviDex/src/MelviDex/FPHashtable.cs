@@ -61,10 +61,10 @@ namespace MelviDex
 
         public override void Remove(object key)
         {
-            string nameToRemove = (this[key] as FPDataObject).Name;
+            FPDataObject objToRemove = this[key] as FPDataObject;
             base.Remove(key);
-            if (Names.ContainsKey(nameToRemove))
-                Names.Remove(nameToRemove);
+            if (objToRemove != null && Names.ContainsKey(objToRemove.Name))
+                Names.Remove(objToRemove.Name);
         }
         /// <summary>
         /// Verify if a name id present
