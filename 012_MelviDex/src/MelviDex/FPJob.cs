@@ -30,9 +30,9 @@ namespace MelviDex
             get
             {
                 string header = base.CSVHeader + ";Date";
-                for (int i = 0; i < Paddocks.Count; i++)
+                for (int i = 0; Paddocks != null && i < Paddocks.Count; i++)
                     header += ";Paddock" + i.ToString();
-                for (int i = 0; i < Operations.Count; i++)
+                for (int i = 0; Operations != null && i < Operations.Count; i++)
                     header += ";Operation" + i.ToString();
                 return header;
             }
@@ -43,9 +43,9 @@ namespace MelviDex
             get
             {
                 string line = base.CSVString + ";" + Date.Date.ToShortDateString();
-                for (int i = 0; i < Paddocks.Count; i++)
+                for (int i = 0; Paddocks != null && i < Paddocks.Count; i++)
                     line += ";" + ((Guid)Paddocks[i]).ToString();
-                for (int i = 0; i < Operations.Count; i++)
+                for (int i = 0; Operations != null && i < Operations.Count; i++)
                     line += ";" + ((Guid)Operations[i]).ToString();
                 return line;
             }
