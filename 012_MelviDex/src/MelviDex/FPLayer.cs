@@ -69,6 +69,7 @@ namespace MelviDex
 								break;
 							default:
 								System.Windows.Forms.MessageBox.Show("Unsupported combination of operarion and variable representation: " + Operation + "/" + VariableRepresentation);
+								_DataPlaneId = "";
 								break;
 						}
 						break;
