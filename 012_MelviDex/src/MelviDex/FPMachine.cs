@@ -48,7 +48,7 @@ namespace MelviDex {
       AModel.Machines.Add(Erid, this); return true;
     }
     public override bool Teleport(System.Collections.Hashtable AnAstralProjection) {
-      return base.Teleport(AnAstralProjection)||MachineType.Teleport(AnAstralProjection);
+      return base.Teleport(AnAstralProjection)|MachineType.Teleport(AnAstralProjection);
     }
 
   }
