@@ -26,6 +26,7 @@ namespace MelviDex
             {
                 string header = base.CSVHeader 
                     + ";ConErid;PdkErid;Class";
+                if (Params != null)
                 foreach (string name in Params.Keys)
                     header += ";" + name;
                 return header;
@@ -39,6 +40,7 @@ namespace MelviDex
                 string line = base.CSVString + ";" 
                     + ConErid.ToString() + ";" + PdkErid.ToString()
                     + ";" + Class;
+                if (Params != null)
                 foreach (object dataset in Params.Values)
                     line += ";" + dataset;
                 return line;
