@@ -129,7 +129,7 @@ namespace MelviDex
                                ret = ret + key + ",";
                            }
                            if (ret.Length > 1)
-                             ret.Remove(ret.Length - 2);
+                             ret = ret.Remove(ret.Length - 1);
                            break;
                           }
         case "NativeExt":
@@ -203,7 +203,8 @@ namespace MelviDex
     private string SelectOutputFile(string ADefault)
     {
       SaveFileDialog fd = new SaveFileDialog();
-      fd.DefaultExt = TargetDevice.DefExt;
+      if (TargetDevice != null)
+        fd.DefaultExt = TargetDevice.DefExt;
       fd.FileName = ADefault;
       fd.InitialDirectory = Path.GetDirectoryName(ADefault);
       if (fd.ShowDialog() == DialogResult.OK)
