@@ -50,7 +50,7 @@ namespace MelviDex {
     }
 
     private double fGet(string name) {
-      return System.Convert.ToDouble(sGet(name));
+      return System.Convert.ToDouble(sGet(name), System.Globalization.CultureInfo.InvariantCulture);
     }
 
     private int iGet(string name) {
