@@ -38,8 +38,8 @@ namespace MelviDex
             
             // Create OleDB Command for UPDATE 
             ada.UpdateCommand = new OleDbCommand("UPDATE Signatures SET Erid=@e WHERE Signature=@s"); 
-            ada.UpdateCommand.Parameters.Add("@s", OleDbType.BSTR, 100, "Signature"); 
             ada.UpdateCommand.Parameters.Add("@e", OleDbType.BSTR, 50, "Erid");
+            ada.UpdateCommand.Parameters.Add("@s", OleDbType.BSTR, 100, "Signature"); 
             ada.UpdateCommand.Connection = con;
             // Create OleDB Command for INSERT 
             ada.InsertCommand = new OleDbCommand(SQLInsert); 
@@ -47,7 +47,7 @@ namespace MelviDex
 			ada.InsertCommand.Parameters.Add("@e", OleDbType.BSTR, 50, "Erid");
 			ada.InsertCommand.Connection = con;
             
-			ada.Update(DSS.Select(null, null, DataViewRowState.ModifiedCurrent)); 
+			ada.Update(DSS.Select(null, null, DataViewRowState.ModifiedCurrent | DataViewRowState.Added)); 
 			con.Close();
 		}
 
@@ -92,7 +92,8 @@ namespace MelviDex
 			if(Contains(ASignature))
 			{
 				DataRow[] cc = DSS.Select("Signature='" + EscapeFilterValue(ASignature) + "'");
-				DSS.Rows.Remove(cc[0]);
+				cc[0][1] = Erid;
+				return;
 			}
 			Add(ASignature, Erid);
 		}
