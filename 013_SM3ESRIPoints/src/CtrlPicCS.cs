@@ -52,6 +52,7 @@ namespace SM3.ESRIPoints
                     (Importer.CS as ProjectedSystem).Zone = (int)RegZone;
                 }
             }
+            Dlg.Dispose();
         }
     }
 }
