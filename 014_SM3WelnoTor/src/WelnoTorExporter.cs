@@ -81,7 +81,7 @@ namespace SM3.WelnoTor
 				ByteInverter.Insert(i_fs, 0, ref fs_hdr);
 				ByteInverter.Insert(i_bin, 4, ref fs_hdr);
 
-				FileStream fs = new FileStream(filename, FileMode.Create);
+				using (FileStream fs = new FileStream(filename, FileMode.Create)) {
 				if (!Extra.IsVRCFormat) {
 					// zero-fill the general binary header
 					fs.Write(new byte[i_hdr], 0, i_hdr);
@@ -94,6 +94,7 @@ namespace SM3.WelnoTor
 				bw.Write(record.Map);
 				bw.Close();
 				fs.Close();
+				}
 				ct++;
 			}
 			if (ct > 0)
