@@ -158,12 +158,16 @@ namespace SM3.FlexiCoil
         path.CloseFigure();
         path.FillMode = FillMode.Alternate;
 
-        SolidBrush br = new SolidBrush(AFillColor);
-        g.FillPath(br, path);
+        using (SolidBrush br = new SolidBrush(AFillColor))
+          g.FillPath(br, path);
       }
       catch (Exception e)
       {
         Log.Msg("Bad Polygon: " + e.Message + "\r\n" + e.StackTrace);
+      }
+      finally
+      {
+        path.Dispose();
       }
     }
     private void RenderPrescriptions(VRTProject prj, FlexiVRTFile fvf)
@@ -254,7 +258,7 @@ namespace SM3.FlexiCoil
         {
           // Create that size bitmap in the background
           bSrc = new Bitmap(sizeX, sizeY);
-          Graphics gp = Graphics.FromImage(bSrc);
+          using (Graphics gp = Graphics.FromImage(bSrc))
           foreach (SpatialObject po in p.Zones as PolygonLayer)
           {
             StdPolygonStyle sty = (StdPolygonStyle)po.Style;
@@ -280,6 +284,7 @@ namespace SM3.FlexiCoil
             ps.Map[x, y] = (byte)p.IndexOf(cl);
           }
         }
+        bSrc.Dispose();
         fvf.Products[products] = ps;
       }
     }
