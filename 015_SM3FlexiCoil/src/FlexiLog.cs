@@ -53,6 +53,8 @@ namespace SM3.FlexiCoil
 		public CmdResult Load(string AFileName)
 		{
 			BR = new BinaryReader(File.Open(AFileName, FileMode.Open));
+			try
+			{
 
 			byte[] Buf = new byte[1000];
 			bool Done = false;
@@ -165,6 +167,12 @@ namespace SM3.FlexiCoil
 
 			BR.Close();
 			return CmdResult.OK;
+			}
+			catch
+			{
+				BR.Close();
+				throw;
+			}
 		}
 	}
 #endregion
