@@ -86,14 +86,15 @@ namespace SM3.Rinex
 
 			public DateTime GetGPSTime(string AGPSTime)	
 			{
-				double gps = Double.Parse(AGPSTime) + GPSTimeOffset;
+				double gpsRaw = Double.Parse(AGPSTime);
+				double gps = gpsRaw + GPSTimeOffset;
 
-				if(gps > MaxRegisteredGPSTime)
+				if(gps >= MaxRegisteredGPSTime)
 					MaxRegisteredGPSTime = gps;
 				else
 				{
 					GPSTimeOffset = MaxRegisteredGPSTime;
-					gps += GPSTimeOffset;
+					gps = gpsRaw + GPSTimeOffset;
 				}
 
 				int hrs = (int) Math.Floor(gps/3600);				
@@ -394,12 +395,13 @@ namespace SM3.Rinex
 			RinexHeader rh = ReadHeader(AStreamName);
 
 			StreamReader SR;
-			SR = new StreamReader(AStreamName);
 
 			Fenleza.Map.CoordSystem cs = null;
 
 			if(rh.CoordSystem != "WGS 84")
 				cs = CSMan.GetCS(rh.CoordSystem);
+
+			SR = new StreamReader(AStreamName);
 
             string S;
 
@@ -407,7 +409,7 @@ namespace SM3.Rinex
 			
 			while(S != null)
 			{
-				if(S[0] == '$' || S[0] == '+')
+				if(S.Length == 0 || S[0] == '$' || S[0] == '+')
 					S = SR.ReadLine();
 				else
 					break;
@@ -431,7 +433,7 @@ namespace SM3.Rinex
 				Fenleza.Map.Pt LastPt = null;
 				while(S != null)
 				{
-					if(S[0]!='+' && S.Length>3)
+					if(S.Length>3 && S[0]!='+')
 					{
 						CSVParser csv = new CSVParser(S, rh.Separator, rh.ParseMode);
 						if(csv.Count > 5)
@@ -574,6 +576,8 @@ namespace SM3.Rinex
 			}
 
 			rh.StartTime = DateTime.Now;
+			try
+			{
 			
 			if(hTable["$createdate"] != null)
 				rh.StartTime = Convert.ToDateTime(hTable["$createdate"]);
@@ -586,6 +590,15 @@ namespace SM3.Rinex
 			{
             	CSVParser csv = new CSVParser((string) hTable["$swath"], " ");
 				rh.Width = Double.Parse(csv[1]);
+			}
+			}
+			catch(Exception)
+			{
+				ErrorMessage = "Rinex file reading error";
+				ErrorCode = 3;
+				Fenleza.Common.Log.Warn(ErrorMessage, "The file " + AFileName + " is corrupted.");
+				SR.Close();
+				return null;
 			}
 
 			if(rh.Operation == "treatment")
@@ -612,6 +625,7 @@ namespace SM3.Rinex
 
 			if(sLine == null || SR.EndOfStream)
 			{
+				SR.Close();
 				rh.IsFileEmpty = true;
 				return rh;
 			}
