@@ -48,6 +48,7 @@ namespace SM3.TopconX20
                         Color c = style.FillColor;
                         RenderPolygon(g, c, poly, t, xf);
                     }
+                    g.Dispose();
                     aSMVRTPrescription.Zones = new MapImage(Width, Height);
                     (aSMVRTPrescription.Zones as MapImage).Img = bm;
                 }
@@ -55,6 +56,8 @@ namespace SM3.TopconX20
                 {
                     bm = new Bitmap(Width, Height);
                     ReRenderBitmap(bm, aSMVRTPrescription.Zones as MapImage, t, xf);
+                    aSMVRTPrescription.Zones = new MapImage(Width, Height);
+                    (aSMVRTPrescription.Zones as MapImage).Img = bm;
                 }
             }
         }
@@ -95,12 +98,16 @@ namespace SM3.TopconX20
                 }
                 mbr.CloseFigure();
                 mbr.FillMode = System.Drawing.Drawing2D.FillMode.Alternate;
-                Brush b = new SolidBrush(AFillColor);
-                g.FillPath(b, mbr);
+                using (Brush b = new SolidBrush(AFillColor))
+                    g.FillPath(b, mbr);
             }
             catch (Exception e)
             {
                 Log.Msg("Bad Polygon: " + e.Message + "\r\n" + e.StackTrace);
+            }
+            finally
+            {
+                mbr.Dispose();
             }
         }
 
