@@ -229,6 +229,7 @@ namespace SM3.TopconX20
                 Color c = style.FillColor;
                 RenderPolygon(g, c, poly, t, xf);
             }
+            g.Dispose();
 		    Pt3 nw = MGA.FromWGS84(new Pt3(mbr.TopLeft));
            AppChild(xd, xnLayer, "North", nw.y.ToString());
            AppChild(xd, xnLayer, "West", nw.x.ToString());
@@ -263,6 +264,7 @@ namespace SM3.TopconX20
                    }
                }
            }
+           bm.Dispose();
 
        }
         int GetPixel(System.Drawing.Imaging.BitmapData data, int x, int y)
@@ -309,12 +311,16 @@ namespace SM3.TopconX20
                 }
                 mbr.CloseFigure();
                 mbr.FillMode = System.Drawing.Drawing2D.FillMode.Alternate;
-                Brush b = new SolidBrush(AFillColor);
-                g.FillPath(b, mbr);
+                using (Brush b = new SolidBrush(AFillColor))
+                    g.FillPath(b, mbr);
             }
             catch (Exception e)
             {
                 Log.Msg("Bad Polygon: " + e.Message + "\r\n" + e.StackTrace);
+            }
+            finally
+            {
+                mbr.Dispose();
             }
         }
 
