@@ -24,9 +24,11 @@ namespace SM3.Trimble
         /// </summary>
         private void btOrders_Click(object sender, EventArgs e)
         {
-            FrmOrders F = new FrmOrders(Machine);
-            F.btLoad_Click(null, null);
-            F.ShowDialog();
+            using (FrmOrders F = new FrmOrders(Machine))
+            {
+                F.btLoad_Click(null, null);
+                F.ShowDialog();
+            }
         }
 
         #region Auto generated. Hand adjusted.
