@@ -219,27 +219,29 @@ namespace SM3.Trimble
 				return false;
 			}
 
-			Fmt.ESRI.FmtESRI fmt = new Fmt.ESRI.FmtESRI();
-			ElraLor map = new ElraLor();
-			fmt.Import(map, path);
-
-			// Reads the columns of the first imported layer, taken as a MapDataTable.
-			DataTable dt = (map[0] as MapDataTable).Data;
-
-			int idx = 0;
-			// Keeps the current column selected if the new file has it; otherwise selects the
-			// first column.
-			string selColumnName = (string)cbRateColumn.SelectedItem;
-			cbRateColumn.Items.Clear();
-			for (int i = 0; i < dt.Columns.Count; i++)
+			using (Fmt.ESRI.FmtESRI fmt = new Fmt.ESRI.FmtESRI())
+			using (ElraLor map = new ElraLor())
 			{
-				string columnName = dt.Columns[i].ColumnName;
-				cbRateColumn.Items.Add(columnName);
+				fmt.Import(map, path);
 
-				if (columnName == selColumnName) idx = i;
+				// Reads the columns of the first imported layer, taken as a MapDataTable.
+				DataTable dt = (map[0] as MapDataTable).Data;
+
+				int idx = 0;
+				// Keeps the current column selected if the new file has it; otherwise selects the
+				// first column.
+				string selColumnName = (string)cbRateColumn.SelectedItem;
+				cbRateColumn.Items.Clear();
+				for (int i = 0; i < dt.Columns.Count; i++)
+				{
+					string columnName = dt.Columns[i].ColumnName;
+					cbRateColumn.Items.Add(columnName);
+
+					if (columnName == selColumnName) idx = i;
+				}
+
+				cbRateColumn.SelectedIndex = idx;
 			}
-
-			cbRateColumn.SelectedIndex = idx;
 
 			return true;
 		}
