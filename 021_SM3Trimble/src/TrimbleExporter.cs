@@ -99,11 +99,14 @@ namespace SM3.Trimble
 			m.Add( mdt ) ;
 
 			((FormatProvider)Fmt).Export( m, fname ) ;
+			m.Dispose(  ) ;
+			mdt.Dispose(  ) ;
 
 			if( Extra.cbEditOrders.Checked ) {
 				FrmOrders frm = new FrmOrders( Machine ) ;
 				frm.FileName = fname ;
 				frm.ShowDialog(  ) ;
+				frm.Dispose(  ) ;
 			}
 			return CmdResult.OK ;
 		}
