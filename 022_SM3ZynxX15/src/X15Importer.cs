@@ -337,7 +337,7 @@ namespace SM3.ZynxX15 {
                 SR.Close();
                 return 2;
             }
-            while ((s != null) && ((s[0] == '$') || ((s[0] == '+')))) {
+            while ((s != null) && ((s.Length == 0) || (s[0] == '$') || ((s[0] == '+')))) {
               s = SR.ReadLine();
             }
             if (s == null) {
