@@ -369,7 +369,8 @@ namespace Fenleza.SmartMachines
             if ( rbChemical.Checked )
 			{
 				FillAppList() ;
-                cbxApplicant.SelectedIndex = 0 ;
+                if ( cbxApplicant.Items.Count > 0 )
+                    cbxApplicant.SelectedIndex = 0 ;
                 lbApplicant.Text = Properties.Resources.STR_CHEMICAL ;
                 LastVRTApplicant.Val = Properties.Resources.STR_CHEMICAL ;
 			}
@@ -386,7 +387,8 @@ namespace Fenleza.SmartMachines
             if ( rbFertilizer.Checked )
 			{
 				FillAppList() ;
-                cbxApplicant.SelectedIndex = 0 ;
+                if ( cbxApplicant.Items.Count > 0 )
+                    cbxApplicant.SelectedIndex = 0 ;
                 lbApplicant.Text = Properties.Resources.STR_FERTILIZER ;
                 LastVRTApplicant.Val = Properties.Resources.STR_FERTILIZER ;
 			}
@@ -435,7 +437,7 @@ namespace Fenleza.SmartMachines
 
             if ( FirstTime != null )
                 cbxApplicant.SelectedItem = FirstTime ;
-            else
+            else if ( cbxApplicant.Items.Count > 0 )
                 cbxApplicant.SelectedIndex = 0 ;
         }
 
