@@ -298,6 +298,13 @@ namespace Fenleza.SmartMachines
                 }
             }
             Controls.Remove(CtrlToRemove);
+            if (CtrlToRemove != null)
+            {
+                // The shared remove button may sit on one of the old pages, so it is kept on the form.
+                if (btRemoveBin.Parent != this)
+                    Controls.Add(btRemoveBin);
+                CtrlToRemove.Dispose();
+            }
             AppControls.Clear();
             TabPages.Clear();
         }
@@ -310,7 +317,10 @@ namespace Fenleza.SmartMachines
             foreach (Control CtrlToRemove in tcPrescriptions.SelectedTab.Controls)
             {
                 if (CtrlToRemove is UserControl)
+                {
                     tcPrescriptions.SelectedTab.Controls.Remove(CtrlToRemove);
+                    CtrlToRemove.Dispose();
+                }
             }
         }
 
