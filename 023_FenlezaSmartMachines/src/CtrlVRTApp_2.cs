@@ -432,6 +432,7 @@ namespace Fenleza.SmartMachines
                 UpdateConsumable(newCon);
                 ResetRates(newCon);
             }
+            AForm.Dispose();
         }
         /// <summary>
         /// A variety offers only its crop's plant-rate unit, which is set to the standard area-rate
