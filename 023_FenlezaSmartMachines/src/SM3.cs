@@ -149,9 +149,9 @@ namespace Fenleza.SmartMachines
         /// <returns></returns>
         public int ReLoadMachines(string AFolder)
         {
-            AppDomain.CurrentDomain.AssemblyResolve += ResolveHandler;
-
             string[] dlls = Directory.GetFiles(AFolder, "SM3-*.DLL");
+
+            AppDomain.CurrentDomain.AssemblyResolve += ResolveHandler;
             Log.Msg("Re-load Smart Machines:");
 
             // make sure we clear out the old signatures
@@ -267,6 +267,8 @@ namespace Fenleza.SmartMachines
             Machines.Clear();
             _Vendors.Clear();
             Importers.Clear();
+            Exporters.Clear();
+            VRTEditors.Clear();
 
             return;
         }
