@@ -163,7 +163,8 @@ namespace Fenleza.SmartMachines
         {
             string ss = (string)Properties.Settings.Default["LastImportPath"];
 
-            FolderBrowserDialog d = new FolderBrowserDialog();
+            using (FolderBrowserDialog d = new FolderBrowserDialog())
+            {
             d.Description = Properties.Resources.MSG_SELECT_PATH_TO + 
                             " " + DeviceName + " " + Properties.Resources.STR_DATA;
             if (ss.Length > 0) d.SelectedPath = ss;
@@ -188,6 +189,7 @@ namespace Fenleza.SmartMachines
             else
             {
                 return "";
+            }
             }
         }
 
