@@ -190,14 +190,15 @@ namespace Fenleza.SmartMachines
         public SMMachine SetMachine(SMLog ALog, string AMachine, string AMachineSerial)
         {
             SMMachine M;
-            if (Machines.ContainsKey(AMachine))
-                M = Machines[AMachine] as SMMachine;
+            string MachineSig = AMachine + AMachineSerial;
+            if (Machines.ContainsKey(MachineSig))
+                M = Machines[MachineSig] as SMMachine;
             else
             {
                 M = new SMMachine(ALog.Master);
                 M.Name = AMachine;
                 M.Save();
-                Machines.Add(M.Name, M);
+                Machines.Add(MachineSig, M);
             }
 
             ALog.MachRef = M.UID;
@@ -236,6 +237,7 @@ namespace Fenleza.SmartMachines
 			}
 
             T = new SMOperationType(ALog.Master, AnOperType, Guid.NewGuid().ToString());
+            OperTypes.Add(AnOperType, T);
             return T;
         }
 
