@@ -93,7 +93,7 @@ namespace Fenleza.Common
 
 	        string t = "";
 	        int idx = strCurrent.IndexOf(this.Separator);
-	        if ( idx > 0 ) {
+	        if ( idx >= 0 ) {
 		        t = strCurrent.Substring(0, idx);
 		        t = t.Trim();
 		        strIdx = idx + 1;
