@@ -198,6 +198,7 @@ namespace Fenleza.Common
             FileName = AFileName;
             FileOpened = true;
             _ErrorCount = 0;
+            ErrorCount = 0;
 
             string s = ""; 
             // The lines are joined without line breaks, because only the character counts matter.
@@ -233,11 +234,11 @@ namespace Fenleza.Common
             // prepare to reading file
             _HasHeaders = false;
             // Reopens at the very start, since _HasHeaders is false, so the next two reads get the
-            // first and second lines. A file with fewer than two lines makes Replace fail on a
-            // null line.
+            // first and second lines. A missing first line reads as empty, and a missing second
+            // line repeats the first.
             Reset();
 
-            string r = SR.ReadLine();
+            string r = SR.ReadLine() ?? "";
             r = r.Replace("\"", "");
             CSVParser cpc = new CSVParser(r, new string(Separator, 1));
             ArrayList H = new ArrayList();
@@ -257,7 +258,7 @@ namespace Fenleza.Common
             }
 
             bool NoHdrsDefinitionally = true;
-            string r1 = SR.ReadLine();
+            string r1 = SR.ReadLine() ?? r;
             r1 = r1.Replace("\"", "");
             CSVParser cp1 = new CSVParser(r1, new string(Separator, 1));
             SDRType[] ctypes = TypesOf(cpc);
@@ -268,8 +269,10 @@ namespace Fenleza.Common
                 for (int i = 0; i < cp1.Count; i++)
                 {
                     if (ctypes[i] != types1[i])
+                    {
                         NoHdrsDefinitionally = false;
-                    break;
+                        break;
+                    }
                 }
 
             // Only the first branch clears _HasHeaders: the first line must contain a number and
@@ -317,6 +320,9 @@ namespace Fenleza.Common
             _Columns = new SDRColumn[H.Count];
             for (int i=0; i<H.Count; i++)
                 _Columns[i] = new SDRColumn((string)H[i], SDRType.sdrDouble);
+            ColumnsByName = new Hashtable();
+            foreach (SDRColumn col in _Columns)
+                ColumnsByName[col.Name] = col;
 
             // Reads on from the third line, at most 15 lines, and stops at the first blank line,
             // the first line without a separator, or the end of the file.
@@ -336,7 +342,7 @@ namespace Fenleza.Common
             if (ColumnsByName != null)
             {
                 SDRColumn sc = ColumnsByName[AColumnName] as SDRColumn;
-                return sc.DataType;
+                if (sc != null) return sc.DataType;
             }
             return SDRType.sdrString;
         }
@@ -460,6 +466,7 @@ namespace Fenleza.Common
                             catch 
                             {
                                 _ErrorCount++;
+                                ErrorCount = _ErrorCount;
                             }
                         }
                         else
