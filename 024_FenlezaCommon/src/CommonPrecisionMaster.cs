@@ -674,7 +674,9 @@ namespace Fenleza.Common
                 switch (mode) 
                 {
                     case "Igmore" :
+                    case "Ignore" :
                         return Mode.Ignore;
+                    case "Log" :
                     case "Dump" :
                         return Mode.Dump;
                     case "Show" :
