@@ -82,6 +82,9 @@ namespace Fenleza.Common
             if (CurrentUserKey == null) {
                 CurrentUserKey = Registry.CurrentUser.CreateSubKey(RegMan.RegRootPath);
             }
+            if (CurrentUserKey != null) {
+                CurrentUserKey.Close();
+            }
 
             // Determine product type
             string AppName;
@@ -104,6 +107,9 @@ namespace Fenleza.Common
 
                 RegistryKey tKey;
                 tKey = Registry.LocalMachine.OpenSubKey(GlobalRootPath);
+                if ( tKey != null ) {
+                    tKey.Close();
+                }
 
                 if ( tKey == null ) {
                     GlobalRootPath = Key32;
@@ -126,6 +132,9 @@ namespace Fenleza.Common
                 GlobalRootPath = PamKey64;
                 RegistryKey tPamKey;
                 tPamKey = Registry.LocalMachine.OpenSubKey(GlobalRootPath);
+                if ( tPamKey != null ) {
+                    tPamKey.Close();
+                }
 
                 if ( tPamKey == null ) {
                     GlobalRootPath = PamKey32;
@@ -145,6 +154,9 @@ namespace Fenleza.Common
                 GlobalRootPath = @"SOFTWARE\Fenleza\PAM";
                 RegistryKey rKey;
                 rKey = Registry.LocalMachine.OpenSubKey(GlobalRootPath);
+                if ( rKey != null ) {
+                    rKey.Close();
+                }
                 if ( rKey == null ) {
                     GlobalRootPath = @"SOFTWARE\Wow6432Node\Fenleza\Pam";
                 }
@@ -226,7 +238,11 @@ namespace Fenleza.Common
         {
             RegistryKey CurrentUserKey;
             CurrentUserKey = Registry.LocalMachine.OpenSubKey(RegMan.GlobalRootPath + "\\" + AKeyName);
-            return (CurrentUserKey != null);
+            if (CurrentUserKey == null) {
+                return false;
+            }
+            CurrentUserKey.Close();
+            return true;
         }
 
         /// <summary>
@@ -247,7 +263,9 @@ namespace Fenleza.Common
             RegistryKey CurrentUserKey;
             CurrentUserKey = Registry.CurrentUser.OpenSubKey(RegMan.RegRootPath);
             if (CurrentUserKey != null) {
-                return CurrentUserKey.GetValue(name);
+                using (CurrentUserKey) {
+                    return CurrentUserKey.GetValue(name);
+                }
             } else {
                 return null;
             }
@@ -283,7 +301,9 @@ namespace Fenleza.Common
                 MessageBox.Show(@"Invalid Opus Key: " + AnAlias);
 				return "";
 			} else {
-                return (string) CurrentUserKey.GetValue("Path");
+                using (CurrentUserKey) {
+                    return (string) CurrentUserKey.GetValue("Path");
+                }
             }
         }
 
@@ -294,14 +314,18 @@ namespace Fenleza.Common
         {
             RegistryKey CurrentUserKey;
             CurrentUserKey = Registry.CurrentUser.OpenSubKey(RegMan.RegRootPath, true);
-            CurrentUserKey.SetValue(name, val);
+            using (CurrentUserKey) {
+                CurrentUserKey.SetValue(name, val);
+            }
         }
 
         public static object GetGlobalVal(string name)
         {
             RegistryKey LocalMachineKey;
             LocalMachineKey = Registry.LocalMachine.OpenSubKey(RegMan.GlobalRootPath);
-            return LocalMachineKey.GetValue(name);
+            using (LocalMachineKey) {
+                return LocalMachineKey.GetValue(name);
+            }
         }
 
         /// <summary>
@@ -321,7 +345,9 @@ namespace Fenleza.Common
         {
             RegistryKey LocalMachineKey;
             LocalMachineKey = Registry.LocalMachine.OpenSubKey(RegMan.ColorSchemeKey + @"\" + subkey);
-            return LocalMachineKey.GetValue(name);
+            using (LocalMachineKey) {
+                return LocalMachineKey.GetValue(name);
+            }
         }
 
         /// <summary>
@@ -495,6 +521,7 @@ namespace Fenleza.Common
                     this._Value = (string)tmp;
                 }
                 this._Name = name;
+                CurrentUserKey.Close();
 
             }
             catch (Exception e)
@@ -510,7 +537,9 @@ namespace Fenleza.Common
         {
             RegistryKey CurrentUserKey;
             CurrentUserKey = Registry.CurrentUser.OpenSubKey(RegMan.RegRootPath, true);
-            CurrentUserKey.SetValue(this._Name, this._Value);
+            using (CurrentUserKey) {
+                CurrentUserKey.SetValue(this._Name, this._Value);
+            }
         }
 
         protected string _Name;
