@@ -112,10 +112,10 @@ namespace Fenleza.Common
             if (decCnt==1)
                 return SDRType.sdrDouble;
             
-            // Indexes the untrimmed text, so the text must not be empty. More than one minus is
+            // Checks the first character of the untrimmed text, if any. More than one minus is
             // accepted only when the text starts with one, so 1-2-3 is a string while 1-2 stays
             // sdrInt.
-            if ((str[0]!='-')&&(minusCnt>1)) 
+            if (((str.Length==0)||(str[0]!='-'))&&(minusCnt>1)) 
                 return SDRType.sdrString;
 
             return SDRType.sdrInt;
