@@ -123,6 +123,11 @@ public SMUOM(string str)
     {
       BegIdx = c;
       c = str.IndexOfAny(Digits,BegIdx);
+      if (c<0)
+      {
+        U.Add(str.Substring(BegIdx));
+        P.Add("1");
+      }
     }
   } 
 
