@@ -53,7 +53,8 @@ namespace Fenleza.Common
             if ( Res.Length == 0 ) {
                 return 0;
             } else {
-                return Convert.ToDouble(Res);
+                double Val;
+                return double.TryParse(Res, out Val) ? Val : 0;
             }
         }
 
