@@ -40,7 +40,7 @@ namespace Fenleza.Common
 				switch ( ATable.Columns[i].DataType.Name )
 				{
 				case "Double":
-				case "Float":
+				case "Single":
 					ColType = SDRType.sdrDouble;
 					break;
 					
