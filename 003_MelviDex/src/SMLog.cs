@@ -71,6 +71,7 @@ namespace MelviDex
     public SMLog(GenericData gd, SMLog APrototype)
       : base(gd, APrototype)
     {
+      PdkRef = APrototype.PdkRef;
       Create();
     }
 
