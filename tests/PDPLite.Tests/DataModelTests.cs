@@ -88,6 +88,22 @@ namespace PDPLite.Tests
         }
 
         [Fact]
+        public void CopyOfAVarietyOrALogKeepsItsOwner()
+        {
+            GenericData gd = new GenericData();
+            SMCrop crop = new SMCrop(gd, Guid.NewGuid(), "Wheat");
+            crop.Save();
+            SMVariety v = new SMVariety(crop) { Name = "Mace" };
+            Assert.Equal(v.Signature, new SMVariety(gd, v).Signature);
+            SMFarm farm = new SMFarm(gd, Guid.NewGuid()) { Name = "North" };
+            farm.Save();
+            SMPaddock pdk = new SMPaddock(farm) { Name = "Creek" };
+            pdk.Save();
+            SMLog log = new SMLog(pdk, StdOperType.Harvesting);
+            Assert.Equal(log.Signature, new SMLog(gd, log).Signature);
+        }
+
+        [Fact]
         public void ExtraColumnsFollowTheStandardOnes()
         {
             GenericData gd = new GenericData();

@@ -146,5 +146,16 @@ static class Host {
             Assert.Equal("True", PdpLiteProcess.Run(dir, typeof(DatabaseTests), nameof(DateBody)));
             Directory.Delete(dir, true);
         }
+
+        [Fact]
+        public void MemoWithoutANameReadsBackEveryEntry()
+        {
+            DBMemo memo = new DBMemo();
+            memo.Add("Rate", 42);
+            DBMemo back = new DBMemo();
+            back.Create(memo.GetMemoStr());
+            Assert.Equal("42", back["Rate"]);
+            new DBMemo().Create(new DBMemo().GetMemoStr());
+        }
     }
 }
