@@ -87,7 +87,7 @@ namespace Fenleza.Map
             double p1 = a.rLat;
             double p2 = b.rLat;
             double l = b.rLng - a.rLng;
-            double dist = 20001600*System.Math.Acos(System.Math.Sin(p1)*System.Math.Sin(p2)+System.Math.Cos(p1)*System.Math.Cos(p2)*System.Math.Cos(l))/System.Math.PI;
+            double dist = 20001600*System.Math.Acos(System.Math.Min(1, System.Math.Sin(p1)*System.Math.Sin(p2)+System.Math.Cos(p1)*System.Math.Cos(p2)*System.Math.Cos(l)))/System.Math.PI;
             return dist;
         }
 

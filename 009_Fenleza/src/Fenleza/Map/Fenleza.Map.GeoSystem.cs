@@ -146,8 +146,8 @@ namespace Fenleza.Map
       if (_dLon > 180.0) 
         _dLon = 360.0 - _dLon;
       double k = 40003.20 * 1000.0 / 2.0;
-      return k * Math.Acos(Math.Sin(_Lat1) * Math.Sin(_Lat2) 
-        + Math.Cos(_Lat1) * Math.Cos(_Lat2) * Math.Cos(_dLon))/ Pi;
+      return k * Math.Acos(Math.Min(1, Math.Sin(_Lat1) * Math.Sin(_Lat2) 
+        + Math.Cos(_Lat1) * Math.Cos(_Lat2) * Math.Cos(_dLon)))/ Pi;
 
     }
     #endregion
