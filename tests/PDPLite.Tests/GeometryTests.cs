@@ -95,6 +95,22 @@ namespace PDPLite.Tests
         }
 
         [Fact]
+        public void Remove_TakesTheLayerOutOfItsGroup_AndTheEmptiedMapForgetsItsBox()
+        {
+            ElraLor map = new ElraLor("Map");
+            ElraLor group = new ElraLor("Group");
+            map.Add(group);
+            PolygonLayer l = PaddockWithHole();
+            l.Name = "Paddock";
+            group.Add(l);
+            Assert.True(map.MbrWGS.IsInside(new Pt(5, 5)));
+
+            Assert.Equal(0, map.Remove("Paddock"));
+            Assert.False(group.Contains("Paddock"));
+            Assert.False(map.MbrWGS.IsInside(new Pt(5, 5)));
+        }
+
+        [Fact]
         public void GetTransform_PutsTheOriginAtZeroMetres_AndBack()
         {
             MBR wgs = new MBR(new Pt(147.00, -35.01), new Pt(147.01, -35.00));

@@ -69,6 +69,9 @@ namespace PDPLite.Tests
             Assert.InRange(shift, 150, 250);
             Assert.True(amg.x < mga.x && amg.y < mga.y);
             Assert.InRange(Metres(wgs, CSMan.GetCS("AMG 84-55").ToWGS84(amg)), 0, 0.01);
+            // The way back divides by the datum's scale, so the height comes back too.
+            CoordSystem agd = CSMan.GetCS("AGD84");
+            Assert.InRange(agd.ToWGS84(agd.FromWGS84(wgs)).z, -0.01, 0.01);
         }
 
         [Fact]
