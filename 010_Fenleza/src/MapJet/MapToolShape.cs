@@ -504,7 +504,7 @@ namespace Fenleza.MapJet
         {
             PolygonLayer lyr = ED.SelectedLayer as PolygonLayer;
             int idx = Selection.PolyIdx;
-            if (idx == 0) return;
+            if (idx <= 0) return;
             SpatialObject spo = lyr[idx - 1] as SpatialObject;
             lyr[idx - 1] = (MapPolygon)Selection.Poly;
             lyr[idx] = (MapPolygon)spo;
@@ -515,7 +515,7 @@ namespace Fenleza.MapJet
         {
             PolygonLayer lyr = ED.SelectedLayer as PolygonLayer;
             int idx = Selection.PolyIdx;
-            if (idx >= lyr.Count - 1) return;
+            if (idx < 0 || idx >= lyr.Count - 1) return;
             SpatialObject spo = Selection.Poly;
             for (int i = idx; i < lyr.Count - 1; ++i)
             {
