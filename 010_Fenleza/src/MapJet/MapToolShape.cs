@@ -621,7 +621,7 @@ namespace Fenleza.MapJet
 
         private void LeftUp()
         {
-            if (Selection.PolyIdx < 0 || (Selection.PtIdx < 0 && Selection.PtNewPix == null))
+            if (EvMan.Mode != ToolMode.Pan && (Selection.PolyIdx < 0 || (Selection.PtIdx < 0 && Selection.PtNewPix == null)))
                 Selection.SelectPolyAt(EvMan.WGSLoc);
 
             EvMan.Mode = ToolMode.Surf;
