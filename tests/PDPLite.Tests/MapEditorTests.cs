@@ -31,6 +31,14 @@ namespace PDPLite.Tests
                 OnKeyDown(new KeyEventArgs(k));
                 OnKeyUp(new KeyEventArgs(k));
             }
+            public void Press(Keys k)
+            {
+                OnKeyDown(new KeyEventArgs(k));
+            }
+            public void Release(Keys k)
+            {
+                OnKeyUp(new KeyEventArgs(k));
+            }
         }
 
         static TestEditor NewEditor()
@@ -150,6 +158,12 @@ namespace PDPLite.Tests
             AssertNear(200, p1.x);
             AssertNear(100, p1.y);
 
+            // Ctrl pressed and released, then a plain Z: no undo
+            ed.Press(Keys.ControlKey | Keys.Control);
+            ed.Release(Keys.ControlKey);
+            ed.Key(Keys.Z);
+            Assert.Equal(1, l.Count);
+
             ed.Key(Keys.Z | Keys.Control);
             Assert.Equal(0, l.Count);
         }
@@ -217,6 +231,39 @@ namespace PDPLite.Tests
 
             ed.Key(Keys.Z | Keys.Control);
             Assert.Equal(0, l[0].HolesCount);
+        }
+
+        [Fact]
+        public void CtrlZAfterAFifthHolePointRemovesThatPoint()
+        {
+            PolygonLayer l = SquareLayer();
+            TestEditor ed = EditorOn(l);
+            ed.SelectTool("Create Hole");
+            foreach (Pt w in new[] { new Pt(147.002, -35.002), new Pt(147.008, -35.002), new Pt(147.008, -35.008),
+                new Pt(147.005, -35.009), new Pt(147.002, -35.008) })
+            {
+                Pt s = ed.WGSToScr.Direct(w);
+                ed.Move((int)s.x, (int)s.y);
+                ed.Click((int)s.x, (int)s.y);
+            }
+            ed.Click(0, 0, MouseButtons.Right);
+            Assert.Equal(5, l[0].AllRings[1].Count);
+
+            ed.Key(Keys.Z | Keys.Control);
+            Assert.Equal(4, l[0].Boundary.Count);
+            Assert.Equal(4, l[0].AllRings[1].Count);
+            Assert.InRange(l[0].AllRings[1][3].x, 147.0049, 147.0051);
+        }
+
+        [Fact]
+        public void PageUpWithNoShapeSelectedLeavesTheLayerAsItIs()
+        {
+            PolygonLayer l = SquareLayer();
+            TestEditor ed = EditorOn(l);
+            ed.SelectTool("Shape Tool");
+            ed.Key(Keys.PageUp);
+            Assert.Equal(1, l.Count);
+            Assert.NotNull(l[0]);
         }
     }
 }
