@@ -157,12 +157,12 @@ namespace MelviDex {
           case "FarmErid"  : FarmErid = new Guid(ANode.InnerXml)            ; break; 
           case "Paddock"   : Paddock = ANode.InnerXml                       ; break; 
           case "PaddockErid": PaddockErid = new Guid(ANode.InnerXml)        ; break; 
-          case "ArableArea": ArableArea = System.Convert.ToDouble(ANode.InnerXml)  ; break;
+          case "ArableArea": ArableArea = System.Convert.ToDouble(ANode.InnerXml, System.Globalization.CultureInfo.InvariantCulture)  ; break;
           case "Erid"      : PrescriptionErid = new Guid(ANode.InnerXml)        ; break;
-          case "East"      : East =System.Convert.ToDouble(ANode.InnerXml)      ; break;
-          case "West"      : West =System.Convert.ToDouble(ANode.InnerXml)      ; break;
-          case "North"     : North=System.Convert.ToDouble(ANode.InnerXml)      ; break;
-          case "South"     : South=System.Convert.ToDouble(ANode.InnerXml)      ; break;
+          case "East"      : East =System.Convert.ToDouble(ANode.InnerXml, System.Globalization.CultureInfo.InvariantCulture)      ; break;
+          case "West"      : West =System.Convert.ToDouble(ANode.InnerXml, System.Globalization.CultureInfo.InvariantCulture)      ; break;
+          case "North"     : North=System.Convert.ToDouble(ANode.InnerXml, System.Globalization.CultureInfo.InvariantCulture)      ; break;
+          case "South"     : South=System.Convert.ToDouble(ANode.InnerXml, System.Globalization.CultureInfo.InvariantCulture)      ; break;
           default: break;
         }
       }
