@@ -113,10 +113,10 @@ namespace MelviDex
 						VariableRepresentation = n1.InnerXml;
 						break;
 					case "OutOfFieldRate": //OutOfFieldRate
-						OutOfFieldRate = Convert.ToDouble(n1.InnerXml);
+						OutOfFieldRate = Convert.ToDouble(n1.InnerXml, System.Globalization.CultureInfo.InvariantCulture);
 						break;
 					case "LossOfGPSRate": //LossOfGPSRate
-						LossOfGPSRate = Convert.ToDouble(n1.InnerXml);
+						LossOfGPSRate = Convert.ToDouble(n1.InnerXml, System.Globalization.CultureInfo.InvariantCulture);
 						break;
 					case "UOM": //UOM
 						UOM = n1.InnerXml;
@@ -134,7 +134,7 @@ namespace MelviDex
 						index = Convert.ToInt32(n1.Attributes[0].InnerXml);
 						if(RateValues == null || index < 0 || index >= RateValues.Length)
 							break;
-						RateValues[index] = Convert.ToDouble(n1.InnerXml);
+						RateValues[index] = Convert.ToDouble(n1.InnerXml, System.Globalization.CultureInfo.InvariantCulture);
 						break;
 					case "Row": // Row
 						if(yindex < 0)
