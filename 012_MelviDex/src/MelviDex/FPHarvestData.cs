@@ -275,13 +275,13 @@ namespace MelviDex {
     public override bool FromXML(XmlNode xn) {throw new Exception("The method or operation is not implemented.");}
     public override bool Teleport(Hashtable AnAstralProjection) {
       bool res=base.Teleport(AnAstralProjection);
-      res=res||Client.Teleport(AnAstralProjection);
-      res=res||Farm.Teleport(AnAstralProjection);
-      res=res||Paddock.Teleport(AnAstralProjection);
-      res=res||Crop.Teleport(AnAstralProjection);
-      res=res||Job.Teleport(AnAstralProjection);
-      res=res||Machine.Teleport(AnAstralProjection);
-      res=res||Operator.Teleport(AnAstralProjection);
+      res=res|Client.Teleport(AnAstralProjection);
+      res=res|Farm.Teleport(AnAstralProjection);
+      res=res|Paddock.Teleport(AnAstralProjection);
+      res=res|Crop.Teleport(AnAstralProjection);
+      res=res|Job.Teleport(AnAstralProjection);
+      res=res|Machine.Teleport(AnAstralProjection);
+      res=res|Operator.Teleport(AnAstralProjection);
       return res;
     }
     public int SaveToCSVFile(string AFileName) {
