@@ -106,11 +106,9 @@ namespace MelviDex
 
         public override bool Teleport(Hashtable AnAstralProjection)
         {
-            if (base.Teleport(AnAstralProjection))
-                return true;
-            if (TeleportArrayList(AnAstralProjection, Paddocks))
-                return true;
-            return TeleportArrayList(AnAstralProjection, Operations);
+            return base.Teleport(AnAstralProjection)
+                | TeleportArrayList(AnAstralProjection, Paddocks)
+                | TeleportArrayList(AnAstralProjection, Operations);
         }
 
         public void UpdateSmartName(FPGeneric AModel) { MakeSmartName(AModel); }
