@@ -129,5 +129,39 @@ namespace PDPLite.Tests
             Assert.Equal("Fertilizer", t.Name);
             Assert.Equal(fert, t.Erid);
         }
+
+        [Fact]
+        public void HarvestDataWithoutFarmOrPaddockIsRectified()
+        {
+            FPHarvestData d = new FPHarvestData();
+            for (int i = 0; i < 3; i++)
+                d.Records.Add(new FPHarvestRecord { Coords = new Pt3(149.25, -35.5 + i * 0.0001, 0), WetMass = 1 });
+            d.Rectify();
+            Assert.Equal(3, d.Records.Count);
+        }
+
+        // A prescription in the FP generic file reads alike whatever the culture's decimal separator.
+        [Fact]
+        public void PrescriptionNumbersReadTheSameInACommaCulture()
+        {
+            string file = Path.Combine(NewCard(), "rx.kml");
+            File.WriteAllText(file, "<kml xmlns=\"http://earth.google.com/kml/2.1\"><Document><Folder><name>Rx</name>"
+                + "<description>Prescription</description><Prescription><NumberOfLayers>1</NumberOfLayers>"
+                + "<Client>Bob</Client><Farm>Hillside</Farm><Paddock>Creek</Paddock><ArableArea>12.5</ArableArea>"
+                + "<East>149.25</East></Prescription><Folder><name>Urea</name><PrescriptionLayer><Consumable>Urea</Consumable>"
+                + "<RateValueCount>1</RateValueCount><RateValue id=\"0\">50.5</RateValue></PrescriptionLayer></Folder></Folder></Document></kml>");
+            System.Globalization.CultureInfo was = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                FPGeneric fpg = new FPGeneric();
+                fpg.Load(file);
+                FPVRTProject rx = fpg.Prescriptions[Guid.Empty];
+                Assert.Equal(12.5, rx.ArableArea);
+                Assert.Equal(149.25, rx.East);
+                Assert.Equal(50.5, rx.Layers[0].RateValues[0]);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = was; }
+        }
     }
 }
