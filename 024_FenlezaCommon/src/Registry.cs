@@ -252,7 +252,11 @@ namespace Fenleza.Common
         {
             RegistryKey CurrentUserKey;
             CurrentUserKey = Registry.CurrentUser.OpenSubKey(RegMan.RegRootPath + "\\" + AKeyName);
-            return (CurrentUserKey != null);
+            if (CurrentUserKey == null) {
+                return false;
+            }
+            CurrentUserKey.Close();
+            return true;
         }
 
         /// <summary>
@@ -335,7 +339,9 @@ namespace Fenleza.Common
         {
             RegistryKey LocalMachineKey;
             LocalMachineKey = Registry.LocalMachine.OpenSubKey(RegMan.GlobalRootPath + @"\" + subkey);
-            return LocalMachineKey.GetValue(name);
+            using (LocalMachineKey) {
+                return LocalMachineKey.GetValue(name);
+            }
         }
 
         /// <summary>
