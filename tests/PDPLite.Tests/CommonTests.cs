@@ -44,5 +44,15 @@ namespace PDPLite.Tests
             Assert.Equal("", p[2]);
             Assert.Equal("North", p[3]);
         }
+
+        [Fact]
+        public void CSVParserKeepsTheFieldsAfterAnEmptyFirstOne()
+        {
+            CSVParser p = new CSVParser(",Wheat,North", ",");
+            Assert.Equal(3, p.Count);
+            Assert.Equal("", p[0]);
+            Assert.Equal("Wheat", p[1]);
+            Assert.Equal("North", p[2]);
+        }
     }
 }

@@ -104,6 +104,14 @@ namespace PDPLite.Tests
         }
 
         [Fact]
+        public void AUnitWithoutDigitAfterAPoweredOneHasPowerOne()
+        {
+            SMUOM uom = new SMUOM("kg2ha");
+            Assert.Equal(new[] { "kg", "ha" }, uom.Units);
+            Assert.Equal(new[] { 2, 1 }, uom.Powers);
+        }
+
+        [Fact]
         public void LabelParsesBackToTheUnit()
         {
             // DBVRT stores LabelOf(UOM) and reads it back through UnitParser.Parse.
