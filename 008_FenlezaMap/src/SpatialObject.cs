@@ -40,7 +40,7 @@ namespace Fenleza.Map
             o.Style = this.Style.Clone();
             if (Tag != null)
             {
-                o.Tag = (Tag as ICloneable).Clone();
+                o.Tag = (Tag is ICloneable) ? (Tag as ICloneable).Clone() : Tag;
             }
             return o;
         }
