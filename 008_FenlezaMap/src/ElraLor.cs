@@ -37,7 +37,7 @@ namespace Fenleza.Map
             else return false;
         }
 
-        public override int GetHashCode() { return base.GetHashCode(); }
+        public override int GetHashCode() { return Min.GetHashCode() ^ Max.GetHashCode(); }
 
         public static DataRange operator +(DataRange r, double d)
         {
