@@ -58,7 +58,7 @@ namespace Fenleza.Common
         // A name given without an extension (the format adds it) is taken by a file of that name with any extension.
         static bool Taken(string AFileName, bool ABare)
         {
-            return File.Exists(AFileName) || ABare && Directory.GetFiles(Path.GetDirectoryName(AFileName), Path.GetFileName(AFileName) + ".*").Length > 0;
+            return File.Exists(AFileName) || ABare && Directory.GetFiles(Path.GetDirectoryName(Path.GetFullPath(AFileName)), Path.GetFileName(AFileName) + ".*").Length > 0;
         }
     }
 }
