@@ -256,6 +256,18 @@ namespace PDPLite.Tests
             Answer(Ok);
             Press(cv, "btDelete_Click");
             Assert.Equal(0, DBMan.Count("CropNames", "") + DBMan.Count("CropVarieties", ""));
+
+            // After one of two crops is deleted, Edit works on the crop that is left.
+            Answer(Named("Barley"));
+            Press(cv, "btAddCrop_Click");
+            Answer(Named("Oats"));
+            Press(cv, "btAddCrop_Click");
+            Click(cv, "tvCrops", "Barley");
+            Answer(Ok);
+            Press(cv, "btDelete_Click");
+            Answer(Named("Wild Oats"));
+            Press(cv, "btEdit_Click");
+            Assert.Equal(new[] { "Wild Oats" }, Column("CropNames", "CropName"));
         }
 
         [Fact]

@@ -275,6 +275,16 @@ namespace PDPLite.Tests
             DBVRT.Save(back);
             DataRow row = DBMan.SelectFirst("VRTProjects", "WHERE [ProjectName]='Autumn urea'");
             Console.WriteLine(" " + (int)new DBInt(row["FieldID"]) + " " + DBMan.Count("VRTProjects", ""));
+
+            // A project stored with a boundary layer keeps it when it is loaded and saved again.
+            int bnd = (int)new DBInt(DBMan.SelectFirst("Layers", "WHERE [Description]='Boundary'")["LayerID"]);
+            UpdateQuery uq = new UpdateQuery("VRTProjects", "WHERE [ProjectName]='Autumn urea'");
+            uq.Add("BoundaryLayerID", bnd);
+            DBMan.Exec(uq);
+            gd = DBGeneric.Load();
+            DBVRT.Load(gd, (int)new DBInt(DBMan.SelectFirst("VRTProjects", "WHERE [ProjectName]='Autumn urea'")["ProjectID"]));
+            DBVRT.Save((VRTProject)gd[vrt.UID]);
+            Console.WriteLine(bnd == (int)new DBInt(DBMan.SelectFirst("VRTProjects", "WHERE [ProjectName]='Autumn urea'")["BoundaryLayerID"]));
         }
 
         [Fact]
@@ -287,6 +297,7 @@ namespace PDPLite.Tests
             Assert.Equal("Spring urea Home Paddock Urea 140 3", lines[2].Trim());
             // Save As keeps the project's identity: it is stored once, on the other paddock.
             Assert.Equal("Home Paddock " + DateTime.Now.Year + " Spring urea 2 1", lines[3].Trim());
+            Assert.Equal("True", lines[4].Trim());
         }
 
         // ---- Open from the tree: one left click opens the project once ----
