@@ -77,6 +77,7 @@ namespace PDPLite
 				RefreshList();
 				ResetWait();
 			}
+			f.Dispose();
 		}
 
 		private void btEdit_Click(object sender, EventArgs e)
@@ -98,6 +99,7 @@ namespace PDPLite
 				RefreshList();
 				ResetWait();
 			}
+			f.Dispose();
 		}
 
 		private void btDelete_Click(object sender, EventArgs e)

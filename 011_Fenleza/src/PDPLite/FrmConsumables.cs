@@ -66,6 +66,7 @@ namespace PDPLite
 				DBConsumables.Register(f.Consumable);
 				RefreshList();
 			}
+			f.Dispose();
 		}
 
 		private void btEdit_Click(object sender, EventArgs e)
@@ -85,6 +86,7 @@ namespace PDPLite
 				if (ActiveVRTEditor != null)
 					ActiveVRTEditor.UpdateConsumable(f.Consumable);
 			}
+			f.Dispose();
 		}
 
 		private void btDelete_Click(object sender, EventArgs e)

@@ -51,6 +51,7 @@ namespace PDPLite
 				SelectedVariety = null;
 				RefreshTree();
 			}
+			f.Dispose();
 		}
 
 		private void btAddVariety_Click(object sender, EventArgs e)
@@ -62,6 +63,7 @@ namespace PDPLite
 				DBCrops.Register(f.Variety);
 				RefreshTree();
 			}
+			f.Dispose();
 		}
 
 		private void tvCrops_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
@@ -108,6 +110,7 @@ namespace PDPLite
 					DBCrops.Update((F as FrmEditVariety).Variety);
 				RefreshTree();
 			}
+			F.Dispose();
 		}
 
 		private void btDelete_Click(object sender, EventArgs e)
