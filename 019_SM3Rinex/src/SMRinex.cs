@@ -535,7 +535,7 @@ namespace SM3.Rinex
 				}
 
 
-				while(sLine != null && sLine[0] == '$')
+				while(sLine != null && (sLine.Length == 0 || sLine[0] == '$'))
 				{
 
                     // Add the header information
@@ -607,7 +607,7 @@ namespace SM3.Rinex
 				rh.Separator = ",";
 
 			sLine = SR.ReadLine();
-			while(sLine != null && sLine[0] == '+')
+			while(sLine != null && (sLine.Length == 0 || sLine[0] == '+'))
 				sLine = SR.ReadLine();
 
 			CSVParser lpr = null;
