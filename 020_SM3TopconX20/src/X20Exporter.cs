@@ -78,6 +78,7 @@ namespace SM3.TopconX20
                     {
                         FrmOverWriteAllQry box = new FrmOverWriteAllQry(sFullName);
                         box.ShowDialog();
+                        box.Dispose();
                         switch (box.Choice)
                         {
                             case OverWriteChoice.Skip:
