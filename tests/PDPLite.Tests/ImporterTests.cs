@@ -368,6 +368,24 @@ namespace PDPLite.Tests
             Assert.Equal(a.Distance * 18, a.Area, 9);
         }
 
+        // A blank line before the data and one among them are skipped; a GPS second logged twice keeps its time.
+        [Fact]
+        public void Rinex_SkipsBlankLines_AndKeepsTheTimeOfARepeatedGPSSecond()
+        {
+            string card = Card("rinex-blank");
+            File.WriteAllLines(Path.Combine(card, "harvest.log"), new[] {
+                "$company: Rinex", "$program: Saturn", "$version: 2.1", "$operation: Harvesting",
+                "$createdate: 2009-11-20", "$swath: m 9", "$type: Wheat-Janz", "",
+                "149.252,-35.51,12.5,28800,0,145,0,0,0,0,0,Creek",
+                "149.252,-35.5101,13.5,28800,0,150,0,0,0,0,0,Creek", "",
+                "149.252,-35.5102,14.5,28801,0,155,0,0,0,0,0,Creek" });
+            SMLog h = Import("Rinex Saturn (*.rnx,*.log,*.0xx)", card)["harvest.log"];
+
+            Assert.Equal(3, h.Count);
+            Assert.Equal(new DateTime(2009, 11, 20, 8, 0, 0), new HarvestRecord(h.Records.Rows[1]).Time);
+            Assert.Equal(new DateTime(2009, 11, 20, 8, 0, 1), new HarvestRecord(h.Records.Rows[2]).Time);
+        }
+
         #endregion
 
         #region Topcon X20 and Zynx X15 text logs (.gdx)
@@ -455,6 +473,18 @@ namespace PDPLite.Tests
             Assert.Equal(28801.0, D(log, 1, "Time"));
             Assert.Equal(3.6, D(log, 1, "Yield"));
             Assert.Equal(14.6, D(log, 1, "Moisture"));
+        }
+
+        [Fact]
+        public void ZynxX15_ReadsALogWithABlankLineAfterItsHeader()
+        {
+            string card = Card("x15-blank");
+            File.WriteAllLines(Path.Combine(card, "creek.gdx"), new[] {
+                "$company: Zynx", "$program: X15", "$version: 1.0.0", "$operation: yieldmap", "",
+                "28800 " + E0 + " " + N0 + " 55 1 3.5 14.5",
+                "28801 " + E0 + " " + (N0 + 10) + " 55 1 3.6 14.6" });
+
+            Assert.Equal(2, Import("Zynx X15 (*.gdx)", card).Values.Single().Count);
         }
 
         #endregion
