@@ -580,7 +580,7 @@ namespace SM3.TopconX20
 				SR.Close();
 				return 2;
 			}
-			while (Line[0] == '$' || Line[0] == '+')
+			while (Line.Length == 0 || Line[0] == '$' || Line[0] == '+')
 			{
 				Line = SR.ReadLine();
 				ColsParsed++;
@@ -597,7 +597,7 @@ namespace SM3.TopconX20
 			{
 				while (Line != null)
 				{
-					if (Line[0] != '+' && Line[0] != '$' && Line.Length > 3)
+					if (Line.Length > 3 && Line[0] != '+' && Line[0] != '$')
 					{
 						AlreadyLoaded += Line.Length;
 						RowParse = new CSVParser(Line, " ");
