@@ -111,6 +111,7 @@ namespace SM3.Trimble
             frm.SelectedRowIdx = idx;
             if (frm.ShowDialog() == DialogResult.OK)
                 FileName = frm.LastFile;
+            frm.Dispose();
         }
     }
 }

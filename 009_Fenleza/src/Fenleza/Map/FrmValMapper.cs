@@ -400,6 +400,7 @@ namespace Fenleza.Map {
 				lbCS.Text = CS.ToString();
 				btCS.Text = CS.Name;
 			}
+			frmPickCS.Dispose();
 
 			// Labels are refreshed from the current CS even when the picker was cancelled.
 			if (CS is GeoSystem) {
