@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 
@@ -85,7 +86,7 @@ namespace Fenleza.Caterpillar
                     rec.Coords.y = ParseCoord(FirstTag(str));
 					rec.Coords.x = ParseCoord(NextTag());
 
-					rec.WetYield = Convert.ToDouble(NextTag());
+					rec.WetYield = Convert.ToDouble(NextTag(), CultureInfo.InvariantCulture);
 
 					TimeSpan sleague = ParseTime(NextTag());
 
@@ -100,7 +101,7 @@ namespace Fenleza.Caterpillar
 					rec.Time += sleague;
 
                     // moisture scale depends on the format revision
-                    rec.Moisture = Convert.ToDouble(NextTag());
+                    rec.Moisture = Convert.ToDouble(NextTag(), CultureInfo.InvariantCulture);
                     if (FormatRevision > 1)
                     {
                         rec.Moisture /= 100;
@@ -277,7 +278,7 @@ namespace Fenleza.Caterpillar
 		private double ParseCoord(string str)
 		{
 			string s = str.ToLower();
-			double dRet = Convert.ToDouble(str.Substring(1));
+			double dRet = Convert.ToDouble(str.Substring(1), CultureInfo.InvariantCulture);
 			if (s[0] == 's' || s[0] == 'w')
 				dRet = -dRet;
 			return dRet;
