@@ -68,6 +68,44 @@ namespace PDPLite.Tests
                 Assert.Equal(14.5, new HarvestRecord(log.Records.Rows[i]).Moisture, 9);
         }
 
+        [Fact]
+        public void AftCardIsReadWithItsDecimalPointsWhereTheCultureWritesADecimalComma()
+        {
+            System.Globalization.CultureInfo was = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                string card = NewCard();
+                WriteAft(Path.Combine(card, "creek.aft"), 20);
+                AftImporter imp = new AftImporter();
+                GenericData gd = imp.Connect(card);
+                SMLog log = gd["Processing Log"].Single() as SMLog;
+                Assert.Equal(0, imp.Load(gd, log.Name));
+                imp.Disconnect();
+
+                HarvestRecord first = new HarvestRecord(log.Records.Rows[0]);
+                Assert.Equal(-35.5, first.Latitude, 6);
+                Assert.Equal(14.5, first.Moisture, 9);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = was;
+            }
+        }
+
+        class GsyNames : Fenleza.GSx.JDGSYHarvestReader
+        {
+            public BlockMetadata Parse(string AName) { return ParseStreamName(AName); }
+        }
+
+        // The labelled form without commas; "field" inside the client's name is no label.
+        [Fact]
+        public void GreenStarYieldStreamNameWithLabelsAndNoCommasGivesClientFarmAndField()
+        {
+            BlockMetadata b = new GsyNames().Parse("Client: Springfield Farm: Hill Field: Creek");
+            Assert.Equal(new[] { "Springfield", "Hill", "Creek" }, new[] { b.ClientName, b.FarmName, b.PdkName });
+        }
+
         // The GreenStar plug-in's importer as the host reaches it: SM3.ReLoadMachines on the program's
         // folder (found as SmartMachinesTests finds it), then GetImporter.
         [Fact]
@@ -119,6 +157,14 @@ namespace PDPLite.Tests
             Grid g = new Grid(new MBR(new Pt(0, 0), new Pt(10, 10)), 1);
             Assert.True(g.Add(new Pt3(5.5, 5.5, 1)));
             Assert.False(g.Add(new Pt3(50, 50, 1)));
+        }
+
+        [Fact]
+        public void PlainLitresAreALiquidRateUnitAsLitresPerHectareAre()
+        {
+            Assert.True(NamedValue.IsLiquid("l"));
+            Assert.True(NamedValue.IsLiquid("l1ha-1"));
+            Assert.False(NamedValue.IsLiquid("kg1ha-1"));
         }
 
         [Fact]
