@@ -29,10 +29,10 @@ namespace Fenleza.Data
         {
             
             // to be saved, needs to be on a map that is saved in the database:
-            bool ok = ALayer.Map != null && ALayer.Map is ElraLor && (ALayer.Map as ElraLor).Tag is DBGroupTag;
+            bool ok = ALayer.Map != null && ALayer.Map is MapGroup && (ALayer.Map as MapGroup).Tag is DBGroupTag;
             if (!ok) return 1;
             
-            ElraLor map = ALayer.Map as ElraLor;
+            MapGroup map = ALayer.Map as MapGroup;
             DBGroupTag grouptag = map.Tag as DBGroupTag;
 
             try

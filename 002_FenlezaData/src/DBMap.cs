@@ -5,11 +5,11 @@ namespace Fenleza.Data
 {
   public static class DBMap {
 
-    public static ElraLor LoadGroups() {
-      ElraLor map = new ElraLor();
+    public static MapGroup LoadGroups() {
+      MapGroup map = new MapGroup();
       DataTable dt = DBMan.Select("LayerGroups", "WHERE [ManualLoading]=0 AND [Description]<>'System' AND [Description]<>'Layout' AND [Description]<>'DEMO' ORDER BY [Description]");
       foreach(DataRow row in dt.Rows) {
-        ElraLor gp = new ElraLor((string)row["Description"]);
+        MapGroup gp = new MapGroup((string)row["Description"]);
         DBGroupTag gpTag = new DBGroupTag();
         gpTag.LayerGroupID = (int)(new DBInt(row["LayerGroupID"]));
         gpTag.MapID = (int)(new DBInt(row["MapID"]));

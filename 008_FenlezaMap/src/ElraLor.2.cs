@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 
 namespace Fenleza.Map {
-	public class ElraLor : VisibleLayer, IEnumerable, IMapVisibleLayer, IDisposable {
+	public class MapGroup : VisibleLayer, IEnumerable, IMapVisibleLayer, IDisposable {
 		private ArrayList _Layers;
 		private ArrayList _Contents;
 		private ArrayList _UIDs;
@@ -22,7 +22,7 @@ namespace Fenleza.Map {
 		public IMapLayer this[int idx] { get { return GetLayer(idx); } }
 
 
-		public ElraLor() : base() {
+		public MapGroup() : base() {
 			_Layers = new ArrayList();
 			_Contents = new ArrayList();
 			_UIDs = new ArrayList();
@@ -30,7 +30,7 @@ namespace Fenleza.Map {
 			_FromWGS = new TrSS();
 		}
 
-		public ElraLor(string AName) : this() {
+		public MapGroup(string AName) : this() {
 			_Name = AName;
 		}
 
@@ -85,7 +85,7 @@ namespace Fenleza.Map {
 			}
 			if (_Contents.Contains(ALayerName) == false) {
 				foreach (IMapLayer l in _Layers) {
-					if (l is ElraLor && (l as ElraLor).Remove(ALayerName) == 0) {
+					if (l is MapGroup && (l as MapGroup).Remove(ALayerName) == 0) {
 						return 0;
 					}
 				}
@@ -131,8 +131,8 @@ namespace Fenleza.Map {
 					_Mbr.Update((l as ISpatial).MbrWGS);
 				}
 				_FromWGS = ReferenceEllipsoid.GetTransform(_Mbr);
-				if (this.Map != null && this.Map is ElraLor) {
-					(this.Map as ElraLor).UpdateMBR(this);
+				if (this.Map != null && this.Map is MapGroup) {
+					(this.Map as MapGroup).UpdateMBR(this);
 				}
 			}
 		}
@@ -141,8 +141,8 @@ namespace Fenleza.Map {
 				return _Layers[_Contents.IndexOf(ALayerName)] as IMapLayer;
 			}
 			foreach (IMapLayer l in _Layers) {
-				if (l is ElraLor) {
-					IMapLayer ml = (l as ElraLor).GetLayer(ALayerName);
+				if (l is MapGroup) {
+					IMapLayer ml = (l as MapGroup).GetLayer(ALayerName);
 					if (ml != null) {
 						return ml;
 					}
@@ -156,8 +156,8 @@ namespace Fenleza.Map {
 				return _Layers[_UIDs.IndexOf(AnUID)] as IMapLayer;
 			}
 			foreach (IMapLayer l in _Layers) {
-				if (l is ElraLor) {
-					IMapLayer ml = (l as ElraLor).GetLayer(AnUID);
+				if (l is MapGroup) {
+					IMapLayer ml = (l as MapGroup).GetLayer(AnUID);
 					if (ml != null) {
 						return ml;
 					}
@@ -191,8 +191,8 @@ namespace Fenleza.Map {
 				_Mbr = new MBR();
 				_FromWGS = new TrSS();
 			}
-			if (this.Map != null && this.Map is ElraLor) {
-				(this.Map as ElraLor).RefreshMBR();
+			if (this.Map != null && this.Map is MapGroup) {
+				(this.Map as MapGroup).RefreshMBR();
 			}
 		}
 	}

@@ -411,18 +411,18 @@ namespace Fenleza.Map
         public string ErrorMessage { get { return _ErrorMessage; } }
 
         // Empty method:
-        public virtual FormatResult Export(ElraLor AMap, string Dst)
+        public virtual FormatResult Export(MapGroup AMap, string Dst)
         {
             return FormatResult.Unsupported;
         }
 
         // Empty method:
-        public virtual FormatResult Import(ElraLor AMap, string Src)
+        public virtual FormatResult Import(MapGroup AMap, string Src)
         {
             return FormatResult.Unsupported;
         }
 
-        protected virtual string GetFreeLayerName(ElraLor AMap, string AName)
+        protected virtual string GetFreeLayerName(MapGroup AMap, string AName)
         {
             string buf = AName;
             int idx = 0;

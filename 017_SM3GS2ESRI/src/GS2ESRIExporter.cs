@@ -95,7 +95,7 @@ namespace SM3.GS2ESRI
             {
                 SMVRTPrescription rx = prj[i];
 
-                ElraLor map = new ElraLor();
+                MapGroup map = new MapGroup();
                 DataTable dt = new DataTable();
                 dt.Columns.Add("Ref", typeof(Numeric));
                 dt.Columns.Add("Rate", typeof(Numeric));

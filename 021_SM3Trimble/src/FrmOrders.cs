@@ -76,7 +76,7 @@ namespace SM3.Trimble
             {
                 _FileName = value;
                 Fmt.ESRI.FmtESRI fmt = new Fmt.ESRI.FmtESRI();
-                ElraLor map = new ElraLor();
+                MapGroup map = new MapGroup();
                 fmt.Import(map, _FileName);
                 Data = (map[0] as MapDataTable).Data;
                 grdOrders.DataSource = Data;

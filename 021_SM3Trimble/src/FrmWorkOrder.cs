@@ -145,7 +145,7 @@ namespace SM3.Trimble
 				Data = rez;
 
 				using (Fmt.ESRI.FmtESRI fmt = new Fmt.ESRI.FmtESRI())
-				using (ElraLor map = new ElraLor())
+				using (MapGroup map = new MapGroup())
 				using (MapDataTable mdt = new MapDataTable())
 				{
 					mdt.Data = Data;
@@ -220,7 +220,7 @@ namespace SM3.Trimble
 			}
 
 			using (Fmt.ESRI.FmtESRI fmt = new Fmt.ESRI.FmtESRI())
-			using (ElraLor map = new ElraLor())
+			using (MapGroup map = new MapGroup())
 			{
 				fmt.Import(map, path);
 

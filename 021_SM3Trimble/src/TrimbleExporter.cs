@@ -93,7 +93,7 @@ namespace SM3.Trimble
 	
 			string fname = NameChecker.GetUniqFileName( CardPath + @"\Work Orders\" + NameChecker.FixFile( fnn ) + ".dbf" ) ;
 
-			ElraLor m = new ElraLor(  ) ;
+			MapGroup m = new MapGroup(  ) ;
 			MapDataTable mdt = new MapDataTable( "Work Orders" ) ;
 			mdt.Data = Orders ;
 			m.Add( mdt ) ;
@@ -117,7 +117,7 @@ namespace SM3.Trimble
 			for( int j = 0 ; j < prj.Count ; j++ ) {
 				SMVRTPrescription pr = prj[ j ] ;
 				
-				ElraLor m = new ElraLor(  ) ;
+				MapGroup m = new MapGroup(  ) ;
 				DataTable dt = new DataTable(  ) ;
 				dt.Columns.Add( "Rate", typeof(Numeric) ) ;
 				dt.Columns.Add( "Yield", typeof( Numeric ) ) ;

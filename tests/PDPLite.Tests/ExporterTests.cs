@@ -251,7 +251,7 @@ namespace PDPLite.Tests
             double[][] rates = { Urea, Potash };
             for (int i = 0; i < 2; i++)
             {
-                ElraLor back = new ElraLor();
+                MapGroup back = new MapGroup();
                 Assert.Equal(FormatResult.OK, new FmtESRI().Import(back, OnCard(@"Rx\" + names[i] + ".shp")));
                 DataTable t = (back[0] as PolygonLayer).Tag as DataTable;
                 Assert.Equal(rates[i], t.Rows.Cast<DataRow>().Select(r => (r["Rate"] as Numeric).Val));
@@ -330,7 +330,7 @@ namespace PDPLite.Tests
         // The work orders in Work Orders\Orders MM-DD<suffix>.dbf.
         DataTable Orders(DateTime ADay, string ASuffix)
         {
-            ElraLor orders = new ElraLor();
+            MapGroup orders = new MapGroup();
             Assert.Equal(FormatResult.OK, new FmtESRI().Import(orders, OnCard(@"Work Orders\Orders " + ADay.ToString("MM-dd") + ASuffix + ".dbf")));
             return (orders[0] as MapDataTable).Data;
         }
@@ -353,7 +353,7 @@ namespace PDPLite.Tests
             {
                 // the shapefile's name, as Path takes it from <card>\Prescriptions\<name> (the whole path where '\' is no separator)
                 Assert.EndsWith(names[i], o.Rows[i]["PRESCRIPT."].ToString().Trim());
-                ElraLor back = new ElraLor();
+                MapGroup back = new MapGroup();
                 Assert.Equal(FormatResult.OK, new FmtESRI().Import(back, OnCard(@"Prescriptions\" + names[i] + ".shp")));
                 DataTable t = (back[0] as PolygonLayer).Tag as DataTable;
                 string column = o.Rows[i]["COLUMN"].ToString().Trim();

@@ -97,8 +97,8 @@ namespace PDPLite.Tests
         [Fact]
         public void Remove_TakesTheLayerOutOfItsGroup_AndTheEmptiedMapForgetsItsBox()
         {
-            ElraLor map = new ElraLor("Map");
-            ElraLor group = new ElraLor("Group");
+            MapGroup map = new MapGroup("Map");
+            MapGroup group = new MapGroup("Group");
             map.Add(group);
             PolygonLayer l = PaddockWithHole();
             l.Name = "Paddock";

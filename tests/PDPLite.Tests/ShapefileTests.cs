@@ -63,14 +63,14 @@ namespace PDPLite.Tests
             dt.Rows.Add(new Numeric(0), (Numeric)12.5);
             dt.Rows.Add(new Numeric(1), (Numeric)80.25);
             zones.Tag = dt;
-            ElraLor map = new ElraLor();
+            MapGroup map = new MapGroup();
             map.Add(zones);
 
             using (FmtESRI fmt = new FmtESRI())
                 Assert.Equal(FormatResult.OK, fmt.Export(map, Path.Combine(Dir, "Paddock-Urea1")));
             Assert.True(File.Exists(Path.Combine(Dir, "Paddock-Urea1.shx")));
 
-            ElraLor back = new ElraLor();
+            MapGroup back = new MapGroup();
             Assert.Equal(FormatResult.OK, new FmtESRI().Import(back, Path.Combine(Dir, "Paddock-Urea1.shp")));
             PolygonLayer l = back[0] as PolygonLayer;
             Assert.Equal(2, l.Count);
@@ -96,12 +96,12 @@ namespace PDPLite.Tests
             mdt.Data.Columns.Add("INSTRUCT.", typeof(StrDbf));
             mdt.Data.Columns.Add("LEAD_TIME", typeof(Numeric));
             mdt.Data.Rows.Add(new StrDbf("Smith", 18), new StrDbf(180), new Numeric(3, 0, 10));
-            ElraLor map = new ElraLor();
+            MapGroup map = new MapGroup();
             map.Add(mdt);
             string path = Path.Combine(Dir, "Orders 05-06.dbf");
             Assert.Equal(FormatResult.OK, new FmtESRI().Export(map, path));
 
-            ElraLor back = new ElraLor();
+            MapGroup back = new MapGroup();
             Assert.Equal(FormatResult.OK, new FmtESRI().Import(back, path));
             DataTable t = (back[0] as MapDataTable).Data;
             Assert.Equal("INSTRUCT.", t.Columns[1].ColumnName);
@@ -126,7 +126,7 @@ namespace PDPLite.Tests
                 w.Geometry = c; w.Fields[0].Value = 70.0; w.Write();
             }
 
-            ElraLor map = new ElraLor();
+            MapGroup map = new MapGroup();
             Assert.Equal(FormatResult.OK, new FmtESRI().Import(map, Path.Combine(Dir, "multi.shp")));
             PolygonLayer l = map[0] as PolygonLayer;
             DataTable t = l.Tag as DataTable;
@@ -145,7 +145,7 @@ namespace PDPLite.Tests
                 w.Geometry = gf.CreateLineString(new[] { new Nts.Coordinate(0, 0), new Nts.Coordinate(1, 1) }); w.Fields[0].Value = "a"; w.Write();
             }
             FmtESRI fmt = new FmtESRI();
-            ElraLor map = new ElraLor();
+            MapGroup map = new MapGroup();
             Assert.Equal(FormatResult.Unsupported, fmt.Import(map, Path.Combine(Dir, "lines.shp")));
             Assert.Contains("PolyLine", fmt.ErrorMessage);
             Assert.Equal(0, map.Count);

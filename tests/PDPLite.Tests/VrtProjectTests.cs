@@ -170,7 +170,7 @@ namespace PDPLite.Tests
             double[] rates = { 80, 120, 80 };
             for (int i = 0; i < 3; i++) dt.Rows.Add(new Numeric(i + 1), (Numeric)rates[i]);
             rx.Tag = dt;
-            ElraLor map = new ElraLor();
+            MapGroup map = new MapGroup();
             map.Add(rx);
             using (FmtESRI f = new FmtESRI()) Assert.Equal(FormatResult.OK, f.Export(map, Path.Combine(dir, "Riverside-Rx")));
 

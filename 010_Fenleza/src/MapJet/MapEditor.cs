@@ -1,10 +1,10 @@
 /*
- * The map control. It holds the map (an ElraLor of layers), the view (WGS centre and resolution in
+ * The map control. It holds the map (a MapGroup of layers), the view (WGS centre and resolution in
  * degrees of latitude per pixel) and the WGS-to-pixels transform built from them, north up, with
  * longitude shrunk by the cosine of the centre latitude. Every zoom, pan or resize rebuilds the
  * transform and raises TransformChanged, which the tools' EventMan follows. SelectTool takes a tool
  * from the MapTools registry and connects it to this control. Painting draws each visible layer
- * through Jet, going into ElraLor groups itself (Jet has no renderer for groups), then the tool.
+ * through Jet, going into MapGroups itself (Jet has no renderer for groups), then the tool.
  */
 using System;
 using System.Collections.Generic;
@@ -28,7 +28,7 @@ namespace Fenleza.MapJet
 		/// </summary>
 		const double ZoomFactor = 2.0;
 
-		ElraLor _Map;
+		MapGroup _Map;
 		Pt _WGSCenter;
 		double _Resolution;
 		Transform _WGSToScr;
@@ -40,7 +40,7 @@ namespace Fenleza.MapJet
 
 		public MapEditor()
 		{
-			_Map = new ElraLor();
+			_Map = new MapGroup();
 			_WGSCenter = new Pt(0, 0);
 			_Resolution = 1.0;
 			_UndoStack = new Stack<MapAction>();
@@ -48,7 +48,7 @@ namespace Fenleza.MapJet
 			UpdateTransform();
 		}
 
-		public ElraLor Map
+		public MapGroup Map
 		{
 			get { return _Map; }
 		}
@@ -261,14 +261,14 @@ namespace Fenleza.MapJet
 				_Tool.Render(e.Graphics, _WGSToScr);
 		}
 
-		void RenderGroup(Graphics g, ElraLor AGroup)
+		void RenderGroup(Graphics g, MapGroup AGroup)
 		{
 			foreach (IMapLayer l in AGroup)
 			{
-				if (l is ElraLor)
+				if (l is MapGroup)
 				{
-					if ((l as ElraLor).Visible)
-						RenderGroup(g, l as ElraLor);
+					if ((l as MapGroup).Visible)
+						RenderGroup(g, l as MapGroup);
 				}
 				else if (l is IMapVisibleLayer)
 					Jet.Render(g, l as IMapVisibleLayer, _WGSToScr);

@@ -64,9 +64,9 @@ namespace Fenleza.MapJet
             public void SelectPolyAt(Pt loc)
             {
                 int idx =-1;
-                if (ED.SelectedLayer is ElraLor)
+                if (ED.SelectedLayer is MapGroup)
                 {
-                    foreach (IMapLayer Layer in ED.SelectedLayer as ElraLor)
+                    foreach (IMapLayer Layer in ED.SelectedLayer as MapGroup)
                     {
                         if (Layer is PolygonLayer)
                         {

@@ -87,9 +87,9 @@ namespace PDPLite {
 
     private void layerMan_VRTProjectDoubleClicked(Fenleza.VRT.VRTRef vr) {
       // The projects map group is looked up by its resource name and created visible on first use.
-      Fenleza.Map.ElraLor l = mvMain[Properties.Resources.STR_VRT_PROJECTS] as Fenleza.Map.ElraLor;
+      Fenleza.Map.MapGroup l = mvMain[Properties.Resources.STR_VRT_PROJECTS] as Fenleza.Map.MapGroup;
       if (l == null) {
-        l = new Fenleza.Map.ElraLor(Properties.Resources.STR_VRT_PROJECTS);
+        l = new Fenleza.Map.MapGroup(Properties.Resources.STR_VRT_PROJECTS);
         l.Visible = true;
         mvMain.Add(l);
       }

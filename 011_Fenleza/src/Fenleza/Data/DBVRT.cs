@@ -260,7 +260,7 @@ namespace Fenleza.Data {
           DataRow LayerRow = DBMan.SelectFirst("Layers",
                        "WHERE [ServerGUID]=" + guidStr);
           if (LayerRow == null) {
-            ElraLor Map = (vrtPresc.Zones as PolygonLayer).Map as ElraLor;
+            MapGroup Map = (vrtPresc.Zones as PolygonLayer).Map as MapGroup;
             DBGroupTag Tag = Map == null ? null : Map.Tag as DBGroupTag;
             string AName = DBMan.GetUniqueName("Layers", "Description",
               vrtPresc.Zones.Name, Tag == null ? "" : "WHERE LayerGroupID=" + Tag.LayerGroupID);

@@ -1,5 +1,5 @@
 /*
- * Fills one tree view with whichever of three lists is active: the layers of an ElraLor,
+ * Fills one tree view with whichever of three lists is active: the layers of a MapGroup,
  * variable-rate projects read from the VRTProjects table, or images read from the Images table.
  * Project and image rows pass the global filter in PDPGlobals.DF, are sorted, and are then grouped
  * into farm, paddock and season nodes whose leaf nodes carry a VRTRef or ImageRef in Tag. Mouse
@@ -39,12 +39,12 @@ namespace Fenleza.Map
     }
 
     /// <summary>
-    /// Handlers get the layer the action applies to; for a whole map group it is the ElraLor itself.
+    /// Handlers get the layer the action applies to; for a whole map group it is the MapGroup itself.
     /// </summary>
     public delegate void LayerViewEventHandler(IMapLayer l);
 
     public static string ItemTag = "";
-    private ElraLor _Map;
+    private MapGroup _Map;
     private IMapLayer _SelectedLayer;
     private LMModeType _ViewMode;
 
@@ -86,7 +86,7 @@ namespace Fenleza.Map
     /// <summary>
     /// Setting this clears and rebuilds the whole layer tree through SetMap.
     /// </summary>
-    public ElraLor Map
+    public MapGroup Map
     {
       get { return _Map; }
       set { SetMap(value); }
@@ -198,7 +198,7 @@ namespace Fenleza.Map
       }
     }
 
-    private void SetMap(ElraLor map)
+    private void SetMap(MapGroup map)
     {
       _Map = map;
       IMapLayer l;
@@ -218,11 +218,11 @@ namespace Fenleza.Map
         l = (IMapLayer)o;
         n = new Node(l.Name);
         n.Tag = l;
-        // A layer that is itself an ElraLor is a group: its members become child nodes one level
+        // A layer that is itself a MapGroup is a group: its members become child nodes one level
         // deep, each with a lamp icon and a MouseDown handler.
-        if (l is ElraLor)
+        if (l is MapGroup)
         {
-          foreach (object vo in (l as ElraLor))
+          foreach (object vo in (l as MapGroup))
           {
             vl = (IMapVisibleLayer)vo;
             vln = new Node(vl.Name);
@@ -380,7 +380,7 @@ namespace Fenleza.Map
     {
       IMapLayer l = (svTreeView.SelectedItem.Tag as IMapLayer);
 
-      (l.Map as ElraLor).Remove(l.Name);
+      (l.Map as MapGroup).Remove(l.Name);
       SetMap(_Map);
       this.Invalidate();
       if (MapChanged != null)
@@ -427,7 +427,7 @@ namespace Fenleza.Map
         Type t = ATag.GetType();
         switch(t.Name)
         {
-          case("ElraLor"):
+          case("MapGroup"):
           {
             result = cmsMap;
             break;
@@ -482,7 +482,7 @@ namespace Fenleza.Map
     /// </summary>
     private void miMapVisible_Click(object sender, EventArgs e)
     {
-      ElraLor m = (svTreeView.SelectedItem.Tag as ElraLor);
+      MapGroup m = (svTreeView.SelectedItem.Tag as MapGroup);
       foreach (IMapLayer l in m)
       {
         if (l is IMapVisibleLayer) (l as IMapVisibleLayer).Visible = true;
@@ -493,7 +493,7 @@ namespace Fenleza.Map
 
     private void miMapClear_Click(object sender, EventArgs e)
     {
-      ElraLor m = (svTreeView.SelectedItem.Tag as ElraLor);
+      MapGroup m = (svTreeView.SelectedItem.Tag as MapGroup);
 
       // An empty group is left alone with no prompt; otherwise the tree is rebuilt and MapChanged
       // is raised even when the user cancels.
@@ -515,7 +515,7 @@ namespace Fenleza.Map
     /// </summary>
     private void miMapHide_Click(object sender, EventArgs e)
     {
-      ElraLor m = (svTreeView.SelectedItem.Tag as ElraLor);
+      MapGroup m = (svTreeView.SelectedItem.Tag as MapGroup);
       foreach (IMapLayer l in m)
       {
         if (l is IMapVisibleLayer) (l as IMapVisibleLayer).Visible = false;

@@ -270,10 +270,10 @@ namespace Fenleza.VRT
 				VRT.Add(prescription);
 			}
 
-			ElraLor fpVRT = mainView[Resources.STR_VRT_PROJECTS] as ElraLor;
+			MapGroup fpVRT = mainView[Resources.STR_VRT_PROJECTS] as MapGroup;
 			if (fpVRT == null)
 			{
-				fpVRT = new ElraLor(Resources.STR_VRT_PROJECTS);
+				fpVRT = new MapGroup(Resources.STR_VRT_PROJECTS);
 				fpVRT.Visible = true;
 				mainView.Add(fpVRT);
 			}

@@ -41,7 +41,7 @@ namespace Fmt.ESRI
         /// PolygonLayer of SpatialObjects, one per part of each record (each part gets a copy of the
         /// record's row, so zone i goes with Tag row i); a .shp of points a PointLayer.
         /// </summary>
-        public override FormatResult Import(ElraLor AMap, string Src)
+        public override FormatResult Import(MapGroup AMap, string Src)
         {
             string name = GetFreeLayerName(AMap, Path.GetFileNameWithoutExtension(Src));
             if (!File.Exists(Src))
@@ -130,7 +130,7 @@ namespace Fmt.ESRI
         /// table (row i for polygon i), a MapDataTable to Dst.dbf. Dst may come with or without the
         /// extension. Outer rings are written clockwise and holes anticlockwise, as the format wants.
         /// </summary>
-        public override FormatResult Export(ElraLor AMap, string Dst)
+        public override FormatResult Export(MapGroup AMap, string Dst)
         {
             if (AMap.Count == 0)
             {

@@ -92,7 +92,7 @@ namespace PDPLite.VRTImport
         /// </returns>
         public override VRTProject Import(GenericData AData)
         {
-            ElraLor map = new ElraLor();
+            MapGroup map = new MapGroup();
             FormatResult res = FormatResult.ReadError;
             FmtESRI fmt = new FmtESRI();
 
