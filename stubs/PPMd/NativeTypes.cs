@@ -1,8 +1,8 @@
-// Stands in for the native C++ types that 005's mixed-mode Module1 and PPMd classes name (the PPMd
+// Stands in for the native C++ types that 005's mixed-mode ModuleGlobals and PPMd classes name (the PPMd
 // model, its contexts and states, the sub-allocator, the sub-range coders, the stream encoder and
-// decoder, the stream they read, and the CRT's exception record). Module1 reaches their fields only
+// decoder, the stream they read, and the CRT's exception record). ModuleGlobals reaches their fields only
 // through pointers at fixed 32-bit offsets, so they are sized blocks without named fields; the
-// stream encoder and decoder hold what the stand-in constructors in Module1.Native.cs set.
+// stream encoder and decoder hold what the stand-in constructors in ModuleGlobals.Native.cs set.
 using System.Runtime.InteropServices;
 
 [StructLayout(LayoutKind.Sequential, Size = 12)]

@@ -18,7 +18,7 @@ namespace std
 		[SpecialName]
 		public unsafe static void AssignFrom( PackedBuffer* target, PackedBuffer* source )
 		{
-			Module1.CopyPackedBuffer( target, source );
+			ModuleGlobals.CopyPackedBuffer( target, source );
 		}
 	}
 	[NativeCppClass]
@@ -29,7 +29,7 @@ namespace std
 		[SpecialName]
 		public unsafe static void AssignFrom( BufferView* target, BufferView* source )
 		{
-			Module1.CopyBufferView( target, source );
+			ModuleGlobals.CopyBufferView( target, source );
 		}
 	}
 }

@@ -14,7 +14,7 @@ namespace Xceed.Compression.PPMd
 		{
 			if( this.m_streamDecoder != null )
 			{
-				Module1.delete( (void*)this.m_streamDecoder );
+				ModuleGlobals.delete( (void*)this.m_streamDecoder );
 				this.m_streamDecoder = null;
 			}
 		}

@@ -12,12 +12,12 @@ namespace Xceed.Compression.PPMd
 
 		public unsafe PPMdDecoder()
 		{
-			PPMdStreamDecoder* memory = (PPMdStreamDecoder*)Module1.@new( 40u );
+			PPMdStreamDecoder* memory = (PPMdStreamDecoder*)ModuleGlobals.@new( 40u );
 			bool constructed = false;
 			PPMdStreamDecoder* decoder;
 			try
 			{
-				decoder = ( memory != null ) ? Module1.ConstructStreamDecoder( memory ) : null;
+				decoder = ( memory != null ) ? ModuleGlobals.ConstructStreamDecoder( memory ) : null;
 				constructed = true;
 			}
 			finally
@@ -25,7 +25,7 @@ namespace Xceed.Compression.PPMd
 				// Frees the allocation only when construction threw.
 				if( !constructed )
 				{
-					Module1.delete( (void*)memory );
+					ModuleGlobals.delete( (void*)memory );
 				}
 			}
 			this.m_streamDecoder = decoder;
@@ -35,7 +35,7 @@ namespace Xceed.Compression.PPMd
 		public unsafe void InitializeDecoder( XceedStream *pInputStream )
 		{
 			// A null decoder pointer from a failed allocation is passed on unchanged.
-			Module1.InitializeStreamDecoder( this.m_streamDecoder, pInputStream );
+			ModuleGlobals.InitializeStreamDecoder( this.m_streamDecoder, pInputStream );
 		}
 
 		public void Dispose()

@@ -14,7 +14,7 @@ namespace Xceed.Compression.PPMd
 		{
 			if( this.m_streamEncoder != null )
 			{
-				Module1.delete( (void*)this.m_streamEncoder );
+				ModuleGlobals.delete( (void*)this.m_streamEncoder );
 				this.m_streamEncoder = null;
 			}
 		}

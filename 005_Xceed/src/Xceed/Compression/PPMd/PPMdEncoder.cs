@@ -11,12 +11,12 @@ namespace Xceed.Compression.PPMd
 
 		public unsafe PPMdEncoder()
 		{
-			PPMdStreamEncoder* memory = (PPMdStreamEncoder*)Module1.@new( 40u );
+			PPMdStreamEncoder* memory = (PPMdStreamEncoder*)ModuleGlobals.@new( 40u );
 			bool constructed = false;
 			PPMdStreamEncoder* encoder;
 			try
 			{
-				encoder = ( memory != null ) ? Module1.ConstructStreamEncoder( memory ) : null;
+				encoder = ( memory != null ) ? ModuleGlobals.ConstructStreamEncoder( memory ) : null;
 				constructed = true;
 			}
 			finally
@@ -25,7 +25,7 @@ namespace Xceed.Compression.PPMd
 				// null allocation leaves the pointer null.
 				if( !constructed )
 				{
-					Module1.delete( (void*)memory );
+					ModuleGlobals.delete( (void*)memory );
 				}
 			}
 			this.m_streamEncoder = encoder;

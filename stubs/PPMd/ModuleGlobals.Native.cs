@@ -1,13 +1,13 @@
-// Stands in for the native half of 005's mixed-mode image that Module1 calls by name: the C++/CLI
+// Stands in for the native half of 005's mixed-mode image that ModuleGlobals calls by name: the C++/CLI
 // runtime's start-up and exit bookkeeping (reason codes, start-up state, the exit lists and the
 // callbacks that run them), the stream encoder/decoder constructors, and the PPMd model and
 // sub-allocator routines. The PPMd model itself is not in the repo: its routines throw
-// NotSupportedException. Memory comes from the C runtime through Module1.@new/delete.
+// NotSupportedException. Memory comes from the C runtime through ModuleGlobals.@new/delete.
 using System;
 using System.Runtime.InteropServices;
 using b;
 
-internal partial class Module1
+internal partial class ModuleGlobals
 {
 	// uint.MaxValue: no DllMain / vcclrit notification has been seen.
 	internal static uint __native_dllmain_reason = uint.MaxValue;

@@ -19,7 +19,7 @@ using b;
 using std;
 using Xceed.Compression.PPMd;
 
-internal partial class Module1
+internal partial class ModuleGlobals
 {
 	/// <summary>
 	/// FixedAddressValueType keeps each static at one address for the life of the domain, so native
