@@ -1,7 +1,7 @@
 /*
  * Provides load and unload bookkeeping for a module that mixes native and managed code, plus
  * pointer-level helpers for a context-modeling compressor. LoadNativeModule raises the shared
- * counter hc and calls ns; on failure it unwinds through HandleUnloadFailure and throws with the
+ * counter LoadedDomainCount and calls StartNativeModule; on failure it unwinds through HandleUnloadFailure and throws with the
  * message kept in a GC handle inside the native context. OnAppDomainUnload uses ExitSignaled as a
  * one-shot latch, so the exit path runs once per domain. The remaining helpers read and write
  * fixed byte offsets of SEE2 contexts, 6-byte state records, sub-range coders and a sub-allocator
@@ -295,14 +295,14 @@ internal partial class ModuleGlobals
 	}
 
 	/// <summary>
-	/// True when na() holds while gz is false, or when nb() holds while hb is false and
+	/// True when IsNativeInitialized() holds while ProcessStarted is false, or when IsUnloadRegistered() holds while DomainStarted is false and
 	/// __native_startup_state is zero.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ShouldRunStartupCleanup()
 	{
 		int result;
-		if ((na() && !gz) || (nb() && !hb && (int)__native_startup_state == 0))
+		if ((IsNativeInitialized() && !ProcessStarted) || (IsUnloadRegistered() && !DomainStarted && (int)__native_startup_state == 0))
 		{
 			result = 1;
 		}
@@ -316,7 +316,7 @@ internal partial class ModuleGlobals
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsStartupFlagSet()
 	{
-		return ha;
+		return StartupFlag;
 	}
 
 	/// <summary>
@@ -360,12 +360,12 @@ internal partial class ModuleGlobals
 
 	/// <summary>
 	/// The context's handle must already come from AllocNativeHandle; the message is stored before
-	/// ne runs, so GetNativeHandleMessage returns it if ne does not replace it.
+	/// StartDefaultDomain runs, so GetNativeHandleMessage returns it if StartDefaultDomain does not replace it.
 	/// </summary>
 	internal static unsafe void ReportDefaultAppDomainFailure(LanguageSupport* c)
 	{
 		SetNativeHandleMessage((NativeHandle*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		ne();
+		StartDefaultDomain();
 	}
 
 	/// <summary>
@@ -384,28 +384,28 @@ internal partial class ModuleGlobals
 	}
 
 	/// <summary>
-	/// Always runs _exit_callback and clears gz and hb. _cexit runs only while hk is set, and hk is
+	/// Always runs _exit_callback and clears ProcessStarted and DomainStarted. _cexit runs only while CRuntimeNeedsExit is set, and CRuntimeNeedsExit is
 	/// then cleared, so a repeated call skips _cexit and the reset of the startup state. The cookie
 	/// is unused and the result is always 0.
 	/// </summary>
 	internal static unsafe int ShutdownNative(void* cookie)
 	{
 		_exit_callback();
-		gz = false;
-		if (hk)
+		ProcessStarted = false;
+		if (CRuntimeNeedsExit)
 		{
 			_cexit();
 			__native_startup_state = __enative_startup_state.__uninitialized;
-			hk = false;
+			CRuntimeNeedsExit = false;
 		}
-		hb = false;
+		DomainStarted = false;
 		return 0;
 	}
 
 	/// <summary>
 	/// The latch lets only the first call with UnloadRegistered set reach the body. The zero test
-	/// on hc is taken before _app_exit_callback runs, and nv runs only for the decrement that
-	/// reaches zero; for example, hc going from 2 to 1 skips nv.
+	/// on LoadedDomainCount is taken before _app_exit_callback runs, and OnLastDomainUnloaded runs only for the decrement that
+	/// reaches zero; for example, LoadedDomainCount going from 2 to 1 skips OnLastDomainUnloaded.
 	/// </summary>
 	[PrePrepareMethod]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -413,17 +413,17 @@ internal partial class ModuleGlobals
 	{
 		if (UnloadRegistered != 0 && Interlocked.Exchange(ref ExitSignaled, 1) == 0)
 		{
-			bool num = Interlocked.Decrement(ref hc) == 0;
+			bool num = Interlocked.Decrement(ref LoadedDomainCount) == 0;
 			_app_exit_callback();
 			if (num)
 			{
-				nv();
+				OnLastDomainUnloaded();
 			}
 		}
 	}
 
 	/// <summary>
-	/// Undoes the hc increment made by LoadNativeModule. An exception raised during that undo is
+	/// Undoes the LoadedDomainCount increment made by LoadNativeModule. An exception raised during that undo is
 	/// passed on together with the original exception; the untyped catch covers throws that are not
 	/// Exception objects and passes null in their place.
 	/// </summary>
@@ -433,11 +433,11 @@ internal partial class ModuleGlobals
 	{
 		try
 		{
-			int num = ((int)Interlocked.Decrement(ref hc) == 0) ? 1 : 0;
+			int num = ((int)Interlocked.Decrement(ref LoadedDomainCount) == 0) ? 1 : 0;
 			RunAppExitCallback();
 			if ((uint)num != 0)
 			{
-				nv();
+				OnLastDomainUnloaded();
 			}
 		}
 		catch (Exception ex)
@@ -451,10 +451,10 @@ internal partial class ModuleGlobals
 	}
 
 	/// <summary>
-	/// The default message is set before anything else, so a failure in ns is reported with it
-	/// unless ns replaces it. The increment sits in the finally of an empty try inside a
-	/// constrained region, so hc and flag always change together; flag tells the catch blocks
-	/// whether hc must be decremented again before ThrowLoadFailure.
+	/// The default message is set before anything else, so a failure in StartNativeModule is reported with it
+	/// unless StartNativeModule replaces it. The increment sits in the finally of an empty try inside a
+	/// constrained region, so LoadedDomainCount and flag always change together; flag tells the catch blocks
+	/// whether LoadedDomainCount must be decremented again before ThrowLoadFailure.
 	/// </summary>
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -471,10 +471,10 @@ internal partial class ModuleGlobals
 			}
 			finally
 			{
-				Interlocked.Increment(ref hc);
+				Interlocked.Increment(ref LoadedDomainCount);
 				flag = true;
 			}
-			ns(c);
+			StartNativeModule(c);
 		}
 		catch (Exception innerException)
 		{
@@ -549,27 +549,27 @@ internal partial class ModuleGlobals
 
 	internal static unsafe void RegisterAtExitCallback()
 	{
-		_atexit_m_appdomain(&ol);
+		_atexit_m_appdomain(&RunDomainExitWork);
 	}
 
 	/// <summary>
-	/// og runs only when oh() reports false, and oh() is then asked again, so the result reflects
-	/// what og did.
+	/// SetNativeHeapReady runs only when IsNativeHeapReady() reports false, and IsNativeHeapReady() is then asked again, so the result reflects
+	/// what SetNativeHeapReady did.
 	/// </summary>
 	[DebuggerStepThrough]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool EnsureNativeHeapReady()
 	{
-		if (!oh())
+		if (!IsNativeHeapReady())
 		{
-			og();
+			SetNativeHeapReady();
 		}
-		return oh();
+		return IsNativeHeapReady();
 	}
 
 	/// <summary>
-	/// Allocates room for 32 four-byte entries and sets hs and hr to the same address, meaning an
-	/// empty list with hq as its capacity. Returns 1 on success and 0 when the heap check fails.
+	/// Allocates room for 32 four-byte entries and sets ProcessExitListBegin and ProcessExitListEnd to the same address, meaning an
+	/// empty list with ProcessExitListSize as its capacity. Returns 1 on success and 0 when the heap check fails.
 	/// </summary>
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_m()
@@ -579,9 +579,9 @@ internal partial class ModuleGlobals
 		if (EnsureNativeHeapReady() == flag)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			hs = (delegate*<void>*)intPtr.ToPointer();
-			hr = hs;
-			hq = 32u;
+			ProcessExitListBegin = (delegate*<void>*)intPtr.ToPointer();
+			ProcessExitListEnd = ProcessExitListBegin;
+			ProcessExitListSize = 32u;
 			result = 1;
 		}
 		return result;
@@ -606,13 +606,13 @@ internal partial class ModuleGlobals
 	}
 
 	/// <summary>
-	/// The slot is zeroed before ov runs, so it never holds a stale value while ov works.
+	/// The slot is zeroed before StoreExitTableEntry runs, so it never holds a stale value while StoreExitTableEntry works.
 	/// </summary>
 	[DebuggerStepThrough]
 	internal unsafe static void InitExitTableEntry(ExitTable* c, object value)
 	{
 		*(int*)c = 0;
-		ov(c, value);
+		StoreExitTableEntry(c, value);
 	}
 
 	/// <summary>
@@ -753,7 +753,7 @@ internal partial class ModuleGlobals
 
 	/// <summary>
 	/// Byte 0 of the context is the number of states minus one and must be at least 1, because the
-	/// loop always runs at least once. sr resizes the state block (pointer at offset 4) from OldNU
+	/// loop always runs at least once. ShrinkBlock resizes the state block (pointer at offset 4) from OldNU
 	/// units to (count+2)/2 units. Each state record is 6 bytes: symbol, frequency, successor. Each
 	/// frequency becomes (frequency + Scale) &gt;&gt; Scale, and the summary at offset 2 is rebuilt
 	/// from those values. Bit 3 of the flags is set when any symbol is 64 or above. The remainder
@@ -762,7 +762,7 @@ internal partial class ModuleGlobals
 	internal static unsafe void RescaleContextStates(PPMdModelBase* c, int OldNU, int Scale, PPM_CONTEXT* context)
 	{
 		int num = *(byte*)context;
-		void* pointer = sr(*(SubAllocator**)((nint)c + 8), *(void**)((nint)context + 4), (uint)OldNU, (uint)(num + 2 >> 1));
+		void* pointer = ShrinkBlock(*(SubAllocator**)((nint)c + 8), *(void**)((nint)context + 4), (uint)OldNU, (uint)(num + 2 >> 1));
 		*(void**)((nint)context + 4) = pointer;
 		PPM_CONTEXT.STATE* ptr = (PPM_CONTEXT.STATE*)pointer;
 		int num2;
@@ -814,7 +814,7 @@ internal partial class ModuleGlobals
 	/// <summary>
 	/// Records the state at model offset 3868 and adds 4 to its frequency and to the context
 	/// summary. If the state now outranks the record 6 bytes before it (offset -5 is that record's
-	/// frequency), the two records swap, and the recorded pointer follows the moved state. qu then
+	/// frequency), the two records swap, and the recorded pointer follows the moved state. RescaleContext then
 	/// runs when the frequency exceeds 124. The state must not be the first record. For example, 8
 	/// rising to 12 against a predecessor of 10 causes a swap.
 	/// </summary>
@@ -836,7 +836,7 @@ internal partial class ModuleGlobals
 			*(int*)((nint)c + 3868) = (int)state;
 			if (*(byte*)((nint)state + 1) > 124)
 			{
-				qu((PPMdModelBase*)c, (PPM_CONTEXT*)context);
+				RescaleContext((PPMdModelBase*)c, (PPM_CONTEXT*)context);
 			}
 		}
 	}
@@ -852,7 +852,7 @@ internal partial class ModuleGlobals
 		*(short*)((nint)context + 2) = (short)(*(ushort*)((nint)context + 2) + 4);
 		if (*(byte*)((nint)state + 1) > 124)
 		{
-			qu((PPMdModelBase*)c, (PPM_CONTEXT*)context);
+			RescaleContext((PPMdModelBase*)c, (PPM_CONTEXT*)context);
 		}
 		*(sbyte*)((nint)c + 3350) = (sbyte)(*(byte*)((nint)c + 3350) + 1);
 		*(int*)((nint)c + 3880) = *(int*)((nint)c + 3884);
@@ -1081,7 +1081,7 @@ internal partial class ModuleGlobals
 
 	/// <summary>
 	/// When OldNU and OldNU+1 map to the same list index, the block already has room and is
-	/// returned unchanged. Otherwise sn allocates OldNU+1 units, and on success the contents are
+	/// returned unchanged. Otherwise AllocBlock allocates OldNU+1 units, and on success the contents are
 	/// copied and the old block goes onto its list. On a null result the old block is left
 	/// untouched and null is returned.
 	/// </summary>
@@ -1092,7 +1092,7 @@ internal partial class ModuleGlobals
 		{
 			return OldPtr;
 		}
-		void* ptr = sn(c, OldNU + 1);
+		void* ptr = AllocBlock(c, OldNU + 1);
 		if (ptr != null)
 		{
 			CopyUnitBlock(c, ptr, OldPtr, OldNU);

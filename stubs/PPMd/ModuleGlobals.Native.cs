@@ -15,67 +15,67 @@ internal partial class ModuleGlobals
 	internal static __enative_startup_state __native_startup_state;
 
 	// Number of domains that loaded the module (LoadNativeModule raises it, unload lowers it).
-	internal static int hc;
+	internal static int LoadedDomainCount;
 
-	// gz: process part started; hb: domain part started; hk: the C runtime must be closed by
-	// _cexit; ha: start-up flag read by IsStartupFlagSet.
-	internal static bool gz;
-	internal static bool hb;
-	internal static bool hk;
-	internal static bool ha;
+	// The process part and the domain part have started; the C runtime must be closed by _cexit;
+	// the start-up flag read by IsStartupFlagSet.
+	internal static bool ProcessStarted;
+	internal static bool DomainStarted;
+	internal static bool CRuntimeNeedsExit;
+	internal static bool StartupFlag;
 
 	// The process exit list: begin, end and capacity (set by _initatexit_m).
-	internal static unsafe delegate*<void>* hs;
-	internal static unsafe delegate*<void>* hr;
-	internal static uint hq;
+	internal static unsafe delegate*<void>* ProcessExitListBegin;
+	internal static unsafe delegate*<void>* ProcessExitListEnd;
+	internal static uint ProcessExitListSize;
 
 	private static bool NativeHeapReady;
 
-	internal static bool na()
+	internal static bool IsNativeInitialized()
 	{
 		return __native_startup_state == __enative_startup_state.__initialized;
 	}
 
-	internal static bool nb()
+	internal static bool IsUnloadRegistered()
 	{
 		return UnloadRegistered != 0;
 	}
 
-	internal static bool oh()
+	internal static bool IsNativeHeapReady()
 	{
 		return NativeHeapReady;
 	}
 
-	internal static void og()
+	internal static void SetNativeHeapReady()
 	{
 		NativeHeapReady = true;
 	}
 
 	// Native start of the module in this domain.
-	internal static unsafe void ns(LanguageSupport* c)
+	internal static unsafe void StartNativeModule(LanguageSupport* c)
 	{
 		if (__native_startup_state == __enative_startup_state.__uninitialized)
 		{
 			__native_startup_state = __enative_startup_state.__initializing;
 			_initatexit_m();
 			__native_startup_state = __enative_startup_state.__initialized;
-			hk = true;
-			gz = true;
+			CRuntimeNeedsExit = true;
+			ProcessStarted = true;
 		}
 		_initatexit_app_domain();
-		hb = true;
+		DomainStarted = true;
 		StartupDone = true;
-		ha = true;
+		StartupFlag = true;
 	}
 
 	// Start-up of the default domain.
-	internal static void ne()
+	internal static void StartDefaultDomain()
 	{
 		_initatexit_app_domain();
 	}
 
 	// The last domain went away.
-	internal static unsafe void nv()
+	internal static unsafe void OnLastDomainUnloaded()
 	{
 		ShutdownNative(null);
 	}
@@ -96,7 +96,7 @@ internal partial class ModuleGlobals
 
 	internal static unsafe void _exit_callback()
 	{
-		RunExitList(hs, ref hr);
+		RunExitList(ProcessExitListBegin, ref ProcessExitListEnd);
 	}
 
 	internal static unsafe void _app_exit_callback()
@@ -115,27 +115,27 @@ internal partial class ModuleGlobals
 	}
 
 	// The module's own exit work for a domain; the stand-in holds nothing to release.
-	internal static void ol()
+	internal static void RunDomainExitWork()
 	{
 	}
 
 	// Keeps value alive in a GCHandle stored in the slot (read back by ReadExitTableEntry).
-	internal static unsafe void ov(ExitTable* c, object value)
+	internal static unsafe void StoreExitTableEntry(ExitTable* c, object value)
 	{
 		*(int*)c = (int)GCHandle.ToIntPtr(GCHandle.Alloc(value));
 	}
 
-	internal static unsafe void* sr(SubAllocator* c, void* oldPtr, uint oldNU, uint newNU)
+	internal static unsafe void* ShrinkBlock(SubAllocator* c, void* oldPtr, uint oldNU, uint newNU)
 	{
 		throw new NotSupportedException("The native PPMd sub-allocator is not available.");
 	}
 
-	internal static unsafe void* sn(SubAllocator* c, uint NU)
+	internal static unsafe void* AllocBlock(SubAllocator* c, uint NU)
 	{
 		throw new NotSupportedException("The native PPMd sub-allocator is not available.");
 	}
 
-	internal static unsafe void qu(PPMdModelBase* c, PPM_CONTEXT* context)
+	internal static unsafe void RescaleContext(PPMdModelBase* c, PPM_CONTEXT* context)
 	{
 		throw new NotSupportedException("The native PPMd model is not available.");
 	}
