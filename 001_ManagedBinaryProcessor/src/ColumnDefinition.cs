@@ -37,7 +37,7 @@ namespace ManagedBinaryProcessor
           GetInfrequentlyChangesFlagValue = 0;
         }
       }
-      return (bool)(GetInfrequentlyChangesFlagValue == 1 ? true : false);
+      return GetInfrequentlyChangesFlagValue == 1;
     }
 #endregion GetInfrequentlyChangesFlag
 
@@ -171,7 +171,7 @@ namespace ManagedBinaryProcessor
           IsNullValue = 0;
         }
       }
-      return (bool)(IsNullValue == 1 ? true : false);
+      return IsNullValue == 1;
     }
 
 #region Internal Functions
@@ -212,7 +212,7 @@ namespace ManagedBinaryProcessor
           EqualsValue = 0;
         }
       }
-      return (bool)(EqualsValue == 1 ? true : false);
+      return EqualsValue == 1;
     }
     unsafe public static implicit operator ColumnVariant*(ColumnValue val)
     {

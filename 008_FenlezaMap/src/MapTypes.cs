@@ -531,7 +531,7 @@ namespace Fenleza.Map
         public override object Value
         {
             set { _Val = (string)value; }
-            get { return _Val as string; }
+            get { return _Val; }
         }
         public override string DisplayVal { get { return _Val; } }
 
