@@ -877,8 +877,7 @@ namespace Fenleza.Data
                 OleDbDataAdapter lAdp = new OleDbDataAdapter(SQL, lConn);
                 DataTable lTable = new DataTable();
                 lAdp.Fill(lTable);
-                int lCount = (int)lTable.Rows[0][0];
-                return lCount;
+                return (int)lTable.Rows[0][0];
             }
             catch (System.Exception e)
             {
@@ -948,8 +947,7 @@ namespace Fenleza.Data
             DataTable lResult = DirectLoadTable(cnMapping, "Config", "WHERE [Domain]=" + Quote(AKey));
             if (lResult.Rows.Count > 0)
             {
-                String lValue= (string)lResult.Rows[0]["Value1"];
-                return lValue;
+                return (string)lResult.Rows[0]["Value1"];
             }
     
             return "";
@@ -968,8 +966,7 @@ namespace Fenleza.Data
                 + " [UserName]=" + Quote(lUserName));
             if (lResult.Rows.Count > 0)
             {
-                String lValue = (String)lResult.Rows[0]["Value1"];
-                return lValue;
+                return (String)lResult.Rows[0]["Value1"];
             }            
 
             return "";

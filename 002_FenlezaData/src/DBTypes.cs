@@ -169,8 +169,7 @@ namespace Fenleza.Data
             if (str.Length==0) return -1;
             try
             {
-                int v = Convert.ToInt32(str);
-                return v;
+                return Convert.ToInt32(str);
             }
             catch 
             {
@@ -185,8 +184,7 @@ namespace Fenleza.Data
             if (str.Length==0) return Double.NaN;
             try
             {
-                double v = Convert.ToDouble(str);
-                return v;
+                return Convert.ToDouble(str);
             }
             catch 
             {

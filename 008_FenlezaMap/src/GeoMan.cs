@@ -123,8 +123,7 @@ namespace Fenleza.Map
 			MathLine lne = new MathLine( ALine.p0, ALine.p1);
 			MathLine lnn = new MathLine( APoint, lne.Alpha + Math.PI/2);
 			// искать точку пересечения
-			Pt pt = lne.Intersect( lnn);
-			return pt;
+			return lne.Intersect( lnn);
 		}
 
 		public static double AreaOf( Ring ARing)

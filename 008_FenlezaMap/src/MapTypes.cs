@@ -45,18 +45,15 @@ namespace Fenleza.Map
         }
         public static DataRange operator -(DataRange r, double d)
         {
-            DataRange rr = new DataRange(r.Min - d, r.Max - d);
-            return rr;
+            return new DataRange(r.Min - d, r.Max - d);
         }
         public static DataRange operator *(DataRange r, double d)
         {
-            DataRange rr = new DataRange(r.Min * d, r.Max * d);
-            return rr;
+            return new DataRange(r.Min * d, r.Max * d);
         }
         public static DataRange operator /(DataRange r, double d)
         {
-            DataRange rr = new DataRange(r.Min / d, r.Max / d);
-            return rr;
+            return new DataRange(r.Min / d, r.Max / d);
         }
 
         public static bool operator ==(DataRange r1, DataRange r2)
@@ -252,8 +249,7 @@ namespace Fenleza.Map
 
             Pt Res = Resolution;
             double PxArea = Res.x * Res.y;
-            double rArea = PxArea * PxCount;
-            return rArea;
+            return PxArea * PxCount;
         }
 
         public System.Drawing.Color[] GetSolidColors()

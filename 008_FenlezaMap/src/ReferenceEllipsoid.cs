@@ -87,8 +87,7 @@ namespace Fenleza.Map
             double p1 = a.rLat;
             double p2 = b.rLat;
             double l = b.rLng - a.rLng;
-            double dist = 20001600*System.Math.Acos(System.Math.Min(1, System.Math.Sin(p1)*System.Math.Sin(p2)+System.Math.Cos(p1)*System.Math.Cos(p2)*System.Math.Cos(l)))/System.Math.PI;
-            return dist;
+            return 20001600*System.Math.Acos(System.Math.Min(1, System.Math.Sin(p1)*System.Math.Sin(p2)+System.Math.Cos(p1)*System.Math.Cos(p2)*System.Math.Cos(l)))/System.Math.PI;
         }
 
         /// <summary>
@@ -100,8 +99,7 @@ namespace Fenleza.Map
         {
             // Divides each metre component by the current scale without checking it first; for
             // example, 500 m at 62 500 m per degree gives 0.008 degrees.
-            Pt p2 = new Pt(p.x / _LocalScale.x, p.y / _LocalScale.y);
-            return p2;
+            return new Pt(p.x / _LocalScale.x, p.y / _LocalScale.y);
         }
 
 
@@ -129,8 +127,7 @@ namespace Fenleza.Map
             // that scale; the negated offset and the scale are passed to TrSS.
             SetLocalScale(origin);
             Pt offset = ToMetersFast(origin, new Pt(0, 0));
-            Transform Trans = new TrSS(-offset, _LocalScale);
-            return Trans;
+            return new TrSS(-offset, _LocalScale);
         }
 
         public static Transform GetTransform(MBR mbr)
@@ -138,8 +135,7 @@ namespace Fenleza.Map
             // The scale is measured at the box centre, but the metre offset is taken from Min.
             SetLocalScale(mbr.Center);
             Pt offset = ToMetersFast(mbr.Min, new Pt(0, 0));
-            Transform Trans = new TrSS(-offset, _LocalScale);
-            return Trans;
+            return new TrSS(-offset, _LocalScale);
         }
 
 
@@ -195,9 +191,8 @@ namespace Fenleza.Map
         /// <param name="origin">Начало координат в градусах</param>
         public static MBR ToMetersFast(MBR m, Pt origin)
         {
-            MBR m1 = new MBR(
+            return new MBR(
                 ToMetersFast(m.Min, origin), ToMetersFast(m.Max, origin));
-            return m1;
         }
 
 

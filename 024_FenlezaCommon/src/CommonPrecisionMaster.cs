@@ -66,8 +66,7 @@ namespace Fenleza.Common
 
             public SMValue Clone()
             {
-                SMValue Clone = new SMValue(Val, UOM);
-                return Clone;
+                return new SMValue(Val, UOM);
             }
     }
 
@@ -162,8 +161,7 @@ namespace Fenleza.Common
 
         private static double SumSec(double x)
         {
-            double y = (double) (x * x + x) / (2);
-            return y;
+            return (x * x + x) / (2);
         }
     }
 

@@ -431,8 +431,7 @@ namespace Fenleza.Common
         {
             CSVParser Args = new CSVParser(str, ",");
 
-        	Font F = new Font(Args[1], (float) Convert.ToDouble(Args[0])) ;
-            return F;
+        	return new Font(Args[1], (float) Convert.ToDouble(Args[0]));
         }
 
         /// <summary>

@@ -293,8 +293,7 @@ namespace Fenleza.Map
       double  dsig = B * sinsig * (cos2sm + 0.25 * B * (cossig * ((-1.0) + 2.0 * Squ(cos2sm)) 
                      -0.16666666666666666 * B * cos2sm * ((-3.0) + 4 * Squ(sinsig)) * ((-3.0) + 4.0 * Squ(cos2sm))));
 
-      double dist  = b * A * (sig - dsig);
-      return dist;
+      return b * A * (sig - dsig);
     }
 
     #endregion
