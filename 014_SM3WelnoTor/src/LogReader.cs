@@ -97,8 +97,7 @@ namespace SM3.WelnoTor
 		{
 			byte[] data = new byte[4];
 			fs.Read(data, 0, 4);
-			int result = ((int)data[0] << 24) | ((int)data[1] << 16) | ((int)data[2] << 8) | data[3];
-			return result;
+			return ((int)data[0] << 24) | ((int)data[1] << 16) | ((int)data[2] << 8) | data[3];
 		}
 
 		private static double ReadElevation(FileStream fs)
@@ -106,8 +105,7 @@ namespace SM3.WelnoTor
 			byte[] data = new byte[3];
 			fs.Read(data, 0, 3);
 			int elev_int = ((int)data[2] | ((int)data[1]<<8) | ((int)data[0] << 16));
-			double elev = ((double)elev_int - (double)99999) / (double)10;
-			return elev;
+			return ((double)elev_int - (double)99999) / (double)10;
 		}
 
 		private static double ReadCoord(FileStream fs)
@@ -126,8 +124,7 @@ namespace SM3.WelnoTor
 		{
 			byte[] data = new byte[6];
 			fs.Read(data, 0, 6);
-			DateTime result = new DateTime(data[2]+2000, data[1], data[0], data[3], data[4], data[5]);
-			return result;
+			return new DateTime(data[2]+2000, data[1], data[0], data[3], data[4], data[5]);
 		}
 
 		private static int SizeOf(LogRecordType lrt)

@@ -225,8 +225,7 @@ namespace SM3.WelnoTor
 
 		short GetIntRate(double ARate)
 		{
-			short result = (short)Math.Round(ARate*10);
-			return result;
+			return (short)Math.Round(ARate*10);
 		}
 
 		void SetOrigin(Pt p)

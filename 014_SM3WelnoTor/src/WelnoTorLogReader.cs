@@ -32,8 +32,7 @@ namespace SM3.WelnoTor
 
 		protected int GetInt16(byte[] data, int offs)
 		{
-			int res = (data[offs] << 8) | data[offs+1];
-			return res;
+			return (data[offs] << 8) | data[offs+1];
 		}
 
 		protected int ReadInt16(FileStream fs)
@@ -68,8 +67,7 @@ namespace SM3.WelnoTor
 
 		protected int GetInt32(byte[] data, int offs)
 		{
-			int res = (data[offs] << 24) | (data[offs+1]<<16) | (data[offs+2] << 8) | data[offs+3];
-			return res;
+			return (data[offs] << 24) | (data[offs+1]<<16) | (data[offs+2] << 8) | data[offs+3];
 		}
 
 		protected int ReadInt32(FileStream fs)

@@ -327,8 +327,7 @@ namespace SM3.FlexiCoil
 		public static int LoadInt32(byte[] Buf, int Offset)
 		{
 			byte[] tmp = LoadBin(Buf, Offset, 4);	
-			int I = ((int)tmp[3] << 24) | ((int)tmp[2] << 16) | ((int)tmp[1] << 8) | ((int)tmp[0]);			
-			return I;
+			return ((int)tmp[3] << 24) | ((int)tmp[2] << 16) | ((int)tmp[1] << 8) | ((int)tmp[0]);
 		}
 		
 		public static Pt Parse(int lng, int lat)

@@ -146,8 +146,7 @@ namespace PDPLite
 
 		private StdConType GetActiveConType()
 		{
-			StdConType CT = StdConType.Chemical;
-			return CT;
+			return StdConType.Chemical;
 		}
 
 		private void tabCons_SelectedIndexChanged(object sender, EventArgs e)

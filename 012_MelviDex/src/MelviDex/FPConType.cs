@@ -51,8 +51,7 @@ namespace MelviDex {
 
     private Guid GuidByName(string name) {
       string strng = Name.ToLower();
-      Guid g=StdGUID(strng);
-      return g;
+      return StdGUID(strng);
     }
     public override bool Teleport(System.Collections.Hashtable AnAstralProjection) {return false;}
     public override bool FromXML(XmlNode xn) {throw new Exception("The method or operation is not implemented.");}

@@ -125,8 +125,7 @@ namespace MelviDex
 		public FPClient GetClient(FPFarm f)
 		{
 			if (f.ClientErid.Equals(null)) return null;
-			FPClient c = Clients[f.ClientErid];
-			return c;
+			return Clients[f.ClientErid];
 		}
 
 		/// <summary>

@@ -17,8 +17,7 @@ namespace PDPLite.Common
 			int Red = Rnd.Next(255);
 			int Green = Rnd.Next(255);
 			int Blue = Rnd.Next(255);
-			Color C = Color.FromArgb(Red, Green, Blue);
-			return C;
+			return Color.FromArgb(Red, Green, Blue);
 		}
 	}
 }
