@@ -191,7 +191,7 @@ namespace Fenleza.MapJet
         {
              switch (AKeyCode)
              {
-                 case 46: //DEL
+                 case CtrlKeys.Del:
                      DeleteSelectedPoly();
                      break;
 
