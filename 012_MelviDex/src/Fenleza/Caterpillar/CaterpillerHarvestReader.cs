@@ -88,7 +88,7 @@ namespace Fenleza.Caterpillar
 
 					rec.WetYield = Convert.ToDouble(NextTag(), CultureInfo.InvariantCulture);
 
-					TimeSpan sleague = ParseTime(NextTag());
+					TimeSpan timeOfDay = ParseTime(NextTag());
 
 					NextTag();
 					NextTag();
@@ -98,7 +98,7 @@ namespace Fenleza.Caterpillar
 
 					string recDate = NextTag();
 					rec.Time = DateTime.Parse(recDate);
-					rec.Time += sleague;
+					rec.Time += timeOfDay;
 
                     // moisture scale depends on the format revision
                     rec.Moisture = Convert.ToDouble(NextTag(), CultureInfo.InvariantCulture);
@@ -189,22 +189,22 @@ namespace Fenleza.Caterpillar
             bmd.MachineName = NextTag();
 
             //concatenate fieldname if two exist
-            string iii = "";
+            string fieldName2 = "";
             
             //nylar only
             if(FormatRevision > 2)
             {
                 for(int i=0;i<4;i++)
 			    {
-				    iii = NextTag();
+				    fieldName2 = NextTag();
 			    }
                 if(bmd.PdkName.Length==0)
                 {
-                    bmd.PdkName = iii;
+                    bmd.PdkName = fieldName2;
                 }
                 else
                 {
-                    bmd.PdkName = bmd.PdkName + "-" + iii;
+                    bmd.PdkName = bmd.PdkName + "-" + fieldName2;
                 }
             }
             if(bmd.PdkName.Length==0)
@@ -218,7 +218,7 @@ namespace Fenleza.Caterpillar
 			FirstTag(str);
 			NextTag();
 			NextTag();
-			TimeSpan sleague = ParseTime(NextTag());
+			TimeSpan timeOfDay = ParseTime(NextTag());
 
 			NextTag();
 			NextTag();
@@ -227,7 +227,7 @@ namespace Fenleza.Caterpillar
 			NextTag();
 
 			bmd.StartTime = DateTime.Parse(NextTag());
-			bmd.StartTime += sleague;
+			bmd.StartTime += timeOfDay;
 
 			return bmd;
 			}
