@@ -46,7 +46,7 @@ static class Host {
         {
             string dir = Path.Combine(Path.GetTempPath(), "pdplite-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            string schema = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(AThisFile), "../../011_Fenleza/Data/mapping.sql"));
+            string schema = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(AThisFile), "../../PDPLite/Data/mapping.sql"));
             Assert.Equal(0, Exec("sh", "-c \"sqlite3 Mapping.mdb < '" + schema + "'\"", dir, out string output, out string errors));
 
             var compiled = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
