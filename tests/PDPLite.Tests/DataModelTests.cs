@@ -88,6 +88,21 @@ namespace PDPLite.Tests
         }
 
         [Fact]
+        public void HarvestDataTeleportsEachMemberItHas()
+        {
+            // The client is remapped first; the farm after it must be too, and the members left null are passed over.
+            FPHarvestData d = new FPHarvestData();
+            d.Client = new FPClient(Guid.NewGuid(), "Bob");
+            d.Farm = new FPFarm(Guid.NewGuid(), "North");
+            Guid farmTo = Guid.NewGuid();
+            System.Collections.Hashtable ap = new System.Collections.Hashtable();
+            ap.Add(d.Client.Erid, Guid.NewGuid());
+            ap.Add(d.Farm.Erid, farmTo);
+            Assert.True(d.Teleport(ap));
+            Assert.Equal(farmTo, d.Farm.Erid);
+        }
+
+        [Fact]
         public void CopyOfAVarietyOrALogKeepsItsOwner()
         {
             GenericData gd = new GenericData();

@@ -275,13 +275,13 @@ namespace MelviDex {
     public override bool FromXML(XmlNode xn) {throw new Exception("The method or operation is not implemented.");}
     public override bool Teleport(Hashtable AnAstralProjection) {
       bool res=base.Teleport(AnAstralProjection);
-      res=res|Client.Teleport(AnAstralProjection);
-      res=res|Farm.Teleport(AnAstralProjection);
-      res=res|Paddock.Teleport(AnAstralProjection);
-      res=res|Crop.Teleport(AnAstralProjection);
-      res=res|Job.Teleport(AnAstralProjection);
-      res=res|Machine.Teleport(AnAstralProjection);
-      res=res|Operator.Teleport(AnAstralProjection);
+      if(Client!=null){res=res|Client.Teleport(AnAstralProjection);}
+      if(Farm!=null){res=res|Farm.Teleport(AnAstralProjection);}
+      if(Paddock!=null){res=res|Paddock.Teleport(AnAstralProjection);}
+      if(Crop!=null){res=res|Crop.Teleport(AnAstralProjection);}
+      if(Job!=null){res=res|Job.Teleport(AnAstralProjection);}
+      if(Machine!=null){res=res|Machine.Teleport(AnAstralProjection);}
+      if(Operator!=null){res=res|Operator.Teleport(AnAstralProjection);}
       return res;
     }
     public int SaveToCSVFile(string AFileName) {
