@@ -88,6 +88,18 @@ namespace PDPLite.Tests
         }
 
         [Fact]
+        public void AddingAnEqualMachineGivesItTheStoredErid()
+        {
+            FPGeneric fpg = new FPGeneric();
+            FPMachine stored = new FPMachine(7, "Header");
+            fpg.AddMachine(stored);
+            FPMachine again = new FPMachine(7, "Header");
+            fpg.AddMachine(again);
+            Assert.Equal(stored.Erid, again.Erid);
+            Assert.Equal(1, fpg.Machines.Count);
+        }
+
+        [Fact]
         public void HarvestDataTeleportsEachMemberItHas()
         {
             // The client is remapped first; the farm after it must be too, and the members left null are passed over.
