@@ -231,6 +231,22 @@ namespace PDPLite.Tests
             Assert.Equal(0.1 * 1.5 / h.Area, h.WetYield, 9);
         }
 
+        // A spray map in WGS 84: the wings in longitude and latitude; the digits of the designator are no zone.
+        [Fact]
+        public void WelnoTor_ReadsASprayMapInWGS84()
+        {
+            string card = Card("welnotor-wgs84");
+            File.WriteAllLines(Path.Combine(card, "creek.src"), new[] {
+                "SPRAYMAP,WGS84,Hillside,Bob,none,12.5,Roundup,,,,Creek,,,,,2.5,L/ha,,,,,,,,Spraying,Boomspray",
+                "SPRAYLINE,149.2519,-35.51,149.2521,-35.51,20/11/09 08:00:00,2.5,0,0,98.5" });
+
+            SMLog src = Import("Canlink 3000 (*.src,*.log)", card)["creek.src"];
+            Assert.Equal("Creek", src.Paddock.Name);
+            Assert.Equal(1, src.Count);
+            Near(149.252, (double)V(src, 0, 0), 1e-9);
+            Near(-35.51, (double)V(src, 0, 1), 1e-9);
+        }
+
         #endregion
 
         #region FlexiCoil binary logs

@@ -105,7 +105,7 @@ namespace SM3.WelnoTor
 						 Log.Err("WelnoTor Processing Log Importer found unsupported Coordinate System: " + GetStr(p,1));
 						return false;
 				}
-				if (strCS.Length > 0)
+				if ((strCS.Length > 0) && (CS is ProjectedSystem))
 					(CS as ProjectedSystem).Zone = Convert.ToInt32(strCS);
 
 				Farm = GetStr(p,2).Trim();
