@@ -247,6 +247,21 @@ namespace PDPLite.Tests
             Near(-35.51, (double)V(src, 0, 1), 1e-9);
         }
 
+        // A spray map whose SPRAYMAP line stops before the paddock is passed over; the other files are read.
+        [Fact]
+        public void WelnoTor_SkipsASprayMapWithAShortHeader_AndReadsTheOthers()
+        {
+            string card = Card("welnotor-short");
+            WriteSprayMap(Path.Combine(card, "creek.src"));
+            File.WriteAllLines(Path.Combine(card, "short.src"), new[] {
+                "SPRAYMAP,MGA55,Hillside,Bob,none,12.5",
+                "SPRAYLINE," + (E0 - 9) + "," + N0 + "," + (E0 + 9) + "," + N0 + ",20/11/09 08:00:00,2.5,0,0,98.5" });
+
+            Dictionary<string, SMLog> logs = Import("Canlink 3000 (*.src,*.log)", card);
+            Assert.Equal(new[] { "creek.src" }, logs.Keys);
+            Assert.Equal(3, logs["creek.src"].Count);
+        }
+
         #endregion
 
         #region FlexiCoil binary logs

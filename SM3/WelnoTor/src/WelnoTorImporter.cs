@@ -298,6 +298,10 @@ namespace SM3.WelnoTor
 							SMan.SaveLog(newSMLog, s);
 						}	
 					}
+					catch(Exception e)
+					{
+						Log.Err("WelnoTor SRC importer failed to connect to file " + s + ". The file probably is damaged.",e);
+					}
 					finally
 					{
 						sr.Close();
