@@ -480,6 +480,34 @@ namespace PDPLite.Tests
             Assert.Equal(2, log.Count);
         }
 
+        // Two files of one log with weather lines, merged with weather on (ticked for this case only, not saved):
+        // the weather columns come once, and the rows of both files are read.
+        [Fact]
+        public void TopconX20_MergesTwoFilesWithWeatherLines()
+        {
+            string card = Card("x20-weather");
+            foreach (string name in new[] { "creek1.gdx", "creek2.gdx" })
+                File.WriteAllLines(Path.Combine(card, name), new[] {
+                    "$company: Topcon", "$program: X20", "$version: 1.0.0", "$operation: treatment",
+                    "$farmname: Hillside", "$fieldname: Creek", "$createdate: 2009 11 20 8 30",
+                    "$layer1: \"Urea\" \"1\" \"2\" \"Urea rate\" \"kg/ha\"",
+                    "28800 " + E0 + " " + N0 + " 55 1 85.5",
+                    "$WEATHER,0,0,0,5.5,180,22.5,60",
+                    "28801 " + E0 + " " + (N0 + 10) + " 55 1 86.5" });
+            System.Windows.Forms.Control extra = Machines.GetImporter("Topcon X20 (*.gdx)").SetupExtra;
+            System.Reflection.FieldInfo init = extra.GetType().GetField("bInit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            System.Windows.Forms.CheckBox merge = (System.Windows.Forms.CheckBox)extra.Controls.Find("cbMerge", true)[0];
+            System.Windows.Forms.CheckBox weather = (System.Windows.Forms.CheckBox)extra.Controls.Find("cbWeather", true)[0];
+            bool wasMerge = merge.Checked, wasWeather = weather.Checked;
+            init.SetValue(extra, true);
+            merge.Checked = weather.Checked = true;
+            SMLog log;
+            try { log = Import("Topcon X20 (*.gdx)", card).Values.Single(); }
+            finally { merge.Checked = wasMerge; weather.Checked = wasWeather; init.SetValue(extra, false); }
+            Assert.Equal(4, log.Count);
+            Assert.Equal(22.5, D(log, 2, "Temperature"));
+        }
+
         public static string X15Card()
         {
             string card = Card("x15");

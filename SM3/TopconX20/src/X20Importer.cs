@@ -591,7 +591,7 @@ namespace SM3.TopconX20
 					return 2;
 				}
 			}
-			HasWeatherRecords = false;
+			HasWeatherRecords = ALog.Records.Columns.Contains("Wind Speed");
 			ALog.BeginLoadData();
 			try
 			{
