@@ -133,7 +133,7 @@ namespace SM3.WelnoTor
 			{
 				case LogRecordType.VrcRate: return 28;
 				case LogRecordType.MassRate: return 23;
-				case LogRecordType.GrainWeight: return 34;
+				case LogRecordType.GrainWeight: return 38;
 				case LogRecordType.SprayRate: return 23;
 				case LogRecordType.CalDataVRC:	return 22;
 				case LogRecordType.CalDataSoil:	return -2;
