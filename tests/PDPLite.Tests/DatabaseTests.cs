@@ -1,7 +1,9 @@
 using System;
 using System.CodeDom.Compiler;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using Fenleza.Common;
 using Fenleza.Data;
@@ -105,6 +107,25 @@ static class Host {
             string dir = PdpLiteProcess.NewFolder();
             Assert.Equal("True PDPLite 3 True 1 1", PdpLiteProcess.Run(dir, typeof(DatabaseTests), nameof(StartCheckBody)));
             Assert.Equal("True PDPLite 3 True 1 1", PdpLiteProcess.Run(dir, typeof(DatabaseTests), nameof(StartCheckBody)));
+            Directory.Delete(dir, true);
+        }
+
+        // Runs in pdplite.exe: a layer's data table, named after its GUID, is made and then found.
+        internal static void LayerDataTableBody()
+        {
+            Assert.True(global::PDPLite.Data.DBStartCheck.Check());
+            Guid layer = Guid.NewGuid();
+            DataTable data = new DataTable();
+            data.Columns.Add("Rate", typeof(double));
+            typeof(DBMan).GetMethod("CreateLayerDataTable", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { layer, data });
+            Console.WriteLine(DBMan.MDExists(layer));
+        }
+
+        [Fact]
+        public void LayerDataTableIsMadeForALayerGuid()
+        {
+            string dir = PdpLiteProcess.NewFolder();
+            Assert.Equal("True", PdpLiteProcess.Run(dir, typeof(DatabaseTests), nameof(LayerDataTableBody)));
             Directory.Delete(dir, true);
         }
 

@@ -32,7 +32,7 @@ namespace Fenleza.Data
 
             try
             {
-                String lSQL = "CREATE TABLE " + lMDName
+                String lSQL = "CREATE TABLE [" + lMDName + "]"
                             + "(UID TEXT(40) CONSTRAINT PK_UID PRIMARY KEY";
 
                 for (int lCol = 0; lCol < AData.Columns.Count; lCol++)
