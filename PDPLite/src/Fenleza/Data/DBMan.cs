@@ -830,7 +830,7 @@ namespace Fenleza.Data
             {
                 string filename = Path.GetFileNameWithoutExtension(PAMDBName);
                 string ext = Path.GetExtension(PAMDBName);
-                return filename.Remove(filename.Length + 3 - lNumbersOnly.Length) + '.' + ext;
+                return filename.Remove(filename.Length + 3 - lNumbersOnly.Length) + ext;
             }
             else
                 return PAMDBName;
