@@ -111,6 +111,16 @@ namespace PDPLite.Tests
         }
 
         [Fact]
+        public void NamedNode_TakesAChildIntoItsLeafs()
+        {
+            NamedNode farm = new NamedNode("Farm");
+            NamedNode paddock = new NamedNode(farm, "Paddock");
+            Assert.Equal(1, farm.Leafs.Count);
+            Assert.Same(paddock, farm.Leafs["Paddock"]);
+            Assert.Equal("FarmPaddock", paddock.Signature);
+        }
+
+        [Fact]
         public void GetTransform_PutsTheOriginAtZeroMetres_AndBack()
         {
             MBR wgs = new MBR(new Pt(147.00, -35.01), new Pt(147.01, -35.00));

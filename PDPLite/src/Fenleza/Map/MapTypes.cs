@@ -477,7 +477,7 @@ namespace Fenleza.Map
         public NamedNode Root { get { return _Root; } }
         public bool IsRoot { get { return _Root == null; } }
         public bool IsLeaf;
-        protected NamedNodeCollection _Leafs;
+        protected NamedNodeCollection _Leafs = new NamedNodeCollection();
         public NamedNodeCollection Leafs { get { return _Leafs; } }
 
         public NamedNode()
