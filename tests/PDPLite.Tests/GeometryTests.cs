@@ -121,6 +121,16 @@ namespace PDPLite.Tests
         }
 
         [Fact]
+        public void NamedTree_ClearedWhileEmpty_StillTakesNodes()
+        {
+            NamedTree t = new NamedTree();
+            t.Clear();
+            new NamedNode(t, "Farm");
+            Assert.Equal(1, t.Leafs.Count);
+            Assert.Equal(1, t.TotalCount);
+        }
+
+        [Fact]
         public void GetTransform_PutsTheOriginAtZeroMetres_AndBack()
         {
             MBR wgs = new MBR(new Pt(147.00, -35.01), new Pt(147.01, -35.00));

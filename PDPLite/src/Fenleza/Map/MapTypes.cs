@@ -76,8 +76,8 @@ namespace Fenleza.Map
     #region NamedNodeCollection
     public class NamedNodeCollection
     {
-        private ArrayList _Names;
-        private Hashtable _Nodes;
+        private ArrayList _Names = new ArrayList();
+        private Hashtable _Nodes = new Hashtable();
         public int Count { get { if (_Names == null) return 0; else return _Names.Count; } }
         public NamedNode this[int idx] { get { return _Nodes[_Names[idx] as string] as NamedNode; } }
         public NamedNode this[string AName] { get { return _Nodes[AName] as NamedNode; } }
