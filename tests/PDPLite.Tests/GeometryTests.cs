@@ -131,6 +131,17 @@ namespace PDPLite.Tests
         }
 
         [Fact]
+        public void MetaData_APropertySetByNameIsCountedOnce()
+        {
+            MapMetaData md = new MapMetaData();
+            md["Crop"] = new MPStr("Crop", "Crop", "", "Wheat");
+            md["Crop"] = new MPStr("Crop", "Crop", "", "Barley");
+            Assert.Equal(1, md.Count);
+            Assert.True(md.Contains("Crop"));
+            Assert.Equal("Barley", md[0].Value);
+        }
+
+        [Fact]
         public void GetTransform_PutsTheOriginAtZeroMetres_AndBack()
         {
             MBR wgs = new MBR(new Pt(147.00, -35.01), new Pt(147.01, -35.00));

@@ -351,7 +351,7 @@ namespace Fenleza.Map
         public MapProperty this[string str]
         {
             get { return _Props[str] as MapProperty; }
-            set { _Props[str] = value; }
+            set { if (!_Keys.Contains(str)) _Keys.Add(str); _Props[str] = value; }
         }
         public MapMetaData()
         {
