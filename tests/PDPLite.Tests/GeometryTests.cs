@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Fenleza.Map;
 using Xunit;
 
@@ -59,6 +60,20 @@ namespace PDPLite.Tests
             Assert.Null(l.SelectAt(new Pt(5, 5)));
             Assert.Equal(-1, l.SelectIdxAt(new Pt(5, 5)));
             Assert.Null(l.SelectAt(new Pt(12, 5)));
+        }
+
+        [Fact]
+        public void LineLayer_EnumeratesEachLineAsAPolygonWithThatBoundary()
+        {
+            Line ln = new Line();
+            ln.Add(new Pt(0, 0));
+            ln.Add(new Pt(5, 5));
+            LineLayer l = new LineLayer();
+            l.Add(ln);
+
+            List<MapPolygon> polys = new List<MapPolygon>(l);
+            Assert.Single(polys);
+            Assert.Same(ln, polys[0].Boundary);
         }
 
         [Fact]

@@ -206,7 +206,7 @@ namespace Fenleza.Map
 			{
 	      get
 	      {
-					return lineLayer.Lines[idx] as MapPolygon;
+					return new MapPolygon( lineLayer.Lines[idx] as Line);
 	      }
 	    }
 
