@@ -199,6 +199,16 @@ namespace PDPLite.Tests
         }
 
         [Fact]
+        public void GridNearest_LooksIntoTheNeighbourCell()
+        {
+            Grid g = new Grid(new MBR(new Pt(0, 0), new Pt(10, 10)), 1);
+            g.Add(new Pt3(2.1, 2.5, 1));
+            g.Add(new Pt3(3.05, 2.5, 2));
+            Assert.Equal(2, g.GetNN(new Pt3(2.9, 2.5, 0)).z);
+            Assert.Equal(1, g.GetNN(new Pt3(2.2, 2.5, 0)).z);
+        }
+
+        [Fact]
         public void MapImage_PixelIndexReadsBackWhereItWasWritten()
         {
             // VRT exporters read zone colour indices of an 8-bit image this way

@@ -131,6 +131,10 @@ namespace Fenleza.Map
             MBR cellMBR = GetCellMBR(cSrc);
             if (cellMBR.Contains(SearchingMBR))
                 return pp;
+            SelectAround(p);
+            foreach (Pt3 pt in _Selection)
+                if (pt.DistanceTo(p) < pp.DistanceTo(p))
+                    pp = pt;
             return pp;
         }
 
