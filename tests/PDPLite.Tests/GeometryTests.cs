@@ -209,6 +209,17 @@ namespace PDPLite.Tests
         }
 
         [Fact]
+        public void GridSelection_IsEmptyAfterASelectionThatFoundNoCell()
+        {
+            Grid g = new Grid(new MBR(new Pt(0, 0), new Pt(10, 10)), 1);
+            g.Add(new Pt3(2.5, 2.5, 1));
+            Assert.Equal(1, g.SelectAround(new Pt(2.5, 2.5)));
+            Assert.Single(g.Selection);
+            Assert.Equal(0, g.SelectAround(new Pt(7.5, 7.5)));
+            Assert.Empty(g.Selection);
+        }
+
+        [Fact]
         public void MapImage_PixelIndexReadsBackWhereItWasWritten()
         {
             // VRT exporters read zone colour indices of an 8-bit image this way

@@ -552,7 +552,7 @@ namespace Fenleza.Map
                         if (i2.x < sc.Cells.Count)
                             i2.y++;
 
-                    if (i2.y >= (sc.Cells[i2.x] as Cell).Count)
+                    if (i2.x < sc.Cells.Count && i2.y >= (sc.Cells[i2.x] as Cell).Count)
                     {
                         i2.y = 0;
                         i2.x++;
