@@ -77,6 +77,16 @@ namespace PDPLite.Tests
         }
 
         [Fact]
+        public void LineClone_KeepsTheLineWidthOfItsStyle()
+        {
+            Line ln = new Line();
+            ln.Add(new Pt(0, 0));
+            ln.Add(new Pt(5, 5));
+            ln.Style.LineWidth = 2;
+            Assert.Equal(2, ln.Clone().Style.LineWidth);
+        }
+
+        [Fact]
         public void IsInside_CountsTheHoleRing()
         {
             MapPolygon p = new MapPolygon(Square(0, 0, 10, 10));

@@ -334,6 +334,7 @@ namespace Fenleza.Map
             rStyle.UseFill = this.UseFill;
             rStyle.ShowBnd = this.ShowBnd;
             rStyle.Highlight = this.Highlight;
+            rStyle.LineWidth = this.LineWidth;
             return rStyle;
         }
     }
