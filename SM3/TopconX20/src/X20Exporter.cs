@@ -270,7 +270,7 @@ namespace SM3.TopconX20
        }
         int GetPixel(System.Drawing.Imaging.BitmapData data, int x, int y)
         {
-            IntPtr pAddr = (new IntPtr(data.Scan0.ToInt32() + (y * data.Stride + x)));
+            IntPtr pAddr = (new IntPtr(data.Scan0.ToInt64() + (y * data.Stride + x)));
             byte[] b = new byte[1];
             System.Runtime.InteropServices.Marshal.Copy(pAddr, b, 0, 1);
             return b[0];
