@@ -208,6 +208,40 @@ namespace PDPLite.Tests
             AssertNear(-35.00, l[0].Boundary[1].y);
         }
 
+        // With a group selected, a click picks the polygon of the member it falls in, in the first
+        // member and in the last, and Shift/Del deletes it from that member.
+        [Fact]
+        public void ShapeToolOnAGroupSelectsThePolygonOfTheMemberClicked()
+        {
+            foreach (double lon in new[] { 147.005, 147.025 })
+            {
+                PolygonLayer west = SquareLayer();
+                Ring r = new Ring();
+                r.Add(new Pt(147.02, -35.00));
+                r.Add(new Pt(147.03, -35.00));
+                r.Add(new Pt(147.03, -35.01));
+                r.Add(new Pt(147.02, -35.01));
+                r.UpdateMBR();
+                PolygonLayer east = new PolygonLayer();
+                east.Name = "East Paddock";
+                east.Add(new SpatialObject(r));
+                MapGroup g = new MapGroup("Paddocks");
+                g.Add(west);
+                g.Add(east);
+                TestEditor ed = NewEditor();
+                ed.Add(g);
+                ed.SelectedLayer = g;
+                ed.ZoomTo(g.MbrWGS);
+                ed.SelectTool("Shape Tool");
+
+                Pt inside = ed.WGSToScr.Direct(new Pt(lon, -35.005));
+                ed.Click((int)inside.x, (int)inside.y);
+                ed.Key(Keys.Delete | Keys.Shift);
+                Assert.Equal(lon < 147.02 ? 0 : 1, west.Count);
+                Assert.Equal(lon < 147.02 ? 1 : 0, east.Count);
+            }
+        }
+
         [Fact]
         public void CreateHoleAddsAHoleToTheClickedPolygonAndCtrlZRemovesIt()
         {

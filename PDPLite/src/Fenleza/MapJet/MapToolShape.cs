@@ -71,7 +71,14 @@ namespace Fenleza.MapJet
                         if (Layer is PolygonLayer)
                         {
                             PolygonLayer l = Layer as PolygonLayer;
-                            idx = l.SelectIdxAt(loc);
+                            // The last layer hit is drawn on top; it becomes the selected layer,
+                            // since the tool edits only a polygon layer.
+                            int LayerIdx = l.SelectIdxAt(loc);
+                            if (LayerIdx >= 0)
+                            {
+                                idx = LayerIdx;
+                                ED.SelectedLayer = l;
+                            }
                         }
                     }
                 }
