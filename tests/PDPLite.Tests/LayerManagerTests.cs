@@ -154,6 +154,40 @@ namespace PDPLite.Tests
             Run(nameof(DoubleClickBody));
         }
 
+        // The host picks a layer of the map, at the top level or in a group: its node is selected
+        // and bolded, and the one picked before goes back to the plain font.
+        static void SelectLayerBody()
+        {
+            PolygonLayer boundary = new PolygonLayer();
+            boundary.Name = "Boundary";
+            PolygonLayer zones = new PolygonLayer();
+            zones.Name = "Zones";
+            MapGroup group = new MapGroup("Prescriptions");
+            group.Add(zones);
+            MapGroup map = new MapGroup("Map");
+            map.Add(boundary);
+            map.Add(group);
+            LayerManager lm = new LayerManager();
+            lm.Map = map;
+            SmartTreeView tv = (SmartTreeView)lm.Controls.Find("svTreeView", true)[0];
+
+            lm.SelectedLayer = zones;
+            Node zonesNode = tv.SelectedItem;
+            Assert.Same(zones, zonesNode.Tag);
+            Assert.True(zonesNode.Font.Bold);
+
+            lm.SelectedLayer = boundary;
+            Assert.Same(boundary, tv.SelectedItem.Tag);
+            Assert.True(tv.SelectedItem.Font.Bold);
+            Assert.False(zonesNode.Font.Bold);
+        }
+
+        [Fact]
+        public void SelectedLayerSelectsAndBoldsItsNode()
+        {
+            Run(nameof(SelectLayerBody));
+        }
+
         static void Run(string ABody)
         {
             string dir = PdpLiteProcess.NewFolder();

@@ -305,14 +305,19 @@ namespace Fenleza.Map
     {
       if (DesignMode) return;
       if (CurrentNode != null) CurrentNode.Font = SlimFont;
-      // Only the tree's top-level items are compared with the layer, and every match is selected
-      // and bolded.
-      foreach (Node n in svTreeView.Items)
+      // Layers hang under the root node and group members under their group, so every level of
+      // the tree is compared with the layer; every match is selected and bolded.
+      Stack Nodes = new Stack();
+      foreach (Node n in svTreeView.Items) Nodes.Push(n);
+      while (Nodes.Count > 0)
       {
+        Node n = Nodes.Pop() as Node;
+        foreach (Node c in n.Items) Nodes.Push(c);
         if (n.Tag == ALayer)
         {
           n.Select();
           n.Font = BoldFont;
+          CurrentNode = n;
         }
       }
     }
