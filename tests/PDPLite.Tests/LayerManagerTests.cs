@@ -128,6 +128,33 @@ namespace PDPLite.Tests
             Run(nameof(SeasonsBody));
         }
 
+        // A paddock row that names no farm: its project is listed under a farm node with no name.
+        static void NoFarmNameBody()
+        {
+            Assert.True(global::PDPLite.Data.DBStartCheck.Check());
+            InsertQuery q = new InsertQuery("DataAreas");
+            q.Add("AreaID", 1);
+            q.Add("GroupID", 1);
+            q.Add("Area", "Lone Paddock");
+            q.Add("ClientID", DBMan.ClientID);
+            q.Add("GUID", Guid.NewGuid());
+            DBMan.Exec(q);
+            AddProject(1, 1, "Gypsum", 2024);
+
+            SmartTreeView tv = ProjectTree(new LayerManager(), 1);
+
+            Node farmNode = tv.Items[0].Items[0];
+            Assert.Equal("", farmNode.Text);
+            Assert.Equal("Lone Paddock", farmNode.Items[0].Text);
+            Assert.Equal("Gypsum", farmNode.Items[0].Items[0].Items[0].Text);
+        }
+
+        [Fact]
+        public void ProjectOfAPaddockWithNoFarmNameIsListed()
+        {
+            Run(nameof(NoFarmNameBody));
+        }
+
         static void DoubleClickBody()
         {
             int pdkID;

@@ -652,7 +652,9 @@ namespace Fenleza.Map
           }
           else
           {
-            oRef.Farm = (string)pdkTbl.Rows[0]["Farm"];
+            // A paddock with no farm row, or no farm name, gives null here; its projects go under
+            // a farm node with no name.
+            oRef.Farm = pdkTbl.Rows[0]["Farm"] as string;
             oRef.Pdk = (string)pdkTbl.Rows[0]["Pdk"];
             oList.Add(oRef);
           }
@@ -773,7 +775,7 @@ namespace Fenleza.Map
           // deleted.
           if (pdkTbl.Rows.Count > 0)
           {
-            oRef.Farm = (string)pdkTbl.Rows[0]["Farm"];
+            oRef.Farm = pdkTbl.Rows[0]["Farm"] as string;
             oRef.Pdk = (string)pdkTbl.Rows[0]["Pdk"];
             oList.Add(oRef);
           }
