@@ -212,7 +212,7 @@ namespace Fenleza.RCD
 							}
 						}
 						if (wetyieldrepId < 0)
-							return 2;
+							continue;
 
 						IStatefulTimeFilter filter = StatefulTimeFilterFactory.CreateFilter(false);
 						// Get logging interval passed to Greenstar V (milliseconds)
