@@ -164,8 +164,11 @@ namespace Fenleza.RCD
 							fph2.Operator = new FPOperator(ltr.Operator.Erid, ltr.Operator.Name);
 						}
 
-						FPG.FindAndUpdate(fph2.Machine.MachineType);
-						FPG.FindAndUpdate(fph2.Machine);
+						if (fph2.Machine != null)
+						{
+							FPG.FindAndUpdate(fph2.Machine.MachineType);
+							FPG.FindAndUpdate(fph2.Machine);
+						}
 
 						fph2.Job = new FPJob();
 						VariableNumber width = block.ConfigBlock.GetWidth();
@@ -229,7 +232,7 @@ namespace Fenleza.RCD
 						while (ltr.SpatialLayer.MoveToNextShape() == true)
 						{
 							FPHarvestRecord h = new FPHarvestRecord();
-							h.HWWidth = fph2.Machine.Width;
+							h.HWWidth = width.TargetValue;
 							ProcessHarvestOperation(ltr, h);
 							h.HarvestRate = 0.0; 
 							h.LoadNumber = count;
