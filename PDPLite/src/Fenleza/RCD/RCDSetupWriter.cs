@@ -695,7 +695,7 @@ namespace Fenleza.RCD
 			UnitSystemManager UO = UnitSystemManager.Instance;
 			UnitSystemManager.UnitOfMeasureCollection uomc = UO.UnitOfMeasures;
 			UnitOfMeasure u = uomc[v.UOM];
-			switch ( u.UnitType.DomainID )
+			switch ( u == null ? null : u.UnitType.DomainID )
 			{
 			case "utMassPerArea":
 				if ( op.Class == "Seeding" ) { return "vrSeedRateMassTarget"; }
