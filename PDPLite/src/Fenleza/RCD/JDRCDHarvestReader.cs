@@ -391,7 +391,11 @@ namespace Fenleza.RCD
 				progress.Description = t.EntryName;
 				progress.Comment = "File "+(++cont).ToString()+" of "+TgStreams.Count.ToString();
 				if (progress.Update(cont, TgStreams.Count) == UserAction.RequestAbort)
-					return ActionResult.lrAccept;
+				{
+					SwitchDirBack();
+					progress.Dispose();
+					return ActionResult.lrCancelled;
+				}
 				if(t.EntryType == EntryType.File)
 				{	
 					try
