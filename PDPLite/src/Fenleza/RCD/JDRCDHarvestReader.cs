@@ -117,7 +117,10 @@ namespace Fenleza.RCD
 
 			PdkMetadata pdk = GetPdk(AStreamName);
 			if (UpdateProgress(pdk) == false)
+			{
+				SwitchDirBack();
 				return ActionResult.lrCancelled;
+			}
 			FPHarvestData fph = CreateHarvestData(pdk);
 			FPHarvestData fph2;
 			string loadnumber = "Undefined";
@@ -247,7 +250,10 @@ namespace Fenleza.RCD
 							hrcnt++;
 							fph2.Add(h);
 							if (UpdateProgress(h) == false)
+							{
+								SwitchDirBack();
 								return ActionResult.lrCancelled;
+							}
 						}
 					Log.Msg("JD GS2 Task Region processed: " + fph2.ToString());
 						fph.Add(fph2);
