@@ -247,8 +247,8 @@ namespace Fenleza.RCD
 									h.HarvestRate = 3600.0d * h.WetMass/ts.TotalMilliseconds;
 								}
 							}
-							hrcnt++;
 							fph2.Add(h);
+							hrcnt = fph2.Records.Count;
 							if (UpdateProgress(h) == false)
 							{
 								SwitchDirBack();
