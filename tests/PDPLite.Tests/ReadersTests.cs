@@ -1,5 +1,13 @@
 using System;
 using System.IO;
+using System.Collections;
+using System.Collections.Specialized;
+using System.Reflection;
+using JohnDeere.EquipmentInterface;
+using JohnDeere.EquipmentInterface.RCD.ImportData;
+using JohnDeere.GISGeneral.Interfaces;
+using JohnDeere.RepresentationSystem;
+using JohnDeere.UnitSystem;
 using System.Linq;
 using Fenleza.SM2;
 using Fenleza.SmartMachines;
@@ -208,6 +216,189 @@ namespace PDPLite.Tests
                 Assert.Equal(50.5, rx.Layers[0].RateValues[0]);
             }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = was; }
+        }
+    }
+
+    // The John Deere stand-in has no card provider, so a card's stream is handed to the reader
+    // directly, holding task regions built here.
+    public class JDRCDHarvestReaderTests
+    {
+        static VariableNumber N(double v) { return new VariableNumber("x", new BaseNumber(v, null)); }
+
+        class Val : ISpatialValueRepresentationNumber { public INumber Value { get; set; } }
+        class Pt : IPointShape { public INumber X { get; set; } public INumber Y { get; set; } }
+
+        class Layer : JohnDeere.EquipmentInterface.SpatialLibrary.LogSpatialLayer
+        {
+            public int I = -1, Count = 5, NoFixAt = -1;
+            public void ResetShapeCursor() { I = -1; }
+            public bool MoveToNextShape() { return ++I < Count; }
+            public object CurrentShape { get { return I == NoFixAt ? new Pt { X = N(0), Y = N(0) } : new Pt { X = N(149.25 + I * 0.0001), Y = N(-35.5 + (I % 2) * 0.0001) }; } }
+            public object Elevation { get { return null; } }
+            public DateTime StartTime { get { return new DateTime(2009, 11, 20); } }
+            public ISpatialValueRepresentationNumber SpatialValueElevation { get { return null; } }
+            public ISpatialValueRepresentationNumber SpatialValueDistance { get { return new Val { Value = N(10) }; } }
+            public ISpatialValueRepresentationNumber SpatialValueTime { get { return new Val { Value = N(1000 * I) }; } }
+        }
+
+        class WetMeter : Meter, MeasuredElement, VRColumn
+        {
+            public int Id { get { return 1; } }
+            public bool HasRates() { return true; }
+            public MeasuredElement MeasuredElement { get { return this; } }
+            public Representation Representation { get { return new Representation { DomainID = "vrYieldWetMass" }; } }
+            public VRColumn VRColumn { get { return this; } }
+            public object SpatialValue { get { return new Val { Value = N(20) }; } }
+        }
+
+        class Op : LogOperation
+        {
+            public ArrayList M = new ArrayList();
+            public int Id { get { return 1; } }
+            public DefinedTypeValue OperationClass { get { return new DefinedTypeValue(null) { EnumerationMember = new EnumerationMember { DomainID = "dtiHarvest" } }; } }
+            public IEnumerable Meters { get { return M; } }
+            public Crop Crop { get { return null; } }
+            public string LoadNumber { get { return "1"; } }
+            public CropInput Product { get { return null; } }
+        }
+
+        class Region : LogTaskRegion, RCDLogBlock, ConfigBlock
+        {
+            public Machine M; public ArrayList Ops = new ArrayList();
+            public Guid TaskRegionId { get; } = Guid.NewGuid();
+            public Machine Machine { get { return M; } }
+            public Crop Crop { get { return null; } }
+            public Operator Operator { get { return null; } }
+            public DateTime TimeStamp { get { return new DateTime(2009, 11, 20); } }
+            public IEnumerable LogOperations { get { return Ops; } }
+            public INumber LogInterval { get { return null; } }
+            public JohnDeere.EquipmentInterface.SpatialLibrary.LogSpatialLayer SpatialLayer { get; } = new Layer();
+            public ConfigBlock ConfigBlock { get { return this; } }
+            public LogTaskRegion LogTaskRegion { get { return this; } }
+            public ConfigSetup Setup { get { return null; } }
+            public VariableNumber GetWidth() { return N(9); }
+        }
+
+        class Blocks : ArrayList, JohnDeere.Collections.RCDLogBlockCollection
+        {
+            RCDLogBlock JohnDeere.Collections.RCDLogBlockCollection.this[int i] { get { return (RCDLogBlock)base[i]; } }
+        }
+
+        class Root : EicDataModelRoot, RcdImportModelRoot, RCDLogFile
+        {
+            public Blocks B = new Blocks();
+            public RCDLogFile RCDLogFile { get { return this; } }
+            public SetupFile SetupFile { get { return null; } }
+            public JohnDeere.Collections.RCDLogBlockCollection LogBlocks { get { return B; } }
+            public void ProcessTotals() { }
+            public LogHeader LogHeader { get { return null; } }
+        }
+
+        class Stream : TargetStream
+        {
+            public Root R;
+            public override JohnDeere.EquipmentInterface.Archive.EntryType EntryType { get { return 0; } }
+            public override string Name { get { return "a.fdl"; } }
+            public override string DisplayName { get { return "Bob, Hill, Creek, Harvest"; } }
+            public override string EntryName { get { return DisplayName; } }
+            public override DateTime ContentDate { get { return new DateTime(2009, 11, 20); } }
+            public override EicDataModelRoot Import(NameValueCollection p) { return R; }
+        }
+
+        class Rcd : Fenleza.RCD.JDRCDHarvestReader
+        {
+            public Rcd(Root ARoot)
+            {
+                Connect(Path.GetTempPath());
+                TgStreams = new TargetStreams();
+                ((ArrayList)typeof(TargetStreams).GetField("_Streams", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(TgStreams)).Add(new Stream { R = ARoot });
+                ProviderProps = new NameValueCollection();
+                BlockMetadata b = new BlockMetadata { ClientName = "Bob", FarmName = "Hill", PdkName = "Creek", OperationName = "Harvest", StartTime = new DateTime(2009, 11, 20) };
+                AddBlock(b);
+                TgStreamList = new ArrayList { b.Name };
+                MergeMetadata();
+                ShowProgress();
+            }
+            public string Stream0 { get { return (Paddocks[0] as PdkMetadata).Name; } }
+        }
+
+        static Region Harvest(Machine AMachine, bool AWetMeter)
+        {
+            Region r = new Region { M = AMachine };
+            Op o = new Op();
+            if (AWetMeter) o.M.Add(new WetMeter());
+            r.Ops.Add(o);
+            return r;
+        }
+
+        static int Records(FPGeneric g)
+        {
+            int n = 0;
+            foreach (FPHarvestData d in g.HarvestRecords.Values) n += d.Records.Count;
+            return n;
+        }
+
+        [Fact]
+        public void RegionWithoutWetMeterIsSkipped_AndTheNextIsRead()
+        {
+            Root root = new Root();
+            root.B.Add(Harvest(new Machine { MachineType = new MachineType() }, false));
+            root.B.Add(Harvest(new Machine { MachineType = new MachineType() }, true));
+            Rcd r = new Rcd(root);
+            string dir = Environment.CurrentDirectory;
+            FPGeneric g = new FPGeneric();
+            Assert.Equal(0, r.Load(g, r.Stream0));
+            Assert.Equal(dir, Environment.CurrentDirectory);
+            Assert.Equal(5, Records(g));
+        }
+
+        [Fact]
+        public void RegionWithoutMachineIsRead_WithTheBlockWidth()
+        {
+            Root root = new Root();
+            root.B.Add(Harvest(null, true));
+            Rcd r = new Rcd(root);
+            FPGeneric g = new FPGeneric();
+            Assert.Equal(0, r.Load(g, r.Stream0));
+            Assert.Equal(5, Records(g));
+            foreach (FPHarvestData d in g.HarvestRecords.Values)
+                foreach (FPHarvestRecord h in d.Records)
+                    Assert.Equal(9, h.HWWidth);
+        }
+
+        [Fact]
+        public void RecordsAfterOneWithoutAFixKeepTheirHarvestRate()
+        {
+            Root root = new Root();
+            Region reg = Harvest(new Machine { MachineType = new MachineType() }, true);
+            (reg.SpatialLayer as Layer).NoFixAt = 1;
+            root.B.Add(reg);
+            Rcd r = new Rcd(root);
+            FPGeneric g = new FPGeneric();
+            Assert.Equal(0, r.Load(g, r.Stream0));
+            Assert.Equal(4, Records(g));
+            foreach (FPHarvestData d in g.HarvestRecords.Values)
+                for (int i = 1; i < d.Records.Count; i++)
+                    Assert.True((d.Records[i] as FPHarvestRecord).HarvestRate > 0);
+        }
+
+        [Fact]
+        public void CancelledLoadSwitchesTheDirectoryBack()
+        {
+            string was = Environment.CurrentDirectory;
+            try
+            {
+                Root root = new Root();
+                root.B.Add(Harvest(new Machine { MachineType = new MachineType() }, true));
+                Rcd r = new Rcd(root);
+                object dlg = typeof(FPHarvestReader).GetField("dlgProgress", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                dlg.GetType().GetField("_Aborted", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dlg, true);
+                string tmp = Path.GetTempPath().TrimEnd('/');
+                Environment.CurrentDirectory = tmp;
+                Assert.Equal(10, r.Load(new FPGeneric(), r.Stream0));
+                Assert.Equal(tmp, Environment.CurrentDirectory);
+            }
+            finally { Environment.CurrentDirectory = was; }
         }
     }
 }
