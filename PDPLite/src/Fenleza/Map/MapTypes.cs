@@ -78,16 +78,11 @@ namespace Fenleza.Map
     {
         private ArrayList _Names = new ArrayList();
         private Hashtable _Nodes = new Hashtable();
-        public int Count { get { if (_Names == null) return 0; else return _Names.Count; } }
+        public int Count { get { return _Names.Count; } }
         public NamedNode this[int idx] { get { return _Nodes[_Names[idx] as string] as NamedNode; } }
         public NamedNode this[string AName] { get { return _Nodes[AName] as NamedNode; } }
         public void Add(NamedNode ANode)
         {
-            if (_Names == null)
-            {
-                _Names = new ArrayList();
-                _Nodes = new Hashtable();
-            }
             _Names.Add(ANode.Name);
             _Nodes.Add(ANode.Name, ANode);
         }
