@@ -231,7 +231,6 @@ namespace Fenleza.RCD
 						}
 
 						ltr.SpatialLayer.ResetShapeCursor();
-						int hrcnt = 0;
 						while (ltr.SpatialLayer.MoveToNextShape() == true)
 						{
 							FPHarvestRecord h = new FPHarvestRecord();
@@ -239,16 +238,15 @@ namespace Fenleza.RCD
 							ProcessHarvestOperation(ltr, h);
 							h.HarvestRate = 0.0; 
 							h.LoadNumber = count;
-							if(hrcnt > 0 && hrcnt <= fph2.Records.Count)
+							if(fph2.Records.Count > 0)
 							{
-								TimeSpan ts = h.Time - (fph2.Records[hrcnt-1] as FPHarvestRecord).Time;
+								TimeSpan ts = h.Time - (fph2.Records[fph2.Records.Count-1] as FPHarvestRecord).Time;
 								if(ts.TotalMilliseconds > 0.0d)
 								{
 									h.HarvestRate = 3600.0d * h.WetMass/ts.TotalMilliseconds;
 								}
 							}
 							fph2.Add(h);
-							hrcnt = fph2.Records.Count;
 							if (UpdateProgress(h) == false)
 							{
 								SwitchDirBack();
