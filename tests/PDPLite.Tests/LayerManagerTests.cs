@@ -191,6 +191,7 @@ namespace PDPLite.Tests
             zones.Name = "Zones";
             MapGroup group = new MapGroup("Prescriptions");
             group.Add(zones);
+            group.Add(new MapDataTable("Work Orders")); // a member with no lamp: listed, not visible-capable
             MapGroup map = new MapGroup("Map");
             map.Add(boundary);
             map.Add(group);
@@ -198,6 +199,7 @@ namespace PDPLite.Tests
             lm.Map = map;
             SmartTreeView tv = (SmartTreeView)lm.Controls.Find("svTreeView", true)[0];
 
+            Assert.Equal("Work Orders", tv.Items[0].Items[1].Items[0].Text);
             lm.SelectedLayer = zones;
             Node zonesNode = tv.SelectedItem;
             Assert.Same(zones, zonesNode.Tag);

@@ -219,23 +219,27 @@ namespace Fenleza.Map
         n = new Node(l.Name);
         n.Tag = l;
         // A layer that is itself a MapGroup is a group: its members become child nodes one level
-        // deep, each with a lamp icon and a MouseDown handler.
+        // deep; as at the top level, those that implement IMapVisibleLayer get a lamp icon and a
+        // MouseDown handler.
         if (l is MapGroup)
         {
           foreach (object vo in (l as MapGroup))
           {
-            vl = (IMapVisibleLayer)vo;
-            vln = new Node(vl.Name);
-            vln.MouseDown += new MouseEventHandler(LayerNode_MouseDown);
-            vln.Tag = vl;
-            if (vl.Visible)
-              vln.Image = iconLampOn;
-            else
-              vln.Image = iconLampOff;
+            vl = vo as IMapVisibleLayer;
+            vln = new Node((vo as IMapLayer).Name);
+            vln.Tag = vo;
+            if (vl != null)
+            {
+              vln.MouseDown += new MouseEventHandler(LayerNode_MouseDown);
+              if (vl.Visible)
+                vln.Image = iconLampOn;
+              else
+                vln.Image = iconLampOff;
+            }
             n.Items.Add(vln);
             // Because the tree is rebuilt on every change, the bold marking is carried over by
             // matching the old CurrentNode's Tag to the new group member node.
-            if ((CurrentNode != null) && (vl == CurrentNode.Tag))
+            if ((CurrentNode != null) && (vo == CurrentNode.Tag))
             {
               vln.Font = BoldFont;
               CurrentNode = vln;
