@@ -262,6 +262,17 @@ namespace PDPLite.Tests
             Assert.Equal(3, logs["creek.src"].Count);
         }
 
+        // A spray map that another program holds open is passed over; the log beside it is read.
+        [Fact]
+        public void WelnoTor_PassesOverASprayMapItCannotOpen_AndReadsTheLog()
+        {
+            string card = Card("welnotor-locked");
+            WriteSprayMap(Path.Combine(card, "creek.src"));
+            WriteGrainLog(Path.Combine(card, "grn0001.log"));
+            using (new FileStream(Path.Combine(card, "creek.src"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                Assert.Equal(new[] { "grn0001.log" }, Import("Canlink 3000 (*.src,*.log)", card).Keys);
+        }
+
         #endregion
 
         #region FlexiCoil binary logs

@@ -304,7 +304,7 @@ namespace SM3.WelnoTor
 					}
 					finally
 					{
-						sr.Close();
+						if (sr != null) sr.Close();
 					}
 				}
 				else // assuming a grain or VRC log b/c that's all that's possible
